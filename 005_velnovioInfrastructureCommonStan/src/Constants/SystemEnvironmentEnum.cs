@@ -1,0 +1,12 @@
+namespace velnovio.Infrastructure.Common.Standard.Constants
+{
+    public enum SystemEnvironmentEnum
+    {
+        Debug,
+        Release,
+        AutoBuild,
+        HostingProduction,
+
+        SprintRelease
+    }
+}

@@ -1,0 +1,8 @@
+namespace velnovio.Infrastructure.Common.Standard.Dtos.ReportingExport
+{
+    public enum Position
+    {
+        StartOf,
+        EndOf,
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using velnovio.Infrastructure.Common.Standard.Enums.Item;
+using velnovio.Infrastructure.Common.Standard.Enums.YesNo;
+
+namespace velnovio.Infrastructure.Common.Standard.Dtos.ScanIn {
+    /// <summary>
+    /// Batch number and best-before data for an item scanned in.
+    /// </summary>
+    public class VelnovioScanInGetBnBbdDto {
+        public string BatchNumber { get; set; }
+        /// <summary>
+        /// Nullable because not every item carries batch or expiry data.
+        /// </summary>
+        public DateTime? BestBeforeDate { get; set; }
+        public int? Qty { get; set; }
+        /// <summary>
+        /// Best-before date as text beside the typed BestBeforeDate.
+        /// </summary>
+        public string norsario_BestBeforeDate { get; set; }
+        /// <summary>
+        /// Null means no choice was given.
+        /// </summary>
+        public bool? ScanWithoutShowingPopup { get; set; }
+    }
+}

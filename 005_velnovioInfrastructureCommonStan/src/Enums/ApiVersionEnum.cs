@@ -1,0 +1,8 @@
+namespace velnovio.Infrastructure.Common.Standard.Enums
+{
+    public enum ApiVersionEnum
+    {
+        V1 = 1,
+        V2 = 2,
+    }
+}

@@ -1,0 +1,10 @@
+namespace velnovio.Infrastructure.Common.Standard.Enums
+{
+	public enum CodeTableTypeEnum
+	{
+		All,
+		ReturnStatus,
+		ReturnLineReason,
+        ItemQualityClassification,
+    }
+}

@@ -1,0 +1,9 @@
+namespace velnovio.Infrastructure.Common.Standard.Enums
+{
+    public enum DeliveryStatusEnum
+    {
+        NEW,
+        CLS,
+        INV,
+    }
+}

@@ -1,0 +1,8 @@
+namespace velnovio.Infrastructure.Common.Standard.Enums
+{
+    public enum DirectionEnum
+    {
+        Forward,
+        Backward
+    }
+}

@@ -1,0 +1,12 @@
+namespace velnovio.Infrastructure.Common.Standard.Enums
+{
+    /// <summary>
+    /// Members carry explicit ids starting at 1, so the stored numbers must not be renumbered.
+    /// </summary>
+    public enum VelnovioLanguageIdEnum
+    {
+        English = 1,
+        German = 2,
+        French = 3
+    }
+}

@@ -1,0 +1,59 @@
+using AutoMapper;
+using velnovio.Infrastructure.Common.Standard.Dtos.Bins;
+using velnovio.Infrastructure.Common.Standard.Dtos.Core;
+using velnovio.Infrastructure.Common.Standard.Dtos.Delivery;
+using velnovio.Infrastructure.Common.Standard.Dtos.Invoice;
+using velnovio.Infrastructure.Common.Standard.Dtos.Items;
+using velnovio.Infrastructure.Common.Standard.Dtos.Json;
+using velnovio.Infrastructure.Common.Standard.Dtos.Purchases;
+using velnovio.Infrastructure.Common.Standard.Dtos.Returns;
+using velnovio.Infrastructure.Common.Standard.Dtos.Support;
+using velnovio.Infrastructure.Common.Standard.Dtos.Tms;
+using velnovio.Infrastructure.Common.Standard.Dtos.Tms.Update;
+using velnovio.Mobile.Config.JsonConverters;
+using velnovio.Mobile.Extensions;
+using velnovio.Mobile.Features.Common;
+using velnovio.Mobile.Features.Common.BasicStockOperations;
+using velnovio.Mobile.Features.Relocate;
+using velnovio.MobileShared.Core.Interfaces.Caching;
+using velnovio.MobileShared.Core.Interfaces.Validation;
+using velnovio.MobileShared.Core.Models;
+using velnovio.MobileShared.Models.Common;
+using velnovio.MobileShared.Models.Support;
+using velnovio.MobileShared.ValueObjects;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using velnovio.Infrastructure.Common.Standard.Enums;
+using velnovio.Infrastructure.Common.Standard.ValueObjects;
+using velnovio.Mobile.Features.Internal.Warranty;
+using velnovio.Mobile.Features.OrderInvoices;
+using velnovio.Mobile.Features.PurchaseOrders;
+using velnovio.Mobile.Features.Receiving;
+using velnovio.MobileShared.Data.Entities;
+using velnovio.MobileShared.Models.Tms;
+
+namespace velnovio.Mobile.Config
+{
+    public partial class AutoMapperConfigMobile
+    {
+        public partial class ItemMapProfile : Profile
+        {
+            /// <summary>
+            /// Returns the first tag in sequence order that equals "A", "B" or "C", ignoring case,
+            /// so { "x", "b", "A" } yields "b" with its original casing kept. Yields null when no
+            /// tag matches or the sequence is empty. A null sequence makes FirstOrDefault throw
+            /// ArgumentNullException.
+            /// </summary>
+            private string GetAbcTag(IEnumerable<string> tags)
+            {
+                // Only an exact whole-tag match counts, so "AB" or " A" are skipped. A null
+                // element is skipped, because string.Equals with a null operand returns false
+                // here.
+                return tags.FirstOrDefault(tag => string.Equals(tag, "A", StringComparison.OrdinalIgnoreCase)
+                                                  || string.Equals(tag, "B", StringComparison.OrdinalIgnoreCase)
+                                                  || string.Equals(tag, "C", StringComparison.OrdinalIgnoreCase));
+            }
+        }
+    }
+}

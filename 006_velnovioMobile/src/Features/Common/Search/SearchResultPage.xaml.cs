@@ -1,0 +1,27 @@
+/*
+ * Backs the search results page by only building its compiled XAML layout; the rows, the no-data
+ * message and the quantity labels all come from data bindings.
+ */
+using FreshMvvm;
+using velnovio.Mobile.Core.Mvvm;
+using velnovio.Mobile.Functions;
+using Sheetpage = velnovio.Mobile.Core.Mvvm.ActivityPage;
+using Xamarin.Essentials;
+using velnovio.Mobile.Errors;
+using velnovio.MobileShared.Models.Replenishment.Response;
+using velnovio.Mobile.Functions.Material;
+using Xamarin.Forms.Xaml;
+using velnovio.Mobile.Resources;
+
+namespace velnovio.Mobile.Features.Common.Search
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class SearchResultPage : Sheetpage
+    {
+        public SearchResultPage()
+		{
+			// Creates the controls declared in the XAML; without this call the page shows nothing.
+			InitializeComponent();
+		}
+    }
+}

@@ -1,0 +1,14 @@
+using velnovio.Mobile.Core.Mvvm;
+
+namespace velnovio.Mobile.Features.Delivery
+{
+	public partial class DeliveryCreateSelectSupplierOrderPage : ActivityPage
+	{
+		public DeliveryCreateSelectSupplierOrderPage()
+		{
+			InitializeComponent();
+
+			SkipEntryAutoFocus = true;
+		}
+	}
+}

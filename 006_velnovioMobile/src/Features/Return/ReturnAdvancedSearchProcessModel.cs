@@ -1,0 +1,38 @@
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using velnovio.Infrastructure.Common.Standard.Dtos.Invoice;
+using velnovio.Infrastructure.Common.Standard.Dtos.Returns;
+using velnovio.MobileShared.Core;
+using velnovio.MobileShared.Models.Common;
+using System.Linq;
+
+
+namespace velnovio.Mobile.Features.Return
+{
+    public class ReturnAdvancedSearchProcessModel : NotifyPropertyChangedBase
+    {
+        private InvoiceSearchModel _searchModel;
+
+        public ObservableCollection<InvoiceSearchResultRowDto> Invoices { get; set; }
+
+        /// <summary>
+        /// Warns at exactly 100 rows, so a list with extra tracking-id rows beyond 100 shows no
+        /// warning.
+        /// </summary>
+        public bool ShowNarrowResultsWarning => Invoices.Count == 100;
+        /// <summary>
+        /// Invoices must be set before these read, since both throw on null.
+        /// </summary>
+        public bool ResultsFound => Invoices.Any();
+        public InvoiceSearchModel SearchModel
+        {
+            get => _searchModel;
+            set
+            {
+                _searchModel = value;
+                OnPropertyChanged();
+            }
+        }
+        public IList<ReturnDto> OpenReturnCases { get; set; }
+    }
+}

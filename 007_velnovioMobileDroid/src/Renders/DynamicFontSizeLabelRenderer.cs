@@ -1,0 +1,40 @@
+using Android.Content;
+using Xamarin.Essentials;
+using Xamarin.Forms.Platform.Android;
+
+namespace velnovio.Mobile.Droid.Renders
+{
+    public class DynamicFontSizeLabelRenderer : LabelRenderer
+    {
+        public DynamicFontSizeLabelRenderer(Context context) : base(context) { }
+
+       
+
+
+        protected override void OnElementChanged(ElementChangedEventArgs<Xamarin.Forms.Label> e)
+        {
+            base.OnElementChanged(e);
+
+            try
+            {
+                if (e.NewElement is Controls.DynamicFontSizeLabel)
+                {
+                    // The display height is used as the width, so on a portrait device this
+                    // measures the long side.
+                    double deviceWidth = DeviceDisplay.MainDisplayInfo.Height;
+                    if (deviceWidth < 1280)
+                    {
+                        Element.HeightRequest = 60;
+                        Element.FontSize = 55;
+                    }
+                    else if (deviceWidth >= 1280)
+                    {
+                        Element.HeightRequest = 100;
+                        Element.FontSize = 90;
+                    }
+                }
+            }
+            catch { }
+        }
+    }
+}

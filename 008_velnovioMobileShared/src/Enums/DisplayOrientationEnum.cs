@@ -1,0 +1,16 @@
+/*
+ * Portrait or landscape display choice, each labelled in settings through a localized resource
+ * key.
+ */
+namespace velnovio.MobileShared.Enums
+{
+    using Resources;
+
+    public enum DisplayOrientationEnum
+    {
+        [LocalizedDisplayName(nameof(VelnovioMobileResources.Settings_PortraitOrientation))]
+        Portrait,
+        [LocalizedDisplayName(nameof(VelnovioMobileResources.Settings_LandscapeOrientation))]
+        Landscape
+    }
+}
