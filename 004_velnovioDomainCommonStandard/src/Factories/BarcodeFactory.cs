@@ -22,16 +22,16 @@ namespace velnovio.Domain.Common.Standard.Factories
             switch (type)
             {
                 // EAN8 and UPC share one class; addZeroToUpc decides how the value is padded.
-                case BarcodeTypeEnum.EAN8:
+                case BarcodeTypeEnum.EAN_8:
                     result = new BarcodeEanUpc(barcode, addZeroToUpc);
                     break;
-                case BarcodeTypeEnum.UPC:
+                case BarcodeTypeEnum.UPC_A:
                     result = new BarcodeEanUpc(barcode, addZeroToUpc);
                     break;
                 case BarcodeTypeEnum.GS1_128:
                     result = new BarcodeGs1(barcode, gtin14Parsing);
                     break;
-                case BarcodeTypeEnum.Code128:
+                case BarcodeTypeEnum.CODE_128:
                     result = new BarcodeCode128(barcode);
                     break;
                 default:

@@ -1,4 +1,3 @@
-using velnovio.Infrastructure.Common.Standard.Dtos.ShipVendor;
 
 namespace velnovio.Infrastructure.Common.Standard.Dtos.Box
 {

@@ -1,6 +1,5 @@
 using velnovio.Infrastructure.Common.Standard.Dtos.Adress;
 using velnovio.Infrastructure.Common.Standard.Dtos.Customer;
-using velnovio.Infrastructure.Common.Standard.Dtos.ExchangeRate;
 using System;
 using System.Collections.Generic;
 

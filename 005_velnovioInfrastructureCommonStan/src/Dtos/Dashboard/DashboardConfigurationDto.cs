@@ -1,5 +1,3 @@
-using velnovio.Infrastructure.Common.Standard.Dtos.Generic;
-using velnovio.Infrastructure.Common.Standard.Entities;
 using velnovio.Infrastructure.Common.Standard.Enums.Dashboard;
 using System.Collections.Generic;
 

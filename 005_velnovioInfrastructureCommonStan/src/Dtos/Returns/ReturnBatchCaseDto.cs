@@ -7,7 +7,7 @@ namespace velnovio.Infrastructure.Common.Standard.Dtos.Returns {
     public class ReturnBatchCaseDto {
         public ReturnBatchCaseDto() {
             // New cases start as received, not performed and valid.
-            StatusId = ReturnStatusEnum.RECEIVED;
+            StatusId = ReturnStatusEnum.Received;
             WasPerformed = false;
             IsValid = true;
             ValidationMessage = string.Empty;

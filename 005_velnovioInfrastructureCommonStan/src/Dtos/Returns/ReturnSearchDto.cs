@@ -1,6 +1,5 @@
 using velnovio.Infrastructure.Common.Standard.Dtos.Paging;
 using velnovio.Infrastructure.Common.Standard.Enums.Return;
-using velnovio.Infrastructure.Common.Standard.Enums.Shop;
 using System;
 using System.Collections.Generic;
 using System.Linq;

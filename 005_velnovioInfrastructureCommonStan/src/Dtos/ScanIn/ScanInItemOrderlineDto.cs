@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using velnovio.Infrastructure.Common.Standard.Enums.Item;
-using velnovio.Infrastructure.Common.Standard.Enums.YesNo;
 
 namespace velnovio.Infrastructure.Common.Standard.Dtos.ScanIn {
     /// <summary>

@@ -1,6 +1,4 @@
 using System;
-using velnovio.Infrastructure.Common.Standard.Enums.Item;
-using velnovio.Infrastructure.Common.Standard.Enums.YesNo;
 
 namespace velnovio.Infrastructure.Common.Standard.Dtos.ScanIn {
     /// <summary>

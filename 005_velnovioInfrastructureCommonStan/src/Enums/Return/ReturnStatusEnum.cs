@@ -1,5 +1,4 @@
 using velnovio.Infrastructure.Common.Standard.Core;
-using velnovio.Infrastructure.Common.Standard.Core.Internal;
 using velnovio.Infrastructure.Common.Standard.Enums.Core;
 using velnovio.Infrastructure.Common.Standard.Resources;
 

@@ -1,0 +1,10 @@
+namespace velnovio.Infrastructure.Common.Standard.Dtos.Customer
+{
+    /// <summary>
+    /// Archive copy of an order's customer.
+    /// </summary>
+    public class CustomerArchiveDto
+    {
+        public int Id { get; set; }
+    }
+}
