@@ -5,6 +5,7 @@ namespace velnovio.Infrastructure.Common.Standard.Enums
     /// </summary>
     public enum VelnovioLanguageIdEnum
     {
+        Unknown = 0,
         English = 1,
         German = 2,
         French = 3

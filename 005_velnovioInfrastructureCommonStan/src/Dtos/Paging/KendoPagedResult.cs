@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+
+namespace velnovio.Infrastructure.Common.Standard.Dtos.Paging
+{
+    /// <summary>
+    /// One page of a search and the total count of matches.
+    /// </summary>
+    public class KendoPagedResult<T>
+    {
+        public IEnumerable<T> Data { get; set; }
+        public int Total { get; set; }
+    }
+}
