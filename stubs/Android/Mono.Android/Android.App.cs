@@ -1,0 +1,489 @@
+// Stands in for Mono.Android's Android.App types: Application, Activity and its attribute, AlertDialog.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Android.Content;
+using Android.OS;
+using Android.Views;
+using Android.Widget;
+
+namespace Android.App
+{
+    /// <summary>
+    /// The application context, made by the host before the app starts. It plays the system's
+    /// part: the activity stack, the broadcast registry and the system services.
+    /// </summary>
+    public class Application : Context
+    {
+        private readonly List<(Context Context, BroadcastReceiver Receiver, IntentFilter Filter)> _receivers = new List<(Context, BroadcastReceiver, IntentFilter)>();
+        private readonly string _packageName;
+        private readonly Android.Content.PM.PackageManager _packageManager = new Android.Content.PM.PackageManager();
+        private readonly Android.Content.Res.Resources _resources = new Android.Content.Res.Resources();
+        private readonly Android.Views.InputMethods.InputMethodManager _inputMethodManager = new Android.Views.InputMethods.InputMethodManager();
+        private readonly Android.Telephony.TelephonyManager _telephonyManager = new Android.Telephony.TelephonyManager();
+
+        internal Application(string packageName, Assembly appAssembly, string externalFilesDir)
+        {
+            _packageName = packageName;
+            _resources.AppAssembly = appAssembly;
+            ExternalFilesDir = externalFilesDir;
+        }
+
+        public static Context Context { get; internal set; }
+
+        public override Context ApplicationContext => this;
+
+        public override string PackageName => _packageName;
+
+        public override Android.Content.PM.PackageManager PackageManager => _packageManager;
+
+        public override Android.Content.Res.Resources Resources => _resources;
+
+        internal string ExternalFilesDir { get; }
+
+        /// <summary>The task's activities, the one on top last.</summary>
+        internal List<Activity> Activities { get; } = new List<Activity>();
+
+        internal Activity TopActivity => Activities.LastOrDefault();
+
+        /// <summary>Shown dialogs, the one on top last.</summary>
+        internal List<Dialog> Dialogs { get; } = new List<Dialog>();
+
+        internal List<Intent> SentBroadcasts { get; } = new List<Intent>();
+
+        /// <summary>Intents for other apps (installer, viewer) that the app started.</summary>
+        internal List<Intent> StartedIntents { get; } = new List<Intent>();
+
+        internal Android.Views.InputMethods.InputMethodManager InputMethodManager => _inputMethodManager;
+
+        internal Android.Telephony.TelephonyManager TelephonyManager => _telephonyManager;
+
+        /// <summary>Raised for each broadcast the app sends, so a host can play the receiving app.</summary>
+        internal event Action<Intent> BroadcastSent;
+
+        internal Java.Lang.Object GetService(string name)
+        {
+            switch (name)
+            {
+                case InputMethodService:
+                    return _inputMethodManager;
+                case TelephonyService:
+                    return _telephonyManager;
+                default:
+                    return null;
+            }
+        }
+
+        internal void StartActivity(Context from, Intent intent)
+        {
+            if (intent.Component == null)
+            {
+                lock (StartedIntents)
+                {
+                    StartedIntents.Add(intent);
+                }
+                return;
+            }
+            if (!typeof(Activity).IsAssignableFrom(intent.Component))
+            {
+                throw new ActivityNotFoundException("Unable to find explicit activity class " + intent.Component.FullName);
+            }
+            // As on a device the new activity starts after the caller's current message.
+            Looper.MainLooper.Post(() =>
+            {
+                var previous = TopActivity;
+                previous?.PerformPause();
+                var activity = (Activity)Activator.CreateInstance(intent.Component);
+                activity.Intent = intent;
+                Activities.Add(activity);
+                activity.PerformCreate(null);
+                activity.PerformStart();
+                activity.PerformResume();
+                if (previous != null)
+                {
+                    previous.PerformStop();
+                    if (previous.NoHistory)
+                    {
+                        previous.Finish();
+                    }
+                }
+            });
+        }
+
+        internal void RegisterReceiver(Context context, BroadcastReceiver receiver, IntentFilter filter)
+        {
+            lock (_receivers)
+            {
+                _receivers.Add((context, receiver, filter));
+            }
+        }
+
+        internal void UnregisterReceiver(BroadcastReceiver receiver)
+        {
+            lock (_receivers)
+            {
+                if (_receivers.RemoveAll(r => r.Receiver == receiver) == 0)
+                {
+                    throw new Java.Lang.IllegalArgumentException("Receiver not registered: " + receiver);
+                }
+            }
+        }
+
+        /// <summary>Receivers whose filter has the intent's action get it later on the main thread.</summary>
+        internal void SendBroadcast(Intent intent)
+        {
+            lock (SentBroadcasts)
+            {
+                SentBroadcasts.Add(intent);
+            }
+            Looper.MainLooper.Post(() =>
+            {
+                List<(Context Context, BroadcastReceiver Receiver, IntentFilter Filter)> matching;
+                lock (_receivers)
+                {
+                    matching = _receivers.Where(r => intent.Action != null && r.Filter.HasAction(intent.Action)).ToList();
+                }
+                foreach (var r in matching)
+                {
+                    r.Receiver.OnReceive(r.Context, intent);
+                }
+            });
+            BroadcastSent?.Invoke(intent);
+        }
+    }
+
+    public class Activity : Context
+    {
+        private readonly Window _window;
+        private bool _resumed;
+        private bool _started;
+
+        public Activity()
+        {
+            _window = new Window();
+            _window.SetRoot(new ContentFrame(this) { Id = Android.Resource.Id.Content });
+        }
+
+        public Intent Intent { get; internal set; }
+
+        public View CurrentFocus => _window.Focused;
+
+        public bool IsFinishing { get; private set; }
+
+        internal bool NoHistory => GetType().GetCustomAttribute<ActivityAttribute>()?.NoHistory == true;
+
+        /// <summary>The frame with id Android.Resource.Id.Content that holds the activity's views.</summary>
+        internal ViewGroup ContentView => (ViewGroup)_window.Root;
+
+        public View FindViewById(int id) => _window.Root.FindViewById(id);
+
+        public T FindViewById<T>(int id) where T : View => _window.Root.FindViewById<T>(id);
+
+        public void Finish()
+        {
+            if (IsFinishing)
+            {
+                return;
+            }
+            IsFinishing = true;
+            var app = Host;
+            bool wasTop = app.TopActivity == this;
+            if (_resumed)
+            {
+                PerformPause();
+            }
+            if (_started)
+            {
+                PerformStop();
+            }
+            OnDestroy();
+            app.Activities.Remove(this);
+            var next = app.TopActivity;
+            if (wasTop && next != null)
+            {
+                next.OnRestart();
+                next.PerformStart();
+                next.PerformResume();
+            }
+        }
+
+        /// <summary>Finishes this activity and those below it in the task.</summary>
+        public void FinishAffinity()
+        {
+            foreach (var activity in Host.Activities.ToArray().Reverse())
+            {
+                activity.Finish();
+            }
+        }
+
+        public virtual void OnBackPressed()
+        {
+            Finish();
+        }
+
+        protected virtual void OnCreate(Bundle savedInstanceState)
+        {
+        }
+
+        protected virtual void OnStart()
+        {
+        }
+
+        protected virtual void OnRestart()
+        {
+        }
+
+        protected virtual void OnResume()
+        {
+        }
+
+        protected virtual void OnPause()
+        {
+        }
+
+        protected virtual void OnStop()
+        {
+        }
+
+        protected virtual void OnDestroy()
+        {
+        }
+
+        internal void PerformCreate(Bundle state) => OnCreate(state);
+
+        internal void PerformStart()
+        {
+            _started = true;
+            OnStart();
+        }
+
+        internal void PerformResume()
+        {
+            _resumed = true;
+            OnResume();
+        }
+
+        internal void PerformPause()
+        {
+            _resumed = false;
+            OnPause();
+        }
+
+        internal void PerformStop()
+        {
+            _started = false;
+            OnStop();
+        }
+
+        private sealed class ContentFrame : ViewGroup
+        {
+            public ContentFrame(Context context) : base(context)
+            {
+            }
+        }
+    }
+
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = false)]
+    public sealed class ActivityAttribute : Attribute
+    {
+        public string Theme { get; set; }
+
+        public bool MainLauncher { get; set; }
+
+        public bool NoHistory { get; set; }
+
+        public SoftInput WindowSoftInputMode { get; set; }
+
+        public string Icon { get; set; }
+    }
+
+    public class Dialog : Java.Lang.Object
+    {
+        private readonly Context _context;
+
+        internal Dialog(Context context)
+        {
+            _context = context;
+            Window = new Window();
+        }
+
+        internal Window Window { get; }
+
+        public bool IsShowing { get; private set; }
+
+        public void Show()
+        {
+            if (IsShowing)
+            {
+                return;
+            }
+            IsShowing = true;
+            ((Application)Application.Context).Dialogs.Add(this);
+            OnShow();
+        }
+
+        public void Dismiss()
+        {
+            if (!IsShowing)
+            {
+                return;
+            }
+            IsShowing = false;
+            ((Application)Application.Context).Dialogs.Remove(this);
+            Window.SetFocus(null);
+        }
+
+        internal virtual void OnShow()
+        {
+        }
+    }
+
+    public class AlertDialog : Dialog
+    {
+        private readonly Dictionary<int, Button> _buttons = new Dictionary<int, Button>();
+
+        private AlertDialog(Builder builder) : base(builder.Context)
+        {
+            Title = builder.Title;
+            Message = builder.Message;
+            Cancelable = builder.Cancelable;
+            var panel = new DialogPanel(builder.Context);
+            if (builder.View != null)
+            {
+                panel.AddView(builder.View);
+            }
+            foreach (var b in builder.Buttons)
+            {
+                var which = b.Key;
+                var handler = b.Value.Handler;
+                var button = new Button(builder.Context) { Text = b.Value.Text };
+                // The builder's listener runs and the dialog closes, unless the app sets its own
+                // click listener on the button after Show.
+                button.DefaultClick = () =>
+                {
+                    handler?.Invoke(this, new DialogClickEventArgs(which));
+                    Dismiss();
+                };
+                _buttons[which] = button;
+                panel.AddView(button);
+            }
+            Window.SetRoot(panel);
+        }
+
+        public string Title { get; }
+
+        public string Message { get; }
+
+        public bool Cancelable { get; }
+
+        internal View ContentView => Window.Root;
+
+        internal IReadOnlyDictionary<int, Button> Buttons => _buttons;
+
+        public Button GetButton(int whichButton) => IsShowing && _buttons.TryGetValue(whichButton, out var b) ? b : null;
+
+        /// <summary>The first text field of a shown dialog takes the focus.</summary>
+        internal override void OnShow()
+        {
+            FirstEditText(Window.Root)?.RequestFocus();
+        }
+
+        private static EditText FirstEditText(View view)
+        {
+            if (view is EditText edit)
+            {
+                return edit;
+            }
+            if (view is ViewGroup group)
+            {
+                foreach (var child in group.Children)
+                {
+                    var found = FirstEditText(child);
+                    if (found != null)
+                    {
+                        return found;
+                    }
+                }
+            }
+            return null;
+        }
+
+        private sealed class DialogPanel : ViewGroup
+        {
+            public DialogPanel(Context context) : base(context)
+            {
+            }
+        }
+
+        public class Builder : Java.Lang.Object
+        {
+            public Builder(Context context)
+            {
+                Context = context;
+            }
+
+            internal Context Context { get; }
+
+            internal string Title { get; private set; }
+
+            internal string Message { get; private set; }
+
+            internal bool Cancelable { get; private set; } = true;
+
+            internal View View { get; private set; }
+
+            internal SortedDictionary<int, (string Text, EventHandler<DialogClickEventArgs> Handler)> Buttons { get; } = new SortedDictionary<int, (string, EventHandler<DialogClickEventArgs>)>();
+
+            public Builder SetCancelable(bool cancelable)
+            {
+                Cancelable = cancelable;
+                return this;
+            }
+
+            public Builder SetTitle(string title)
+            {
+                Title = title;
+                return this;
+            }
+
+            public Builder SetMessage(string message)
+            {
+                Message = message;
+                return this;
+            }
+
+            public Builder SetView(View view)
+            {
+                View = view;
+                return this;
+            }
+
+            public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler)
+            {
+                Buttons[(int)DialogButtonType.Positive] = (text, handler);
+                return this;
+            }
+
+            public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler)
+            {
+                Buttons[(int)DialogButtonType.Negative] = (text, handler);
+                return this;
+            }
+
+            public AlertDialog Create() => new AlertDialog(this);
+        }
+    }
+}
+
+namespace Android
+{
+    public sealed class Resource
+    {
+        public sealed class Id
+        {
+            public const int Content = 16908290;
+        }
+    }
+}
