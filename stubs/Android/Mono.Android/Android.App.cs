@@ -24,11 +24,13 @@ namespace Android.App
         private readonly Android.Views.InputMethods.InputMethodManager _inputMethodManager = new Android.Views.InputMethods.InputMethodManager();
         private readonly Android.Telephony.TelephonyManager _telephonyManager = new Android.Telephony.TelephonyManager();
 
-        internal Application(string packageName, Assembly appAssembly, string externalFilesDir)
+        /// <summary>The app's data lives under dataDir: files/ (private) and external/.</summary>
+        internal Application(string packageName, Assembly appAssembly, string dataDir)
         {
             _packageName = packageName;
             _resources.AppAssembly = appAssembly;
-            ExternalFilesDir = externalFilesDir;
+            FilesDir = Path.Combine(dataDir, "files");
+            ExternalFilesDir = Path.Combine(dataDir, "external");
         }
 
         public static Context Context { get; internal set; }
@@ -40,6 +42,8 @@ namespace Android.App
         public override Android.Content.PM.PackageManager PackageManager => _packageManager;
 
         public override Android.Content.Res.Resources Resources => _resources;
+
+        internal string FilesDir { get; }
 
         internal string ExternalFilesDir { get; }
 
@@ -338,6 +342,21 @@ namespace Android.App
         internal virtual void OnShow()
         {
         }
+
+        /// <summary>What Back does to a cancelable dialog; set by the platform that showed it.</summary>
+        internal Action CancelAction { get; set; }
+
+        /// <summary>Back: a cancelable dialog is cancelled and closes; another stays.</summary>
+        internal bool Cancel()
+        {
+            if (this is AlertDialog alert && !alert.Cancelable)
+            {
+                return false;
+            }
+            CancelAction?.Invoke();
+            Dismiss();
+            return true;
+        }
     }
 
     public class AlertDialog : Dialog
@@ -349,6 +368,8 @@ namespace Android.App
             Title = builder.Title;
             Message = builder.Message;
             Cancelable = builder.Cancelable;
+            Items = builder.Items;
+            _itemsHandler = builder.ItemsHandler;
             var panel = new DialogPanel(builder.Context);
             if (builder.View != null)
             {
@@ -372,11 +393,22 @@ namespace Android.App
             Window.SetRoot(panel);
         }
 
+        private readonly EventHandler<DialogClickEventArgs> _itemsHandler;
+
         public string Title { get; }
 
         public string Message { get; }
 
         public bool Cancelable { get; }
+
+        /// <summary>A list to pick one from (as an action sheet shows), or null.</summary>
+        internal string[] Items { get; }
+
+        internal void ClickItem(int which)
+        {
+            _itemsHandler?.Invoke(this, new DialogClickEventArgs(which));
+            Dismiss();
+        }
 
         internal View ContentView => Window.Root;
 
@@ -469,6 +501,17 @@ namespace Android.App
             public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler)
             {
                 Buttons[(int)DialogButtonType.Negative] = (text, handler);
+                return this;
+            }
+
+            internal string[] Items { get; private set; }
+
+            internal EventHandler<DialogClickEventArgs> ItemsHandler { get; private set; }
+
+            internal Builder SetItems(string[] items, EventHandler<DialogClickEventArgs> handler)
+            {
+                Items = items;
+                ItemsHandler = handler;
                 return this;
             }
 

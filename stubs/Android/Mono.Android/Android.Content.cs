@@ -27,7 +27,11 @@ namespace Android.Content
 
         public virtual Java.Lang.Object GetSystemService(string name) => Host.GetService(name);
 
-        public virtual Java.IO.File GetExternalFilesDir(string type) => new Java.IO.File(Host.ExternalFilesDir);
+        public virtual Java.IO.File GetExternalFilesDir(string type)
+        {
+            global::System.IO.Directory.CreateDirectory(Host.ExternalFilesDir);
+            return new Java.IO.File(Host.ExternalFilesDir);
+        }
 
         public void StartActivity(Type type)
         {

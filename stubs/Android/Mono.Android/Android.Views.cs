@@ -413,6 +413,8 @@ namespace Android.Views.InputMethods
     {
         internal bool KeyboardShown { get; private set; }
 
+        internal void ShowSoftInput() => KeyboardShown = true;
+
         public bool HideSoftInputFromWindow(IBinder windowToken, HideSoftInputFlags flags)
         {
             if (windowToken == null || !KeyboardShown)

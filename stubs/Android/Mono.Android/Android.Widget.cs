@@ -59,6 +59,11 @@ namespace Android.Widget
         /// <summary>The text was set (by the app or typed); the Forms renderer follows it.</summary>
         internal event Action<TextView> TextChanged;
 
+        /// <summary>The keyboard's action key (Done/Enter) was pressed in this view.</summary>
+        internal event Action EditorAction;
+
+        internal void PerformEditorAction() => EditorAction?.Invoke();
+
         public void SetText(string text, BufferType type)
         {
             Text = text;

@@ -3,4 +3,4 @@ using System.Runtime.CompilerServices;
 
 [assembly: InternalsVisibleTo("Xamarin.Forms.Platform.Android")]
 [assembly: InternalsVisibleTo("Xamarin.Essentials")]
-[assembly: InternalsVisibleTo("Device")]
+[assembly: InternalsVisibleTo("AndroidDevice")]

@@ -1,0 +1,499 @@
+// Stands in for the AndroidX (Core, Lifecycle, Camera) and Google Material bindings the code calls.
+using System;
+using System.Collections.Generic;
+using Android.Content;
+using Android.OS;
+using Google.Common.Util.Concurrent;
+using Java.Util.Concurrent;
+
+namespace AndroidX.Lifecycle
+{
+    /// <summary>Something with a lifecycle that camera use cases can be bound to.</summary>
+    public interface ILifecycleOwner
+    {
+    }
+}
+
+namespace AndroidX.Core.Content
+{
+    public static class ContextCompat
+    {
+        public static IExecutor GetMainExecutor(Context context) => new MainThreadExecutor();
+
+        private sealed class MainThreadExecutor : Java.Lang.Object, IExecutor
+        {
+            public void Execute(Java.Lang.IRunnable command)
+            {
+                new Handler(Looper.MainLooper).Post(command.Run);
+            }
+        }
+    }
+
+    public class FileProvider : Java.Lang.Object
+    {
+        /// <summary>content://authority/files/name: the app's files are shared under their file name.</summary>
+        public static Android.Net.Uri GetUriForFile(Context context, string authority, Java.IO.File file)
+        {
+            return Android.Net.Uri.Parse("content://" + authority + "/files/" + System.IO.Path.GetFileName(file.Path));
+        }
+    }
+}
+
+namespace AndroidX.Camera.Core
+{
+    using Android.Graphics;
+    using Android.Util;
+    using Java.Nio;
+
+    public interface ICamera : IDisposable
+    {
+        ICameraControl CameraControl { get; }
+
+        ICameraInfo CameraInfo { get; }
+    }
+
+    public interface ICameraControl
+    {
+        IListenableFuture EnableTorch(bool torch);
+    }
+
+    public interface ICameraInfo
+    {
+        bool HasFlashUnit { get; }
+    }
+
+    public interface IImageInfo
+    {
+        int RotationDegrees { get; }
+    }
+
+    public interface IImageProxyPlaneProxy
+    {
+        ByteBuffer Buffer { get; }
+
+        int RowStride { get; }
+    }
+
+    public interface IImageProxy : IDisposable
+    {
+        int Width { get; }
+
+        int Height { get; }
+
+        int Format { get; }
+
+        Rect CropRect { get; }
+
+        IImageInfo ImageInfo { get; }
+
+        IImageProxyPlaneProxy[] GetPlanes();
+
+        void Close();
+    }
+
+    public sealed class CameraSelector : Java.Lang.Object
+    {
+        private CameraSelector(string lens)
+        {
+            Lens = lens;
+        }
+
+        public static CameraSelector DefaultFrontCamera { get; } = new CameraSelector("front");
+
+        public static CameraSelector DefaultBackCamera { get; } = new CameraSelector("back");
+
+        internal string Lens { get; }
+    }
+
+    public class ViewPort : Java.Lang.Object
+    {
+    }
+
+    public abstract class UseCase : Java.Lang.Object
+    {
+    }
+
+    public sealed class UseCaseGroup : Java.Lang.Object
+    {
+        private UseCaseGroup(List<UseCase> useCases)
+        {
+            UseCases = useCases;
+        }
+
+        internal List<UseCase> UseCases { get; }
+
+        public sealed class Builder : Java.Lang.Object
+        {
+            private readonly List<UseCase> _useCases = new List<UseCase>();
+
+            public Builder AddUseCase(UseCase useCase)
+            {
+                _useCases.Add(useCase);
+                return this;
+            }
+
+            public Builder SetViewPort(ViewPort viewPort)
+            {
+                return this;
+            }
+
+            public UseCaseGroup Build() => new UseCaseGroup(_useCases);
+        }
+    }
+
+    public sealed class Preview : UseCase
+    {
+        public void SetSurfaceProvider(ISurfaceProvider surfaceProvider)
+        {
+        }
+
+        public interface ISurfaceProvider
+        {
+        }
+
+        public sealed class Builder : Java.Lang.Object
+        {
+            public Preview Build() => new Preview();
+        }
+    }
+
+    public class ImageCaptureException : Java.Lang.Exception
+    {
+        public ImageCaptureException(string message) : base(message)
+        {
+        }
+    }
+
+    public sealed class ImageCapture : UseCase
+    {
+        public const int FlashModeAuto = 0;
+        public const int FlashModeOn = 1;
+        public const int FlashModeOff = 2;
+
+        public int FlashMode { get; set; } = FlashModeOff;
+
+        internal bool Bound { get; set; }
+
+        /// <summary>Takes the camera's current picture; without one, or when unbound, the callback gets an error.</summary>
+        public void TakePicture(IExecutor executor, OnImageCapturedCallback callback)
+        {
+            var picture = Camera.Picture;
+            executor.Execute(new Java.Lang.Runnable(() =>
+            {
+                if (!Bound || picture == null)
+                {
+                    callback.OnError(new ImageCaptureException(Bound ? "No picture" : "Not bound to a valid Camera"));
+                }
+                else
+                {
+                    callback.OnCaptureSuccess(picture.ToProxy(null));
+                }
+            }));
+        }
+
+        public abstract class OnImageCapturedCallback : Java.Lang.Object
+        {
+            public virtual void OnCaptureSuccess(IImageProxy image)
+            {
+            }
+
+            public virtual void OnError(ImageCaptureException exception)
+            {
+            }
+        }
+
+        public sealed class Builder : Java.Lang.Object
+        {
+            public Builder SetDefaultResolution(Size resolution) => this;
+
+            public ImageCapture Build() => new ImageCapture();
+        }
+    }
+
+    public sealed class ImageAnalysis : UseCase
+    {
+        public const int StrategyKeepOnlyLatest = 0;
+        private IExecutor _executor;
+        private IAnalyzer _analyzer;
+        private bool _imageOpen;
+
+        internal bool Bound { get; set; }
+
+        public void SetAnalyzer(IExecutor executor, IAnalyzer analyzer)
+        {
+            _executor = executor;
+            _analyzer = analyzer;
+        }
+
+        /// <summary>Keep-only-latest: a frame is dropped while the previous image is still open.</summary>
+        internal bool Deliver(Frame frame)
+        {
+            var executor = _executor;
+            var analyzer = _analyzer;
+            if (!Bound || analyzer == null || _imageOpen)
+            {
+                return false;
+            }
+            _imageOpen = true;
+            executor.Execute(new Java.Lang.Runnable(() => analyzer.Analyze(frame.ToProxy(() => _imageOpen = false))));
+            return true;
+        }
+
+        public interface IAnalyzer
+        {
+            void Analyze(IImageProxy image);
+        }
+
+        public sealed class Builder : Java.Lang.Object
+        {
+            public Builder SetBackpressureStrategy(int strategy) => this;
+
+            public Builder SetDefaultResolution(Size resolution) => this;
+
+            public ImageAnalysis Build() => new ImageAnalysis();
+        }
+    }
+
+    /// <summary>What the camera sees: pixel bytes of one plane, with the frame's geometry.</summary>
+    internal sealed class Frame
+    {
+        public byte[] Data;
+        public int Width;
+        public int Height;
+        public int RowStride;
+        public int Rotation;
+        public int Format;
+        public Rect CropRect;
+
+        public IImageProxy ToProxy(Action closed) => new ImageProxy(this, closed);
+
+        private sealed class ImageProxy : Java.Lang.Object, IImageProxy, IImageInfo, IImageProxyPlaneProxy
+        {
+            private readonly Frame _frame;
+            private Action _closed;
+
+            public ImageProxy(Frame frame, Action closed)
+            {
+                _frame = frame;
+                _closed = closed;
+                Buffer = ByteBuffer.Wrap((byte[])frame.Data.Clone());
+            }
+
+            public int Width => _frame.Width;
+
+            public int Height => _frame.Height;
+
+            public int Format => _frame.Format;
+
+            public Rect CropRect => _frame.CropRect ?? new Rect(0, 0, _frame.Width, _frame.Height);
+
+            public IImageInfo ImageInfo => this;
+
+            public int RotationDegrees => _frame.Rotation;
+
+            public ByteBuffer Buffer { get; }
+
+            public int RowStride => _frame.RowStride;
+
+            public IImageProxyPlaneProxy[] GetPlanes() => new IImageProxyPlaneProxy[] { this };
+
+            public void Close()
+            {
+                var closed = _closed;
+                _closed = null;
+                closed?.Invoke();
+            }
+        }
+    }
+
+    /// <summary>The device's camera: the host shows it frames; a picture is the last frame of JPEG format.</summary>
+    internal static class Camera
+    {
+        public static Frame Picture { get; set; }
+    }
+}
+
+namespace AndroidX.Camera.View
+{
+    using AndroidX.Camera.Core;
+
+    public class PreviewView : Android.Views.ViewGroup
+    {
+        public PreviewView(Context context) : base(context)
+        {
+        }
+
+        public Preview.ISurfaceProvider SurfaceProvider { get; } = new Surface();
+
+        public ViewPort ViewPort { get; } = new ViewPort();
+
+        private sealed class Surface : Java.Lang.Object, Preview.ISurfaceProvider
+        {
+        }
+    }
+}
+
+namespace AndroidX.Camera.Lifecycle
+{
+    using AndroidX.Camera.Core;
+    using AndroidX.Lifecycle;
+
+    /// <summary>The camera provider: a back and a front camera, the back one with a flash.</summary>
+    public sealed class ProcessCameraProvider : Java.Lang.Object
+    {
+        private static readonly ProcessCameraProvider Instance = new ProcessCameraProvider();
+        private readonly List<UseCase> _bound = new List<UseCase>();
+
+        private ProcessCameraProvider()
+        {
+        }
+
+        public static IListenableFuture GetInstance(Context context)
+        {
+            var future = new SettableFuture();
+            future.Set(Instance);
+            return future;
+        }
+
+        /// <summary>The use cases bound now; the host shows frames to their analysis.</summary>
+        internal static IReadOnlyList<UseCase> Bound => Instance._bound;
+
+        internal static CameraSelector BoundSelector { get; private set; }
+
+        public bool HasCamera(CameraSelector cameraSelector) => true;
+
+        public ICamera BindToLifecycle(ILifecycleOwner lifecycleOwner, CameraSelector cameraSelector, UseCaseGroup useCaseGroup)
+        {
+            lock (_bound)
+            {
+                foreach (var useCase in useCaseGroup.UseCases)
+                {
+                    SetBound(useCase, true);
+                    _bound.Add(useCase);
+                }
+                BoundSelector = cameraSelector;
+            }
+            return new BoundCamera(cameraSelector == CameraSelector.DefaultBackCamera);
+        }
+
+        public void UnbindAll()
+        {
+            lock (_bound)
+            {
+                foreach (var useCase in _bound)
+                {
+                    SetBound(useCase, false);
+                }
+                _bound.Clear();
+                BoundSelector = null;
+            }
+        }
+
+        private static void SetBound(UseCase useCase, bool bound)
+        {
+            if (useCase is ImageAnalysis analysis)
+            {
+                analysis.Bound = bound;
+            }
+            else if (useCase is ImageCapture capture)
+            {
+                capture.Bound = bound;
+            }
+        }
+
+        private sealed class BoundCamera : Java.Lang.Object, ICamera, ICameraControl, ICameraInfo
+        {
+            public BoundCamera(bool hasFlash)
+            {
+                HasFlashUnit = hasFlash;
+            }
+
+            public ICameraControl CameraControl => this;
+
+            public ICameraInfo CameraInfo => this;
+
+            public bool HasFlashUnit { get; }
+
+            internal bool Torch { get; private set; }
+
+            public IListenableFuture EnableTorch(bool torch)
+            {
+                var future = new SettableFuture();
+                if (!HasFlashUnit)
+                {
+                    throw new InvalidOperationException("No flash unit");
+                }
+                Torch = torch;
+                future.Set(null);
+                return future;
+            }
+        }
+    }
+}
+
+namespace Google.Android.Material.Snackbar
+{
+    using global::Android.Views;
+
+    /// <summary>A message at the bottom of the screen; the one shown is what the host reads.</summary>
+    public class Snackbar : Java.Lang.Object
+    {
+        public const int LengthIndefinite = -2;
+        public const int LengthShort = -1;
+        public const int LengthLong = 0;
+
+        private Snackbar(View view, string text, int duration)
+        {
+            Text = text;
+            Duration = duration;
+        }
+
+        /// <summary>The snackbar shown now, or null.</summary>
+        internal static Snackbar Current { get; private set; }
+
+        /// <summary>Every snackbar shown, oldest first.</summary>
+        internal static List<Snackbar> Shown { get; } = new List<Snackbar>();
+
+        internal string Text { get; }
+
+        /// <summary>LengthIndefinite, LengthShort, LengthLong, or milliseconds when positive.</summary>
+        internal int Duration { get; }
+
+        public static Snackbar Make(View view, string text, int duration)
+        {
+            if (view == null)
+            {
+                throw new Java.Lang.IllegalArgumentException("No suitable parent found from the given view. Please provide a valid view.");
+            }
+            return new Snackbar(view, text, duration);
+        }
+
+        /// <summary>Shows it in place of the current one; a timed one goes away after its time.</summary>
+        public void Show()
+        {
+            Current = this;
+            lock (Shown)
+            {
+                Shown.Add(this);
+            }
+            if (Duration != LengthIndefinite)
+            {
+                Looper.MainLooper.Post(() =>
+                {
+                    if (Current == this)
+                    {
+                        Current = null;
+                    }
+                }, Duration == LengthShort ? 1500 : Duration == LengthLong ? 2750 : Duration);
+            }
+        }
+
+        public void Dismiss()
+        {
+            if (Current == this)
+            {
+                Current = null;
+            }
+        }
+    }
+}

@@ -1,0 +1,262 @@
+// Stands in for Xamarin.Forms.Platform.Android's renderer bases and the Entry and Label renderers.
+using System;
+using System.ComponentModel;
+using Android.Content;
+using Android.Widget;
+using AView = Android.Views.View;
+
+namespace Xamarin.Forms.Platform.Android
+{
+    public class ElementChangedEventArgs<TElement> : EventArgs where TElement : Element
+    {
+        public ElementChangedEventArgs(TElement oldElement, TElement newElement)
+        {
+            OldElement = oldElement;
+            NewElement = newElement;
+        }
+
+        public TElement OldElement { get; }
+
+        public TElement NewElement { get; }
+    }
+
+    /// <summary>What the platform knows of a renderer: the native view it is and the element it shows.</summary>
+    internal interface IVisualElementRenderer : IDisposable
+    {
+        VisualElement Element { get; }
+
+        AView View { get; }
+
+        void SetElement(VisualElement element);
+    }
+
+    public abstract class VisualElementRenderer<TElement> : global::Android.Views.ViewGroup, IVisualElementRenderer where TElement : VisualElement
+    {
+        protected VisualElementRenderer(Context context) : base(context)
+        {
+        }
+
+        public TElement Element { get; private set; }
+
+        VisualElement IVisualElementRenderer.Element => Element;
+
+        AView IVisualElementRenderer.View => this;
+
+        void IVisualElementRenderer.SetElement(VisualElement element)
+        {
+            var old = Element;
+            if (old != null)
+            {
+                old.PropertyChanged -= OnElementPropertyChanged;
+                ((IVisualElementController)old).FocusChangeRequested -= OnFocusChangeRequested;
+            }
+            Element = (TElement)element;
+            if (Element != null)
+            {
+                Element.PropertyChanged += OnElementPropertyChanged;
+                ((IVisualElementController)Element).FocusChangeRequested += OnFocusChangeRequested;
+            }
+            OnElementChanged(new ElementChangedEventArgs<TElement>(old, Element));
+        }
+
+        protected virtual void OnElementChanged(ElementChangedEventArgs<TElement> e)
+        {
+        }
+
+        protected virtual void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == VisualElement.IsVisibleProperty.PropertyName)
+            {
+                Visibility = Element.IsVisible ? global::Android.Views.ViewStates.Visible : global::Android.Views.ViewStates.Gone;
+            }
+        }
+
+        /// <summary>The native view that takes the focus when the element asks for it.</summary>
+        internal virtual AView FocusView => null;
+
+        private void OnFocusChangeRequested(object sender, VisualElement.FocusRequestArgs e)
+        {
+            var view = FocusView;
+            if (view == null)
+            {
+                return;
+            }
+            if (e.Focus)
+            {
+                e.Result = view.RequestFocus();
+            }
+            else
+            {
+                view.ClearFocus();
+                e.Result = true;
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && Element != null)
+            {
+                Element.PropertyChanged -= OnElementPropertyChanged;
+                ((IVisualElementController)Element).FocusChangeRequested -= OnFocusChangeRequested;
+            }
+            base.Dispose(disposing);
+        }
+    }
+
+    public abstract class ViewRenderer<TView, TNativeView> : VisualElementRenderer<TView> where TView : View where TNativeView : AView
+    {
+        protected ViewRenderer(Context context) : base(context)
+        {
+        }
+
+        public TNativeView Control { get; private set; }
+
+        internal override AView FocusView => Control;
+
+        protected void SetNativeControl(TNativeView control)
+        {
+            if (Control != null)
+            {
+                Control.FocusChange -= OnNativeFocusChange;
+                RemoveView(Control);
+            }
+            Control = control;
+            if (control != null)
+            {
+                AddView(control);
+                control.FocusChange += OnNativeFocusChange;
+            }
+        }
+
+        private void OnNativeFocusChange(object sender, AView.FocusChangeEventArgs e)
+        {
+            ((IElementController)Element)?.SetValueFromRenderer(VisualElement.IsFocusedProperty, e.HasFocus);
+        }
+    }
+
+    /// <summary>The EditText of an Entry.</summary>
+    public class FormsEditText : EditText
+    {
+        public FormsEditText(Context context) : base(context)
+        {
+        }
+    }
+
+    /// <summary>
+    /// Shows an Entry in a FormsEditText and keeps their texts alike both ways; the keyboard's
+    /// action key completes the entry.
+    /// </summary>
+    public class EntryRenderer : ViewRenderer<Entry, FormsEditText>
+    {
+        // Focus shows the soft keyboard while this is set.
+        internal bool HandleKeyboardOnFocus = true;
+
+        public EntryRenderer(Context context) : base(context)
+        {
+        }
+
+        protected override void OnElementChanged(ElementChangedEventArgs<Entry> e)
+        {
+            base.OnElementChanged(e);
+            if (e.NewElement == null)
+            {
+                return;
+            }
+            if (Control == null)
+            {
+                var editText = new FormsEditText(Context);
+                SetNativeControl(editText);
+                editText.TextChanged += OnNativeTextChanged;
+                editText.EditorAction += OnEditorAction;
+                editText.FocusChange += OnFocusShowKeyboard;
+            }
+            Control.Hint = Element.Placeholder;
+            Control.Text = Element.Text;
+        }
+
+        protected override void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            base.OnElementPropertyChanged(sender, e);
+            if (e.PropertyName == Entry.TextProperty.PropertyName && Control.Text != (Element.Text ?? ""))
+            {
+                Control.Text = Element.Text;
+            }
+            else if (e.PropertyName == Entry.PlaceholderProperty.PropertyName)
+            {
+                Control.Hint = Element.Placeholder;
+            }
+        }
+
+        private void OnNativeTextChanged(TextView view)
+        {
+            if (Element != null && (Element.Text ?? "") != view.Text)
+            {
+                ((IElementController)Element).SetValueFromRenderer(Entry.TextProperty, view.Text);
+            }
+        }
+
+        private void OnEditorAction()
+        {
+            ((IEntryController)Element)?.SendCompleted();
+        }
+
+        private void OnFocusShowKeyboard(object sender, AView.FocusChangeEventArgs e)
+        {
+            if (e.HasFocus && HandleKeyboardOnFocus)
+            {
+                ((global::Android.App.Application)global::Android.App.Application.Context).InputMethodManager.ShowSoftInput();
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && Control != null)
+            {
+                Control.TextChanged -= OnNativeTextChanged;
+                Control.EditorAction -= OnEditorAction;
+                Control.FocusChange -= OnFocusShowKeyboard;
+            }
+            base.Dispose(disposing);
+        }
+    }
+
+    /// <summary>Shows a Label's text in a TextView.</summary>
+    public class LabelRenderer : ViewRenderer<Label, TextView>
+    {
+        public LabelRenderer(Context context) : base(context)
+        {
+        }
+
+        protected override void OnElementChanged(ElementChangedEventArgs<Label> e)
+        {
+            base.OnElementChanged(e);
+            if (e.NewElement == null)
+            {
+                return;
+            }
+            if (Control == null)
+            {
+                SetNativeControl(new TextView(Context));
+            }
+            Control.Text = Element.Text;
+        }
+
+        protected override void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            base.OnElementPropertyChanged(sender, e);
+            if (e.PropertyName == Label.TextProperty.PropertyName || e.PropertyName == Label.FormattedTextProperty.PropertyName)
+            {
+                Control.Text = Element.Text;
+            }
+        }
+    }
+
+    public static class ContextExtensions
+    {
+        /// <summary>The activity a view's context is, or the one on top when it is the application.</summary>
+        public static global::Android.App.Activity GetActivity(this Context self)
+        {
+            return self as global::Android.App.Activity ?? ((global::Android.App.Application)global::Android.App.Application.Context).TopActivity;
+        }
+    }
+}
