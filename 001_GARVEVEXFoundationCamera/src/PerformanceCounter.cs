@@ -26,7 +26,8 @@ namespace GARVEVEX.Foundation.Camera
             /// Each value gets an empty list when the class loads, so key metric lookups never miss
             /// unless a value is added later and skipped.
             /// </summary>
-            ImageManipulation, Scaling, Rotating, Cropping, Decoding, Encoding, Writing, BarcodeHit, BarcodeNoHit
+            ImageManipulation, Scaling, Rotating, Cropping, Decoding, Encoding, Writing, BarcodeHit, BarcodeNoHit,
+            ScannerImageClosedTime, ScannerPlanarYUVLuminanceSourceTime, ScannerCropTime, ScannerRotationTime, ScannerBarcodeReaderSuccessDecodeTime, ScannerBarcodeReaderFailDecodeTime
         };
         /// <summary>
         /// Only the dictionaries are concurrent; the inner List&lt;double&gt; instances are plain
