@@ -260,3 +260,11 @@ namespace Xamarin.Forms.Platform.Android
         }
     }
 }
+
+namespace Xamarin.Forms.Platform.Android
+{
+    /// <summary>An effect on an Android view: Container is the renderer, Control its native control.</summary>
+    public abstract class PlatformEffect : PlatformEffect<global::Android.Views.ViewGroup, global::Android.Views.View>
+    {
+    }
+}

@@ -110,7 +110,7 @@ namespace Sdk.BriveRen
         {
             foreach (var child in layout.Children)
             {
-                Traverse(child);
+                Traverse(child as View);
             }
         }
 
