@@ -112,7 +112,7 @@ namespace VelnovioApi
                 }
                 catch (Exception e) when (!context.Response.HasStarted)
                 {
-                    context.Response.StatusCode = StatusCodes.Status500InternalServerError;
+                    context.Response.StatusCode = e is Newtonsoft.Json.JsonException ? StatusCodes.Status400BadRequest : StatusCodes.Status500InternalServerError;
                     context.Response.ContentType = "application/json";
                     await context.Response.WriteAsync(Newtonsoft.Json.JsonConvert.SerializeObject(new { Message = e.Message }));
                 }

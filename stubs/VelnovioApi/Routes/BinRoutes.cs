@@ -10,6 +10,7 @@ using velnovio.Infrastructure.Common.Standard.Dtos.Core;
 using velnovio.Infrastructure.Common.Standard.Dtos.ModelDto.Bins;
 using velnovio.Infrastructure.Common.Standard.Dtos.Picklist;
 using velnovio.Infrastructure.Common.Standard.Enums;
+using velnovio.Infrastructure.Common.Standard.Enums.Replenishment;
 
 namespace VelnovioApi.Routes
 {
@@ -340,7 +341,7 @@ namespace VelnovioApi.Routes
                 var documentId = (int?)dto["DocumentId"] ?? 0;
                 if (type == null || !DocumentExists(store, type.Value, documentId))
                 {
-                    return Api.NotFound($"Document {documentId} does not exist.");
+                    return Api.NotFound($"{type} {documentId} does not exist or is closed.");
                 }
 
                 var attachment = AttachmentOf(store, bin.Id);
@@ -412,7 +413,9 @@ namespace VelnovioApi.Routes
         }
 
         private static bool DocumentExists(Store store, BinDocumentTypeEnum type, int id) =>
-            type == BinDocumentTypeEnum.Picklist ? store.Picklists.Any(p => p.Id == id) : store.Replenishments.Any(r => r.Id == id);
+            type == BinDocumentTypeEnum.Picklist
+                ? store.Picklists.Any(p => p.Id == id)
+                : store.Replenishments.Any(r => r.Id == id && r.Status != (int)ReplenishmentStatusEnum.Closed);
 
         #endregion
     }

@@ -195,12 +195,12 @@ namespace VelnovioApi.Routes
         #region boxes and box ranges
 
         /// <summary>
-        /// A box another order may use: not yet holding an order, not express unless asked, and
+        /// A box another order may use: not yet holding an order, express or not as asked (null: either), and
         /// not inside the range or defined boxes of another picklist that still has open lines.
         /// </summary>
-        private static bool IsFree(Store store, Box box, bool express, int? excludePicklistId)
+        private static bool IsFree(Store store, Box box, bool? express, int? excludePicklistId)
         {
-            if (box.OrderId != null || box.IsExpress != express)
+            if (box.OrderId != null || express != null && box.IsExpress != express)
             {
                 return false;
             }
@@ -210,7 +210,7 @@ namespace VelnovioApi.Routes
                                              && OpenLines(store, PicklistIds(store, p.Id)).Any());
         }
 
-        private static List<Box> FreeBoxes(Store store, string location, int from, int? to, bool express, int? excludePicklistId) =>
+        private static List<Box> FreeBoxes(Store store, string location, int from, int? to, bool? express, int? excludePicklistId) =>
             store.Boxes.Where(b => string.Equals(b.LocationCode, location, StringComparison.OrdinalIgnoreCase) && b.Number >= from && (to == null || b.Number <= to))
                 .Where(b => IsFree(store, b, express, excludePicklistId)).OrderBy(b => b.Number).ToList();
 
@@ -368,7 +368,7 @@ namespace VelnovioApi.Routes
                     int from = dto.FromBox > 0 ? dto.FromBox : root.FromBox ?? 1, to = dto.ToBox > 0 ? dto.ToBox : root.ToBox ?? int.MaxValue;
                     box = root.DefinedBoxes.Any()
                         ? root.DefinedBoxes.Select(n => store.Boxes.FirstOrDefault(b => b.Number == n && b.LocationCode == root.LocationCode)).FirstOrDefault(b => b != null && b.OrderId == null)
-                        : FreeBoxes(store, root.LocationCode, from, to, false, parentId).FirstOrDefault();
+                        : FreeBoxes(store, root.LocationCode, from, to, null, parentId).FirstOrDefault();
                     if (box == null)
                     {
                         return Api.BadRequest($"No free box left in boxes {from}–{to} for order {order.OrderNr}.");

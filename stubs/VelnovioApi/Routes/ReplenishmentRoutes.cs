@@ -160,12 +160,11 @@ namespace VelnovioApi.Routes
                         return Api.BadRequest($"Unknown replenishment status {dto.ReplenishmentStatus}.");
                     }
 
-                    document.Status = dto.ReplenishmentStatus.Value;
-                    // Picking finished with nothing picked: nothing to put, so the document closes.
-                    if (document.Status == (int)ReplenishmentStatusEnum.ReadyToPut && document.Lines.All(l => l.PickedQty == 0))
-                    {
-                        document.Status = Closed;
-                    }
+                    // ReadyToPut asks to end picking: with nothing picked there is nothing to put and the
+                    // document closes; otherwise it stays in progress (ReadyToPick), where the put job takes it.
+                    document.Status = dto.ReplenishmentStatus.Value != (int)ReplenishmentStatusEnum.ReadyToPut
+                        ? dto.ReplenishmentStatus.Value
+                        : document.Lines.All(l => l.PickedQty == 0) ? Closed : (int)ReplenishmentStatusEnum.ReadyToPick;
 
                     if (document.Status == Closed)
                     {

@@ -21,6 +21,12 @@ namespace VelnovioApi.Routes
         private const string Invoices = "/api/v0.2/invoices";
         private const string Documents = "/api/v0.2/documentstorage";
 
+        /// <summary>A return takes no more lines once received, credited, rejected or replaced.</summary>
+        private static readonly int[] ClosedStatuses =
+        {
+            (int)ReturnStatusEnum.Received, (int)ReturnStatusEnum.Credited, (int)ReturnStatusEnum.Rejected, (int)ReturnStatusEnum.Replaced
+        };
+
         public static void Map(WebApplication app, Store store)
         {
             MapReturns(app, store);
@@ -108,7 +114,7 @@ namespace VelnovioApi.Routes
                     return Api.NotFound($"Return {id} does not exist.");
                 }
 
-                if (returnCase.StatusId != (int)ReturnStatusEnum.New)
+                if (ClosedStatuses.Contains(returnCase.StatusId))
                 {
                     return Api.BadRequest($"Return RET{id} is no longer open.");
                 }
@@ -321,7 +327,7 @@ namespace VelnovioApi.Routes
                 CustomerKey = orders.FirstOrDefault()?.Id ?? 0,
                 CustomerName = invoice.CustomerName,
                 OrderDate = invoice.InvoiceDate,
-                ReturnId = store.Returns.FirstOrDefault(r => r.InvoiceId == invoice.Id && r.StatusId == (int)ReturnStatusEnum.New)?.Id.ToString()
+                ReturnId = store.Returns.FirstOrDefault(r => r.InvoiceId == invoice.Id && !ClosedStatuses.Contains(r.StatusId))?.Id.ToString()
             };
             foreach (var line in invoice.Lines)
             {
