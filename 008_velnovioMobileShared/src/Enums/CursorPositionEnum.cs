@@ -11,9 +11,9 @@ namespace velnovio.MobileShared.Enums
     /// </summary>
     public enum CursorPositionEnum
     {
-        [LocalizedDisplayName(nameof(VelnovioMobileResources.Settings_CursorPosition_OptionEan))]
+        [LocalizedDisplayName(nameof(VelnovioMobileResource.Settings_CursorPosition_OptionEan))]
         Ean,
-        [LocalizedDisplayName(nameof(VelnovioMobileResources.Settings_CursorPosition_OptionQuantity))]
+        [LocalizedDisplayName(nameof(VelnovioMobileResource.Settings_CursorPosition_OptionQuantity))]
         Quantity
     }
 }

@@ -8,9 +8,9 @@ namespace velnovio.MobileShared.Enums
 
     public enum DisplayOrientationEnum
     {
-        [LocalizedDisplayName(nameof(VelnovioMobileResources.Settings_PortraitOrientation))]
+        [LocalizedDisplayName(nameof(VelnovioMobileResource.Settings_PortraitOrientation))]
         Portrait,
-        [LocalizedDisplayName(nameof(VelnovioMobileResources.Settings_LandscapeOrientation))]
+        [LocalizedDisplayName(nameof(VelnovioMobileResource.Settings_LandscapeOrientation))]
         Landscape
     }
 }

@@ -8,9 +8,9 @@ namespace velnovio.MobileShared.Enums
 
     public enum ScanningTypeEnum
     {
-        [LocalizedDisplayName(nameof(VelnovioMobileResources.Settings_ScanningType_OptionCamera))]
+        [LocalizedDisplayName(nameof(VelnovioMobileResource.Settings_ScanningType_OptionCamera))]
         DeviceCamera,
-        [LocalizedDisplayName(nameof(VelnovioMobileResources.Settings_ScanningType_OptionHardwareScanner))]
+        [LocalizedDisplayName(nameof(VelnovioMobileResource.Settings_ScanningType_OptionHardwareScanner))]
         HardwareScanner
     }
 }

@@ -11,9 +11,9 @@ namespace velnovio.MobileShared.Enums
     /// </summary>
     public enum SortingTypeEnum
     {
-        [LocalizedDisplayName(nameof(VelnovioMobileResources.Settings_SortingType_OptionDefault))]
+        [LocalizedDisplayName(nameof(VelnovioMobileResource.Settings_SortingType_OptionDefault))]
         Default,
-        [LocalizedDisplayName(nameof(VelnovioMobileResources.Settings_SortingType_OptionManufacturerAndItemName))]
+        [LocalizedDisplayName(nameof(VelnovioMobileResource.Settings_SortingType_OptionManufacturerAndItemName))]
         ByManufacturerAndItemName
     }
 }

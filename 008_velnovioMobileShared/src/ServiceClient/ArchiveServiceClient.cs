@@ -10,7 +10,7 @@ namespace velnovio.MobileShared.ServiceClient
     public class ArchiveServiceClient : AuthenticatedServiceClientBase, IArchiveServiceClient
     {
         public ArchiveServiceClient(IVelnovioHttpClientFactory httpClientFactory) : 
-            base(httpClientFactory, "api/v0.2/archive", ApiVersionEnum.Two)
+            base(httpClientFactory, "api/v0.2/archive", ApiVersionEnum.V2)
         {
         }
 

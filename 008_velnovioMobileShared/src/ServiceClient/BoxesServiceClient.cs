@@ -11,7 +11,7 @@ namespace velnovio.MobileShared.ServiceClient
     public class BoxesServiceClient : AuthenticatedServiceClientBase, IBoxesServiceClient
     {
         public BoxesServiceClient(IVelnovioHttpClientFactory httpClientFactory) :
-            base(httpClientFactory, "api/v0.2/boxes", ApiVersionEnum.Two)
+            base(httpClientFactory, "api/v0.2/boxes", ApiVersionEnum.V2)
         {
         }
 

@@ -13,7 +13,7 @@ namespace velnovio.MobileShared.ServiceClient
     public class CustomerOrderServiceClient : AuthenticatedServiceClientBase, ICustomerOrderServiceClient
     {
         public CustomerOrderServiceClient(IVelnovioHttpClientFactory httpClientFactory) :
-            base(httpClientFactory, "api/v0.2/customerorder", ApiVersionEnum.Two)
+            base(httpClientFactory, "api/v0.2/customerorder", ApiVersionEnum.V2)
         {
         }
 

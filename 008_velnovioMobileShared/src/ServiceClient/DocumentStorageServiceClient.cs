@@ -13,7 +13,7 @@ namespace velnovio.MobileShared.ServiceClient
     public class DocumentStorageServiceClient : AuthenticatedServiceClientBase, IDocumentStorageServiceClient
     {
         public DocumentStorageServiceClient(IVelnovioHttpClientFactory httpClientFactory) :
-            base(httpClientFactory, "api/v0.2/documentstorage", ApiVersionEnum.Two)
+            base(httpClientFactory, "api/v0.2/documentstorage", ApiVersionEnum.V2)
         {
         }
 

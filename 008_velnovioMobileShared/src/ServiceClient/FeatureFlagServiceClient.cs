@@ -10,7 +10,7 @@ namespace velnovio.MobileShared.ServiceClient
     public class FeatureFlagServiceClient : AuthenticatedServiceClientBase, IFeatureFlagServiceClient
     {
         public FeatureFlagServiceClient(IVelnovioHttpClientFactory httpClientFactory) :
-            base(httpClientFactory, "api/v0.2/featureflag", ApiVersionEnum.Two)
+            base(httpClientFactory, "api/v0.2/featureflag", ApiVersionEnum.V2)
         {
         }
 

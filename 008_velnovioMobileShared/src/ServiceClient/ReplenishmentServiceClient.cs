@@ -24,7 +24,7 @@ namespace velnovio.MobileShared.ServiceClient
         /// All routes below are relative to the "api/v0.2/replenishments" base, so a route change
         /// on the server must be mirrored here and in the version argument together.
         /// </summary>
-        public ReplenishmentServiceClient(IVelnovioHttpClientFactory httpClientFactory) : base(httpClientFactory, "api/v0.2/replenishments", ApiVersionEnum.V02)
+        public ReplenishmentServiceClient(IVelnovioHttpClientFactory httpClientFactory) : base(httpClientFactory, "api/v0.2/replenishments", ApiVersionEnum.V2)
         {
         }
 

@@ -13,7 +13,7 @@ namespace velnovio.MobileShared.ServiceClient
 {
     public class ReturnServiceClient : AuthenticatedServiceClientBase, IReturnServiceClient
     {
-        public ReturnServiceClient(IVelnovioHttpClientFactory httpClientFactory) : base(httpClientFactory, "api/v0.2/returns", ApiVersionEnum.V02)
+        public ReturnServiceClient(IVelnovioHttpClientFactory httpClientFactory) : base(httpClientFactory, "api/v0.2/returns", ApiVersionEnum.V2)
         {
         }
 

@@ -11,7 +11,7 @@ namespace velnovio.MobileShared.ServiceClient
 {
     public class StockMovementTypeServiceClient : AuthenticatedServiceClientBase, IStockMovementTypeServiceClient
     {
-        public StockMovementTypeServiceClient(IVelnovioHttpClientFactory httpClientFactory) : base(httpClientFactory, "api/v0.2/StockMovementType", ApiVersionEnum.V02)
+        public StockMovementTypeServiceClient(IVelnovioHttpClientFactory httpClientFactory) : base(httpClientFactory, "api/v0.2/StockMovementType", ApiVersionEnum.V2)
         {
         }
 

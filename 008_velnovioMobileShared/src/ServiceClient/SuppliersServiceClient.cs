@@ -11,7 +11,7 @@ namespace velnovio.MobileShared.ServiceClient
 {
     public class SuppliersServiceClient : AuthenticatedServiceClientBase, ISuppliersServiceClient
     {
-        public SuppliersServiceClient(IVelnovioHttpClientFactory httpClientFactory) : base(httpClientFactory, "api/v0.2/suppliers", ApiVersionEnum.V02)
+        public SuppliersServiceClient(IVelnovioHttpClientFactory httpClientFactory) : base(httpClientFactory, "api/v0.2/suppliers", ApiVersionEnum.V2)
         {
         }
 

@@ -5,7 +5,7 @@ namespace velnovio.Infrastructure.Common.Standard.Dtos.Messaging
     /// </summary>
     public class PickEventDto
     {
-        public int BinKey { get; set; }
+        public int? BinKey { get; set; }
         public string BinName { get; set; }
         public int ItemKey { get; set; }
         public string ItemNrInt { get; set; }

@@ -134,14 +134,14 @@ namespace velnovio.Mobile.Features.PickToBox
 			// recognised action is ignored.
 			if (_scannedAction != null)
 			{
-				if (_scannedAction == InputActionEnum.ChangeBoxRange)
+				if (_scannedAction == InputActionEnum.BoxRange)
 				{
 					// The barcode is cleared before the modal opens so the action code is not left
 					// in the entry field.
 					ScannedBarcode = null;
 					await OpenBoxRangeModal();
 				}
-				else if (_scannedAction == InputActionEnum.DefineBoxes)
+				else if (_scannedAction == InputActionEnum.Boxes)
 				{
 					ScannedBarcode = null;
 					await OpenDefineBoxesModal();
@@ -220,7 +220,7 @@ namespace velnovio.Mobile.Features.PickToBox
 				ProcessModel.Picklist.CurrentItem.Bin.Id.Value,
 				ProcessModel.Picklist.CurrentItem.FromBox,
 				ProcessModel.Picklist.CurrentItem.ToBox,
-				ProcessModel.Picklist.CurrentItem.ItemInfo?.Barcodes?.FirstOrDefault(x => x.Type == ItemCodeTypeEnum.EAN)?.Value,
+				ProcessModel.Picklist.CurrentItem.ItemInfo?.Barcodes?.FirstOrDefault(x => x.Type == ItemCodeTypeEnum.Barcode)?.Value,
 				ProcessModel.Picklist.CurrentItem.InventoryKey.BatchNumber,
 				ProcessModel.Picklist.CurrentItem.InventoryKey.BestBeforeDate);
 

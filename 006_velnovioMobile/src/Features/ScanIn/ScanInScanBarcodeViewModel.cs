@@ -153,12 +153,12 @@ namespace velnovio.Mobile.Features.ScanIn
             // DefineBoxes are ignored here.
             if (_scannedAction != null)
             {
-                if(_scannedAction == InputActionEnum.ChangeBoxRange)
+                if(_scannedAction == InputActionEnum.BoxRange)
                 {
                     ResetModel();
                     await OpenBoxRangeModal();
                 }
-                else if (_scannedAction == InputActionEnum.DefineBoxes)
+                else if (_scannedAction == InputActionEnum.Boxes)
                 {
                     ResetModel();
                     await OpenDefineBoxesModal();

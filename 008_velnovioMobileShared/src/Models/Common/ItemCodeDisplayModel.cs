@@ -21,9 +21,9 @@ namespace velnovio.MobileShared.Models.Common
                 {
                     case ItemCodeTypeEnum.Barcode:
                         return VelnovioMobileResource.General_Barcode;
-                    case ItemCodeTypeEnum.ShopItemNumber:
+                    case ItemCodeTypeEnum.ShopCode:
                         return VelnovioMobileResource.General_ShopItemNumber;
-                    case ItemCodeTypeEnum.InternalItemNumber:
+                    case ItemCodeTypeEnum.InternalCode:
                         return VelnovioMobileResource.General_InternalItemNumber;
                     default:
                         return VelnovioMobileResource.General_Barcode;

@@ -172,7 +172,7 @@ namespace velnovio.MobileShared.Models.Common
         /// Used in one scan shipping.
         /// </param>
         /// <returns></returns>
-        private int FindNextIndex(int index, DirectionEnum direction = DirectionEnum.Next, bool findUnscanned = false)
+        private int FindNextIndex(int index, DirectionEnum direction = DirectionEnum.Forward, bool findUnscanned = false)
         {
             // if all item other than current are deleted, there is no next item
             if (Items.Where(x => x != CurrentItem).All(x => x.Deleted))
@@ -182,10 +182,10 @@ namespace velnovio.MobileShared.Models.Common
 
             switch (direction)
             {
-                case DirectionEnum.Next:
+                case DirectionEnum.Forward:
                     index++;
                     break;
-                case DirectionEnum.Prev:
+                case DirectionEnum.Backward:
                     index--;
                     break;
             }

@@ -106,7 +106,7 @@ namespace velnovio.MobileShared.Models.Common
         /// Counts distinct bin and item pairs, so split rows of the same item in the same bin count
         /// once.
         /// </summary>
-        public int ItemCount => ItemsActive.GroupBy(i => new { i.Bin.Id, i.ItemInfo.Id }).Count();
+        public int ItemCount => ItemsActive.GroupBy(i => new { BinId = i.Bin.Id, ItemId = i.ItemInfo.Id }).Count();
 
         public PicklistItemModel CurrentItem
         {

@@ -1,7 +1,6 @@
 using velnovio.Infrastructure.Common.Standard.Dtos;
 using System.Threading.Tasks;
 using velnovio.Infrastructure.Common.Standard.Exceptions;
-using velnovio.Infrastructure.Common.Standard.Exceptions.Clients;
 
 namespace velnovio.MobileShared.ServiceClient.Interfaces
 {

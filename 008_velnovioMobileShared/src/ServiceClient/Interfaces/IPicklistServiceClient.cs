@@ -28,7 +28,7 @@ namespace velnovio.MobileShared.ServiceClient.Interfaces
         Task<IList<PicklistDetailDto>> GetPicklistDetail(
             int id,
             bool excludeSplitPicklistItems,
-            PicklistGroupItemsOptionsEnum groupItems = PicklistGroupItemsOptionsEnum.NoGroup,
+            PicklistGroupItemsOptionsEnum groupItems = PicklistGroupItemsOptionsEnum.None,
             string binGroup = null);
 
         /// <summary>

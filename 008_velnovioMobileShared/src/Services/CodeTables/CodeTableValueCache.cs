@@ -28,7 +28,7 @@ namespace velnovio.MobileShared.Services.CodeTables
             // needs its own case here.
             switch (codeTableType)
             {
-                case CodeTableTypeEnum.ReturnReason:
+                case CodeTableTypeEnum.ReturnLineReason:
                     // The enum name is the cache key, so each table is fetched at most once until
                     // ExpireAll is called.
                     return await _codeTableCache.GetOrSetAsync(codeTableType.ToString(), () => _returnServiceClient.GetReasons());

@@ -43,7 +43,7 @@ namespace velnovio.MobileShared.Services.Picklist
                 currentItem.Bin.Id,
                 currentItem.FromBox,
                 currentItem.ToBox,
-                currentItem.ItemInfo?.Barcodes?.FirstOrDefault(x => x.Type == ItemCodeTypeEnum.EAN && x.IsDefault)?.Value,
+                currentItem.ItemInfo?.Barcodes?.FirstOrDefault(x => x.Type == ItemCodeTypeEnum.Barcode && x.IsDefault)?.Value,
                 batchNumber,
                 bestBeforeDate,
                 serialNumber,

@@ -26,7 +26,7 @@ namespace velnovio.Mobile.ServiceClient
         /// here requires an authenticated client.
         /// </summary>
         public BinServiceClient(IVelnovioHttpClientFactory httpClientFactory) :
-            base(httpClientFactory, "api/v0.2/bins", ApiVersionEnum.V0_2)
+            base(httpClientFactory, "api/v0.2/bins", ApiVersionEnum.V2)
         {
         }
 

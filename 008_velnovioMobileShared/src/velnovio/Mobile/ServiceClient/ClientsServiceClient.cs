@@ -20,7 +20,7 @@ namespace velnovio.Mobile.ServiceClient
         /// against the server.
         /// </summary>
         public ClientsServiceClient(IVelnovioHttpClientFactory httpClientFactory, IApplicationProvider applicationProvider)
-            : base(httpClientFactory, "api/v0.2/clients", ApiVersionEnum.V0_2)
+            : base(httpClientFactory, "api/v0.2/clients", ApiVersionEnum.V2)
         {
             _applicationProvider = applicationProvider;
         }

@@ -15,7 +15,7 @@ namespace velnovio.Mobile.ServiceClient
     public class MessagingServiceClient : AuthenticatedServiceClientBase, IMessagingServiceClient
     {
         public MessagingServiceClient(IVelnovioHttpClientFactory httpClientFactory)
-            : base(httpClientFactory, "api/v0.2/messaging", ApiVersionEnum.V0_2)
+            : base(httpClientFactory, "api/v0.2/messaging", ApiVersionEnum.V2)
         {
 
         }

@@ -14,7 +14,7 @@ namespace velnovio.Mobile.ServiceClient
         AuthenticatedServiceClientBase, IStockShortageServiceClient
     {
         public StockShortageServiceClient(IVelnovioHttpClientFactory httpClientFactory) :
-            base(httpClientFactory, "api/v0.2/stockshortage", ApiVersionEnum.V0_2)
+            base(httpClientFactory, "api/v0.2/stockshortage", ApiVersionEnum.V2)
         {
         }
 
