@@ -51,10 +51,13 @@ namespace Xamarin.Forms.Platform.Android
             var elements = new HashSet<VisualElement>();
             foreach (var page in shown)
             {
+                // A page with a platform runs what it held back, such as its alerts.
+                page.IsPlatformEnabled = true;
                 Walk(page, elements);
             }
             foreach (var element in elements)
             {
+                element.IsPlatformEnabled = true;
                 if (!_renderers.TryGetValue(element, out var renderer))
                 {
                     renderer = CreateRenderer(element);

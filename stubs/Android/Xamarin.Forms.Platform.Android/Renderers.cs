@@ -130,7 +130,7 @@ namespace Xamarin.Forms.Platform.Android
 
         private void OnNativeFocusChange(object sender, AView.FocusChangeEventArgs e)
         {
-            ((IElementController)Element)?.SetValueFromRenderer(VisualElement.IsFocusedProperty, e.HasFocus);
+            ((IElementController)Element)?.SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, e.HasFocus);
         }
     }
 

@@ -1,0 +1,300 @@
+// The device's host part: it starts an app on the Android stand-in, runs work on its main thread,
+// tells when the app is idle, and plays the DataWedge scanner service.
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Xamarin.Forms.Platform.Android;
+using AApplication = Android.App.Application;
+
+namespace AndroidDevice
+{
+    /// <summary>
+    /// A handheld running one app. <see cref="Start"/> launches the activity marked MainLauncher,
+    /// as the launcher does; the app then runs on the device's main thread.
+    /// </summary>
+    public sealed class Handheld : IDisposable
+    {
+        private readonly AApplication _app;
+        private readonly List<Exception> _errors = new List<Exception>();
+        private readonly int _soundsAtStart;
+        private readonly int _snackbarsAtStart;
+        private string _scanAction;
+
+        private Handheld(Assembly appAssembly, string dataDir, string packageName)
+        {
+            HttpRequests.Listen();
+            DataDir = dataDir;
+            _app = new AApplication(packageName, appAssembly, dataDir);
+            AApplication.Context = _app;
+            Xamarin.Essentials.Preferences.StorageFolder = Path.Combine(dataDir, "shared_prefs");
+            _soundsAtStart = Android.Media.SoundPool.Played.Count;
+            _snackbarsAtStart = Google.Android.Material.Snackbar.Snackbar.Shown.Count;
+            Looper.MainLooper.UnhandledException += OnUnhandledException;
+            _app.BroadcastSent += OnBroadcastSent;
+        }
+
+        /// <summary>Where the app keeps its data (preferences, files); it outlives the app when given.</summary>
+        public string DataDir { get; }
+
+        /// <summary>Exceptions that reached the main thread's loop; on a device the app would have crashed.</summary>
+        public IReadOnlyList<Exception> Errors
+        {
+            get
+            {
+                lock (_errors)
+                {
+                    return _errors.ToList();
+                }
+            }
+        }
+
+        /// <summary>Sounds played since the start, as "raw/success", "raw/error" or "tone/SupError".</summary>
+        public IReadOnlyList<string> Sounds
+        {
+            get
+            {
+                lock (Android.Media.SoundPool.Played)
+                {
+                    return Android.Media.SoundPool.Played.Skip(_soundsAtStart).ToList();
+                }
+            }
+        }
+
+        /// <summary>Texts of the snackbars shown since the start.</summary>
+        public IReadOnlyList<string> Snackbars
+        {
+            get
+            {
+                lock (Google.Android.Material.Snackbar.Snackbar.Shown)
+                {
+                    return Google.Android.Material.Snackbar.Snackbar.Shown.Skip(_snackbarsAtStart).Select(s => s.Text).ToList();
+                }
+            }
+        }
+
+        /// <summary>Broadcasts the app sent (such as its DataWedge configuration).</summary>
+        public IReadOnlyList<Intent> Broadcasts
+        {
+            get
+            {
+                lock (_app.SentBroadcasts)
+                {
+                    return _app.SentBroadcasts.ToList();
+                }
+            }
+        }
+
+        /// <summary>Intents the app started for other apps (the package installer, a viewer).</summary>
+        public IReadOnlyList<Intent> StartedIntents
+        {
+            get
+            {
+                lock (_app.StartedIntents)
+                {
+                    return _app.StartedIntents.ToList();
+                }
+            }
+        }
+
+        public bool KeyboardShown => _app.InputMethodManager.KeyboardShown;
+
+        /// <summary>The activity on top, or null once the app has closed.</summary>
+        public Android.App.Activity TopActivity => _app.TopActivity;
+
+        /// <summary>
+        /// Starts the app in appAssembly: its MainLauncher activity is created and resumed, then
+        /// the call waits until the app is idle. dataDir (default: a new temporary folder) keeps
+        /// its preferences and files.
+        /// </summary>
+        public static Handheld Start(Assembly appAssembly, string dataDir = null, string packageName = "com.velnovio.mobile")
+        {
+            var launcher = appAssembly.GetTypes().FirstOrDefault(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true)
+                ?? throw new InvalidOperationException("No activity with MainLauncher = true in " + appAssembly.GetName().Name);
+            dataDir = dataDir ?? Path.Combine(Path.GetTempPath(), "handheld-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dataDir);
+            var handheld = new Handheld(appAssembly, dataDir, packageName);
+            handheld.RunOnUiThread(() => handheld._app.StartActivity(launcher));
+            handheld.WaitForIdle();
+            return handheld;
+        }
+
+        /// <summary>Runs the action on the main thread and waits for it; its exception comes to the caller.</summary>
+        public void RunOnUiThread(Action action) => Looper.MainLooper.Send(action);
+
+        public T RunOnUiThread<T>(Func<T> func)
+        {
+            T result = default(T);
+            Looper.MainLooper.Send(() => result = func());
+            return result;
+        }
+
+        /// <summary>
+        /// Waits until the app has nothing left to do: no message due on the main thread, no HTTP
+        /// request under way, and no async work started on the main thread still running, unless
+        /// it waits for the user (an open dialog, or nothing at all has happened for a second).
+        /// Then it waits for a short quiet time. False when the timeout comes first.
+        /// </summary>
+        public bool WaitForIdle(TimeSpan? timeout = null)
+        {
+            var looper = Looper.MainLooper;
+            var quiet = TimeSpan.FromMilliseconds(100);
+            var userWait = TimeSpan.FromSeconds(1);
+            var clock = Stopwatch.StartNew();
+            var limit = timeout ?? TimeSpan.FromSeconds(30);
+            while (clock.Elapsed < limit)
+            {
+                var since = looper.SinceLastActivity;
+                bool busy = looper.HasWork
+                    || HttpRequests.InFlight > 0
+                    || (looper.PendingOperations > _app.Dialogs.Count && since < userWait);
+                if (!busy && since >= quiet)
+                {
+                    return true;
+                }
+                Thread.Sleep(10);
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// A scan: sent the way the app configured DataWedge, as a broadcast of its intent action
+        /// with the data and source extras; without that configuration DataWedge types the data
+        /// into the focused field.
+        /// </summary>
+        public void Scan(string barcode)
+        {
+            RunOnUiThread(() =>
+            {
+                if (_scanAction != null)
+                {
+                    var intent = new Intent(_scanAction);
+                    intent.PutExtra("com.symbol.datawedge.source", "scanner");
+                    intent.PutExtra("com.symbol.datawedge.data_string", barcode);
+                    intent.PutExtra("com.symbol.datawedge.label_type", "LABEL-TYPE-CODE128");
+                    _app.SendBroadcast(intent);
+                }
+                else
+                {
+                    (Screen.FocusedView() as Android.Widget.TextView)?.Type(barcode);
+                }
+            });
+        }
+
+        /// <summary>What the screen shows now.</summary>
+        public string Show() => RunOnUiThread(() => Screen.Render(_app));
+
+        /// <summary>Runs one device command (see <see cref="CommandLoop"/>) and waits until the app is idle.</summary>
+        public void Execute(string command)
+        {
+            new CommandLoop(this, TextReader.Null, TextWriter.Null).Execute(command);
+        }
+
+        public void Dispose()
+        {
+            try
+            {
+                RunOnUiThread(() =>
+                {
+                    foreach (var dialog in _app.Dialogs.ToArray())
+                    {
+                        dialog.Dismiss();
+                    }
+                    _app.TopActivity?.FinishAffinity();
+                });
+                WaitForIdle(TimeSpan.FromSeconds(5));
+            }
+            finally
+            {
+                Looper.MainLooper.UnhandledException -= OnUnhandledException;
+                _app.BroadcastSent -= OnBroadcastSent;
+            }
+        }
+
+        internal AApplication App => _app;
+
+        private void OnUnhandledException(Exception ex)
+        {
+            lock (_errors)
+            {
+                _errors.Add(ex);
+            }
+        }
+
+        /// <summary>DataWedge reads the app's SET_CONFIG broadcasts: an enabled INTENT plugin gives the scan action.</summary>
+        private void OnBroadcastSent(Intent intent)
+        {
+            if (intent.Action != "com.symbol.datawedge.api.ACTION")
+            {
+                return;
+            }
+            var plugin = intent.GetBundleExtra("com.symbol.datawedge.api.SET_CONFIG")?.GetBundle("PLUGIN_CONFIG");
+            var parameters = plugin?.GetBundle("PARAM_LIST");
+            if (plugin?.GetString("PLUGIN_NAME") == "INTENT" && parameters != null)
+            {
+                _scanAction = parameters.GetString("intent_output_enabled") == "true" && parameters.GetInt("intent_delivery") == 2
+                    ? parameters.GetString("intent_action")
+                    : null;
+            }
+        }
+
+        /// <summary>Counts the HTTP requests under way in the process, from the HTTP client's diagnostic events.</summary>
+        private static class HttpRequests
+        {
+            private static int _inFlight;
+            private static int _listening;
+
+            public static int InFlight => Volatile.Read(ref _inFlight);
+
+            public static void Listen()
+            {
+                if (Interlocked.Exchange(ref _listening, 1) == 0)
+                {
+                    DiagnosticListener.AllListeners.Subscribe(new Observer<DiagnosticListener>(listener =>
+                    {
+                        if (listener.Name == "HttpHandlerDiagnosticListener")
+                        {
+                            listener.Subscribe(new Observer<KeyValuePair<string, object>>(e =>
+                            {
+                                if (e.Key == "System.Net.Http.HttpRequestOut.Start")
+                                {
+                                    Interlocked.Increment(ref _inFlight);
+                                }
+                                else if (e.Key == "System.Net.Http.HttpRequestOut.Stop")
+                                {
+                                    Interlocked.Decrement(ref _inFlight);
+                                }
+                            }), (name, a, b) => name.StartsWith("System.Net.Http.HttpRequestOut", StringComparison.Ordinal));
+                        }
+                    }));
+                }
+            }
+
+            private sealed class Observer<T> : IObserver<T>
+            {
+                private readonly Action<T> _next;
+
+                public Observer(Action<T> next)
+                {
+                    _next = next;
+                }
+
+                public void OnNext(T value) => _next(value);
+
+                public void OnError(Exception error)
+                {
+                }
+
+                public void OnCompleted()
+                {
+                }
+            }
+        }
+    }
+}
