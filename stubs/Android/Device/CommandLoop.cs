@@ -22,6 +22,8 @@ namespace AndroidDevice
     ///   scan BARCODE       scan with the device's scanner (DataWedge)
     ///   back               the Back key
     ///   menu               open or close the flyout menu
+    ///   home               the Home key: the app goes to the background
+    ///   open               bring the app back from the background
     ///   show               write the screen again
     ///   quit               close the app and stop
     /// </summary>
@@ -93,8 +95,25 @@ namespace AndroidDevice
                     case "menu":
                         _handheld.RunOnUiThread(Menu);
                         break;
+                    case "home":
+                        _handheld.RunOnUiThread(() =>
+                        {
+                            var top = ((AApplication)AApplication.Context).TopActivity;
+                            top?.PerformPause();
+                            top?.PerformStop();
+                        });
+                        break;
+                    case "open":
+                        _handheld.RunOnUiThread(() =>
+                        {
+                            var top = ((AApplication)AApplication.Context).TopActivity;
+                            top?.PerformRestart();
+                            top?.PerformStart();
+                            top?.PerformResume();
+                        });
+                        break;
                     case "help":
-                        _output.WriteLine("type TARGET TEXT | type TEXT | enter | tap TARGET | answer TEXT | scan BARCODE | back | menu | show | quit");
+                        _output.WriteLine("type TARGET TEXT | type TEXT | enter | tap TARGET | answer TEXT | scan BARCODE | back | menu | home | open | show | quit");
                         break;
                     default:
                         throw new ArgumentException("unknown command: " + verb + " (help lists them)");

@@ -207,7 +207,7 @@ namespace Android.App
             var next = app.TopActivity;
             if (wasTop && next != null)
             {
-                next.OnRestart();
+                next.PerformRestart();
                 next.PerformStart();
                 next.PerformResume();
             }
@@ -256,6 +256,8 @@ namespace Android.App
         }
 
         internal void PerformCreate(Bundle state) => OnCreate(state);
+
+        internal void PerformRestart() => OnRestart();
 
         internal void PerformStart()
         {
