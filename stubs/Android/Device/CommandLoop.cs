@@ -311,7 +311,7 @@ namespace AndroidDevice
             }
         }
 
-        /// <summary>Back closes a cancelable dialog; without a dialog it goes to the activity.</summary>
+        /// <summary>Back closes a cancelable dialog, then a light-dismiss popup; else it goes to the activity.</summary>
         private static void Back()
         {
             var app = (AApplication)AApplication.Context;
@@ -319,6 +319,12 @@ namespace AndroidDevice
             if (dialog != null)
             {
                 dialog.Cancel();
+                return;
+            }
+            var popup = Xamarin.CommunityToolkit.UI.Views.PopupHost.Shown.LastOrDefault();
+            if (popup != null)
+            {
+                popup.LightDismiss();
                 return;
             }
             app.TopActivity?.OnBackPressed();

@@ -138,7 +138,7 @@ namespace AndroidDevice
         /// <summary>
         /// Waits until the app has nothing left to do: no message due on the main thread, no HTTP
         /// request under way, and no async work started on the main thread still running, unless
-        /// it waits for the user (an open dialog, or nothing at all has happened for a second).
+        /// it waits for the user (an open dialog or popup, or nothing at all has happened for a second).
         /// Then it waits for a short quiet time. False when the timeout comes first.
         /// </summary>
         public bool WaitForIdle(TimeSpan? timeout = null)
@@ -153,7 +153,7 @@ namespace AndroidDevice
                 var since = looper.SinceLastActivity;
                 bool busy = looper.HasWork
                     || HttpRequests.InFlight > 0
-                    || (looper.PendingOperations > _app.Dialogs.Count && since < userWait);
+                    || (looper.PendingOperations > _app.Dialogs.Count + Xamarin.CommunityToolkit.UI.Views.PopupHost.Shown.Count && since < userWait);
                 if (!busy && since >= quiet)
                 {
                     return true;

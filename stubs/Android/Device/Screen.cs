@@ -64,6 +64,16 @@ namespace AndroidDevice
                 Walk(page, Add, text);
             }
 
+            foreach (var popup in Xamarin.CommunityToolkit.UI.Views.PopupHost.Shown)
+            {
+                text.AppendLine("+-- popup");
+                if (popup.Content != null)
+                {
+                    Visit(popup.Content, Add, text);
+                }
+                text.AppendLine("+--");
+            }
+
             var dialog = app.Dialogs.LastOrDefault();
             if (dialog is AlertDialog alert)
             {
@@ -137,68 +147,77 @@ namespace AndroidDevice
         {
             foreach (var child in ((IElementController)element).LogicalChildren)
             {
-                if (child is Page || (child is VisualElement visual && !visual.IsVisible))
+                if (!(child is Page))
                 {
-                    continue;
+                    Visit(child, add, text);
                 }
-                switch (child)
-                {
-                    case Entry entry:
-                        var value = entry.IsPassword && !string.IsNullOrEmpty(entry.Text) ? new string('*', entry.Text.Length) : entry.Text;
-                        add('e', entry, (entry.Placeholder ?? entry.AutomationId ?? "entry") + ": " + value + State(entry) + (entry.IsFocused ? " *" : ""));
-                        continue;
-                    case SearchBar search:
-                        add('e', search, (search.Placeholder ?? "search") + ": " + search.Text + State(search));
-                        continue;
-                    case Editor editor:
-                        add('e', editor, (editor.Placeholder ?? "editor") + ": " + editor.Text + State(editor) + (editor.IsFocused ? " *" : ""));
-                        continue;
-                    case Button button:
-                        add('b', button, "(" + button.Text + ")" + State(button));
-                        continue;
-                    case ImageButton imageButton:
-                        add('b', imageButton, "(" + (imageButton.AutomationId ?? "image") + ")" + State(imageButton));
-                        continue;
-                    case Switch toggle:
-                        add('s', toggle, "switch: " + (toggle.IsToggled ? "on" : "off") + State(toggle));
-                        continue;
-                    case CheckBox check:
-                        add('s', check, "check: " + (check.IsChecked ? "[x]" : "[ ]") + State(check));
-                        continue;
-                    case Picker picker:
-                        add('p', picker, (picker.Title ?? "picker") + ": " + picker.SelectedItem + State(picker));
-                        continue;
-                    case DatePicker date:
-                        add('p', date, "date: " + date.Date.ToString(date.Format ?? "d") + State(date));
-                        continue;
-                    case ActivityIndicator busy:
-                        if (busy.IsRunning)
-                        {
-                            text.AppendLine("(busy)");
-                        }
-                        continue;
-                    case ListView list:
-                        WalkList(list, add, text);
-                        continue;
-                    case Label label:
-                        var labelText = label.FormattedText?.ToString() ?? label.Text;
-                        if (Tappable(label))
-                        {
-                            add('o', label, labelText);
-                        }
-                        else if (!string.IsNullOrWhiteSpace(labelText))
-                        {
-                            text.AppendLine(labelText);
-                        }
-                        continue;
-                }
-                if (child is View view && Tappable(view))
-                {
-                    add('o', view, string.Join(" | ", Texts(view)));
-                    continue;
-                }
-                Walk(child, add, text);
             }
+        }
+
+        /// <summary>Writes one element: a field, button, list... as a target line, a label as text, a layout by its children.</summary>
+        private static void Visit(Element child, AddTarget add, StringBuilder text)
+        {
+            if (child is VisualElement visual && !visual.IsVisible)
+            {
+                return;
+            }
+            switch (child)
+            {
+                case Entry entry:
+                    var value = entry.IsPassword && !string.IsNullOrEmpty(entry.Text) ? new string('*', entry.Text.Length) : entry.Text;
+                    add('e', entry, (entry.Placeholder ?? entry.AutomationId ?? "entry") + ": " + value + State(entry) + (entry.IsFocused ? " *" : ""));
+                    return;
+                case SearchBar search:
+                    add('e', search, (search.Placeholder ?? "search") + ": " + search.Text + State(search));
+                    return;
+                case Editor editor:
+                    add('e', editor, (editor.Placeholder ?? "editor") + ": " + editor.Text + State(editor) + (editor.IsFocused ? " *" : ""));
+                    return;
+                case Button button:
+                    add('b', button, "(" + button.Text + ")" + State(button));
+                    return;
+                case ImageButton imageButton:
+                    add('b', imageButton, "(" + (imageButton.AutomationId ?? "image") + ")" + State(imageButton));
+                    return;
+                case Switch toggle:
+                    add('s', toggle, "switch: " + (toggle.IsToggled ? "on" : "off") + State(toggle));
+                    return;
+                case CheckBox check:
+                    add('s', check, "check: " + (check.IsChecked ? "[x]" : "[ ]") + State(check));
+                    return;
+                case Picker picker:
+                    add('p', picker, (picker.Title ?? "picker") + ": " + picker.SelectedItem + State(picker));
+                    return;
+                case DatePicker date:
+                    add('p', date, "date: " + date.Date.ToString(date.Format ?? "d") + State(date));
+                    return;
+                case ActivityIndicator busy:
+                    if (busy.IsRunning)
+                    {
+                        text.AppendLine("(busy)");
+                    }
+                    return;
+                case ListView list:
+                    WalkList(list, add, text);
+                    return;
+                case Label label:
+                    var labelText = label.FormattedText?.ToString() ?? label.Text;
+                    if (Tappable(label))
+                    {
+                        add('o', label, labelText);
+                    }
+                    else if (!string.IsNullOrWhiteSpace(labelText))
+                    {
+                        text.AppendLine(labelText);
+                    }
+                    return;
+            }
+            if (child is View view && Tappable(view))
+            {
+                add('o', view, string.Join(" | ", Texts(view)));
+                return;
+            }
+            Walk(child, add, text);
         }
 
         private static void WalkList(ListView list, AddTarget add, StringBuilder text)
