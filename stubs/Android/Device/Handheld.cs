@@ -187,6 +187,24 @@ namespace AndroidDevice
             });
         }
 
+        /// <summary>
+        /// The camera sees a grey image (one byte a pixel, rows of width bytes): the bound image
+        /// analysis gets it as a frame. False when no analysis is bound or the last frame is still open.
+        /// </summary>
+        public bool ShowToCamera(byte[] pixels, int width, int height, int rotationDegrees = 0)
+        {
+            var frame = new AndroidX.Camera.Core.Frame
+            {
+                Data = pixels,
+                Width = width,
+                Height = height,
+                RowStride = width,
+                Rotation = rotationDegrees,
+                Format = (int)Android.Graphics.ImageFormatType.Yuv420888
+            };
+            return AndroidX.Camera.Lifecycle.ProcessCameraProvider.Bound.OfType<AndroidX.Camera.Core.ImageAnalysis>().Any(a => a.Deliver(frame));
+        }
+
         /// <summary>What the screen shows now.</summary>
         public string Show() => RunOnUiThread(() => Screen.Render(_app));
 
