@@ -29,7 +29,7 @@ namespace velnovio.Mobile.Config
                     .ForMember(dest => dest.ShopItemNumber, opts => opts.MapFrom(x => x.ShopItemNumber))
                     .ForMember(dest => dest.TagsCommaDelimited, opts => opts.MapFrom(x => string.Join(", ", x.Tags)))
                     .ForMember(dest => dest.AbcTag, opts => opts.MapFrom(x => GetAbcTag(x.Tags)))
-                    .ForMember(dest => dest.BestBeforeDate, opts => opts.MapFrom(x => x.BestBeforeDate))
+                    .ForMember(dest => dest.BestBeforeDate, opts => opts.MapFrom(x => x.BestBefore))
                     .ForMember(dest => dest.BatchNumber, opts => opts.MapFrom(x => x.BatchNumber))
                     .ForMember(dest => dest.SerialNumber, opts => opts.MapFrom(x => x.SerialNumber))
                     .ForMember(dest => dest.InventoryKey, opts => opts.Ignore())

@@ -4,34 +4,17 @@ using velnovio.Infrastructure.Common.Standard.Dtos.Core;
 using velnovio.Infrastructure.Common.Standard.Dtos.Delivery;
 using velnovio.Infrastructure.Common.Standard.Dtos.Invoice;
 using velnovio.Infrastructure.Common.Standard.Dtos.Items;
-using velnovio.Infrastructure.Common.Standard.Dtos.Json;
-using velnovio.Infrastructure.Common.Standard.Dtos.Purchases;
 using velnovio.Infrastructure.Common.Standard.Dtos.Returns;
-using velnovio.Infrastructure.Common.Standard.Dtos.Support;
-using velnovio.Infrastructure.Common.Standard.Dtos.Tms;
-using velnovio.Infrastructure.Common.Standard.Dtos.Tms.Update;
-using velnovio.Mobile.Config.JsonConverters;
-using velnovio.Mobile.Extensions;
 using velnovio.Mobile.Features.Common;
 using velnovio.Mobile.Features.Common.BasicStockOperations;
 using velnovio.Mobile.Features.Relocate;
-using velnovio.MobileShared.Core.Interfaces.Caching;
-using velnovio.MobileShared.Core.Interfaces.Validation;
 using velnovio.MobileShared.Core.Models;
 using velnovio.MobileShared.Models.Common;
-using velnovio.MobileShared.Models.Support;
-using velnovio.MobileShared.ValueObjects;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using velnovio.Infrastructure.Common.Standard.Enums;
 using velnovio.Infrastructure.Common.Standard.ValueObjects;
-using velnovio.Mobile.Features.Internal.Warranty;
-using velnovio.Mobile.Features.OrderInvoices;
-using velnovio.Mobile.Features.PurchaseOrders;
-using velnovio.Mobile.Features.Receiving;
-using velnovio.MobileShared.Data.Entities;
-using velnovio.MobileShared.Models.Tms;
 
 namespace velnovio.Mobile.Config
 {

@@ -10,27 +10,6 @@ namespace velnovio.Mobile.Config
 {
     public partial class AutoMapperConfigMobile
     {
-        public partial class ItemMapProfile : Profile
-        {
-            public ItemMapProfile()
-            {
-                // Both item sources wrap their barcode in an ItemCodeDisplayModel, so the
-                // item-search and bin-stock screens show the same code format; other members map
-                // by matching names.
-                CreateMap<ItemQuickSearchResultDto, ItemInfoModel>()
-                .ForMember(dest => dest.ItemCode, opts => opts.MapFrom(src => new ItemCodeDisplayModel
-                {
-                    Value = src.Barcode,
-                }));
-
-                CreateMap<BinItemQuantityResultDto, ItemInfoModel>()
-                .ForMember(dest => dest.ItemCode, opts => opts.MapFrom(src => new ItemCodeDisplayModel
-                {
-                    Value = src.Barcode,
-                }));
-            }
-        }
-
         public class BoxMapProfile : Profile
         {
             public BoxMapProfile()

@@ -27,6 +27,12 @@ public partial class AutoMapperConfigMobile
                .ForMember(dest => dest.Name, opts => opts.MapFrom(x => x.Name))
                .ForAllOtherMembers(opts => opts.Ignore());
 
+            // A line's source bin, as the lines' other bins are.
+            CreateMap<ReplenishmentFromBinDto, BinDto>()
+               .ForMember(dest => dest.Quantity, opts => opts.Ignore())
+               .ForMember(dest => dest.LocationCode, opts => opts.Ignore())
+               .ForMember(dest => dest.LastInventoryDate, opts => opts.Ignore());
+
             // The model Id comes from ReplenishmentId, not from a source member named Id.
             // TransportBins is filled from Bins, so a map for their element types must be
             // registered for configuration to succeed. Unlisted members fall back to name
@@ -62,8 +68,8 @@ public partial class AutoMapperConfigMobile
                  .ForMember(dest => dest.PickedQty, opts => opts.MapFrom(x => x.PickedQty))
                  .ForMember(dest => dest.PutQty, opts => opts.MapFrom(x => x.PutQty))
                  .ForMember(dest => dest.NotPickedQty, opts => opts.MapFrom(x => x.NotPickedQty))
-                 .ForMember(dest => dest.TransportBin, opts => opts.MapFrom(x => x.TransportBin))
-                 .ForMember(dest => dest.SourceBin, opts => opts.MapFrom(x => x.SourceBin))
+                 .ForMember(dest => dest.TransportBin, opts => opts.MapFrom(x => new TransportBinDto { Id = x.TransportBinId, Name = x.TransportBinName }))
+                 .ForMember(dest => dest.SourceBin, opts => opts.MapFrom(x => new BinDto { Id = x.FromBinId, Name = x.FromBinName }))
                  .ForMember(dest => dest.ToBinId, opts => opts.Ignore())
                  .ForAllOtherMembers(dest => dest.Ignore());
 
@@ -86,10 +92,10 @@ public partial class AutoMapperConfigMobile
                 .ForMember(dest => dest.PickedQty, opts => opts.MapFrom(x => x.PickedQty))
                 .ForMember(dest => dest.PutQty, opts => opts.MapFrom(x => x.PutQty))
                 .ForMember(dest => dest.NotPickedQty, opts => opts.MapFrom(x => x.NotPickedQty))
-                .ForMember(dest => dest.SourceBin, opts => opts.MapFrom(x => x.SourceBin))
+                .ForMember(dest => dest.SourceBin, opts => opts.MapFrom(x => x.FromBin))
                 .ForMember(dest => dest.TransportBin, opts => opts.MapFrom(x => x.TransportBin))
                 .ForMember(dest => dest.RecordModifiedOn, opts => opts.MapFrom(x => x.RecordModifiedOn))
-                .ForMember(dest => dest.Codes, opts => opts.MapFrom(x => x.Codes))
+                .ForMember(dest => dest.Codes, opts => opts.MapFrom(x => x.ScannableItemCodesList))
                 .ForMember(dest => dest.IsClosed, opts => opts.MapFrom(x => x.IsClosed))
                 .ForMember(dest => dest.Manufacturer, opts => opts.MapFrom(x => x.Manufacturer))
                 .ForMember(dest => dest.ToBinId, opts => opts.Ignore());

@@ -19,7 +19,7 @@ namespace velnovio.Mobile.Core
             FreshMasterDetailNavigationContainer navigationContainer = new FreshMasterDetailNavigationContainer
             {
                 Master = masterPage,
-                Detail = new NavigationPage(detailPage ?? FreshPageModelResolver.ResolvePageModel<ProgramsViewModel>(new { IsRoot = true }))
+                Detail = new NavigationPage(detailPage ?? FreshPageModelResolver.ResolvePageModel<ProgramsViewModel>(new { ShowNag = true }))
             };
 
             return navigationContainer;

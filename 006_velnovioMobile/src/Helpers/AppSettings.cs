@@ -54,13 +54,13 @@ namespace velnovio.Mobile.Helpers
 
 		public virtual CursorPositionEnum DefaultFocusedControl
 		{
-			get => (CursorPositionEnum) GetUserSettingValue("DefaultFocusedControl", (int) CursorPositionEnum.Bin);
+			get => (CursorPositionEnum) GetUserSettingValue("DefaultFocusedControl", (int) CursorPositionEnum.Ean);
 			set => SetUserSettingValue("DefaultFocusedControl", (int) value);
 		}
 
 		public virtual ScanningTypeEnum DefaultScanningType
 		{
-			get => (ScanningTypeEnum) GetUserSettingValue("DefaultScanningType", (int) ScanningTypeEnum.Scanner);
+			get => (ScanningTypeEnum) GetUserSettingValue("DefaultScanningType", (int) ScanningTypeEnum.HardwareScanner);
 			set => SetUserSettingValue("DefaultScanningType", (int) value);
 		}
 
@@ -94,7 +94,7 @@ namespace velnovio.Mobile.Helpers
 		/// </summary>
 		public virtual SortingTypeEnum DefaultSortingType
 		{
-			get => (SortingTypeEnum)GetSettingValue("DefaultSortingType", (int)SortingTypeEnum.Indexed);
+			get => (SortingTypeEnum)GetSettingValue("DefaultSortingType", (int)SortingTypeEnum.Default);
 			set => SetSettingValue("DefaultSortingType", (int)value);
 		}
 		#region private properties

@@ -46,7 +46,7 @@ namespace velnovio.Mobile.Helpers
             }
 
             // Someone else is working on it.
-            else if(processViewModel.ProcessModel.Picklist.PickingStatus == PicklistPickingProgressEnum.InProcess)
+            else if(processViewModel.ProcessModel.Picklist.PickingStatus == PicklistPickingProgressEnum.Inprogress)
             {
                 processViewModel.ShowToolbarMessage(VelnovioMobileResource.Picklist_PickingInProgress,
                     (Color) Application.Current.Resources[MobileConstants.ColorAccent]);

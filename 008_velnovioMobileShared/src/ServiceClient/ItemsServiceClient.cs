@@ -29,7 +29,7 @@ namespace velnovio.MobileShared.ServiceClient
         }
 
         public Task<ItemInfoDto> GetItemInfo(string barcode, string locationCode, int? supplierId = null,
-            bool handleErrors = true)
+            bool handleErrors = true, bool enableGs1 = false)
         {
             // The location code is sent under the parameter name locationId.
             var urlBuilder = new UrlBuilder().Action("mobile").WithParam("barcode", barcode).WithParam("locationId", locationCode);
@@ -37,6 +37,12 @@ namespace velnovio.MobileShared.ServiceClient
             if (supplierId.HasValue)
             {
                 urlBuilder.WithParam("supplierId", supplierId);
+            }
+
+            // GS1 codes are read for their article number, batch and best-before date only when asked.
+            if (enableGs1)
+            {
+                urlBuilder.WithParam("enableGs1", true);
             }
 
             return HttpClient.GetAsync<ItemInfoDto>(urlBuilder, handleErrors);

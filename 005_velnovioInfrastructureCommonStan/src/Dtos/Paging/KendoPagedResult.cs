@@ -7,7 +7,7 @@ namespace velnovio.Infrastructure.Common.Standard.Dtos.Paging
     /// </summary>
     public class KendoPagedResult<T>
     {
-        public IEnumerable<T> Data { get; set; }
+        public IList<T> Data { get; set; }
         public int Total { get; set; }
     }
 }

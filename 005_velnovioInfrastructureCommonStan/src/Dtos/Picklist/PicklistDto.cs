@@ -19,5 +19,6 @@ namespace velnovio.Infrastructure.Common.Standard.Dtos.Picklist
         public int? ToBox { get; set; }
         public PicklistPickingProgressEnum PickingStatus { get; set; }
         public IEnumerable<int> ChildIds { get; set; }
+        public IEnumerable<int> Boxes { get; set; }
     }
 }

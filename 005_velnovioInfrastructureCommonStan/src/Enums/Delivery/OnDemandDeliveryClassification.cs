@@ -16,6 +16,10 @@ namespace velnovio.Infrastructure.Common.Standard.Enums.Delivery
         OneScanShipping,
         //Items not in stock or not ordered
         [LocalizedDescription("Delivery_NotOrderedItem", LocalizedDescriptionType.Default)]
-        NotOrderedItem
+        NotOrderedItem,
+
+        //Items without special info
+        [LocalizedDescription("Delivery_AmbientItem", LocalizedDescriptionType.Default)]
+        Ambient
     }
 }

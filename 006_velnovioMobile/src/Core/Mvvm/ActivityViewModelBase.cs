@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.Threading.Tasks;
 using velnovio.Mobile.Interfaces.Core.Services;
 using velnovio.MobileShared.Interfaces.Core;
-using velnovio.Mobile.Core.Exceptions;
 
 namespace velnovio.Mobile.Core.Mvvm
 {

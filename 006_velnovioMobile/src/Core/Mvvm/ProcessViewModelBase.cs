@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Threading.Tasks;
 using velnovio.Mobile.Interfaces.Core.Services;
 using velnovio.Infrastructure.Common.Standard.Interfaces.Core;
-using velnovio.MobileShared.Core.ValidationHelpers;
-using velnovio.Mobile.Core.Exceptions;
 using velnovio.MobileShared.Core;
 using velnovio.MobileShared.Core.Exceptions;
 

@@ -4,7 +4,6 @@ using velnovio.Mobile.Core.Mvvm;
 using velnovio.Mobile.Interfaces.Core.Services;
 using velnovio.Mobile.Services.Delivery;
 using velnovio.MobileShared.Core;
-using velnovio.MobileShared.Errors;
 using velnovio.MobileShared.Interfaces;
 using velnovio.MobileShared.Models.Delivery;
 using velnovio.MobileShared.ServiceClient.Interfaces;

@@ -10,7 +10,6 @@ using System.Threading.Tasks;
 using velnovio.Mobile.Interfaces.Core.Services;
 using velnovio.Mobile.Services.Delivery;
 using velnovio.MobileShared.Core;
-using velnovio.MobileShared.Model.Delivery;
 
 namespace velnovio.Mobile.Features.Delivery
 {

@@ -107,7 +107,7 @@ namespace velnovio.Mobile.Features.Delivery
 
         // Only a delivery with status New may be opened; every other status stops here with a
         // message.
-        if (deliveryDocument.Status != DeliveryStatusEnum.New) //only open delivery is allowed to continue
+        if (deliveryDocument.Status != DeliveryStatusEnum.NEW) //only open delivery is allowed to continue
           return new ValidationResult(VelnovioMobileResource.Delivery_OnlyNewCanOpen);
 
         ProcessModel.DeliveryDetail = deliveryDocument;

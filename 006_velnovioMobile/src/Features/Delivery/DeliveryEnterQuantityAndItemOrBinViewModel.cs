@@ -13,8 +13,6 @@ using velnovio.Infrastructure.Common.Standard.Enums.Delivery;
 using velnovio.Infrastructure.Common.Standard.Extensions;
 using velnovio.Infrastructure.Common.Standard.Helpers;
 using velnovio.Mobile.Core;
-using velnovio.Mobile.Extensions;
-using velnovio.Mobile.Features.Stock;
 using velnovio.Mobile.Helpers;
 using velnovio.Mobile.Interfaces.Core.Services;
 using velnovio.Mobile.Services.Delivery;
@@ -347,14 +345,14 @@ namespace velnovio.Mobile.Features.Delivery
             {
                 var currentScannedKey = new InventoryKey(CurrentLineScanned.ItemId, CurrentLineScanned.SerialNumber, CurrentLineScanned.BatchNumber, CurrentLineScanned.BestBeforeDate);
 
-                var warningLvlDeliveredItems = await _velnovioSettingsService.GetValue(VelnovioDbSettingsEnum.Mob_WarningLvlDeliveredItems, WarningLvlDeliveredItems.Ignore);
+                var warningLvlDeliveredItems = await _velnovioSettingsService.GetValue(VelnovioDbSettingsEnum.Mob_WarningLvlDeliveredItems, WarningLvlDeliveredItems.DoNotShowWarning);
                 
                 // Sums the already scanned quantity for this item across all its batch and serial
                 // keys, then adds the quantity being entered now.
                 var scannedCurrentQuantity = ProcessModel.ScannedItems.Where(x => x.Key.ItemId == currentScannedKey.ItemId).Sum(x => x.Quantity) + Quantity.Value;
                 // The setting's numeric value is used as a multiplier. For example, a value of 2
                 // with 10 ordered warns once delivered plus scanned is more than 20.
-                var isMore = warningLvlDeliveredItems != WarningLvlDeliveredItems.Ignore && CurrentLineScanned.DeliveredQuantity + scannedCurrentQuantity > (int)warningLvlDeliveredItems * TotalItemQuantityOnReceipt;
+                var isMore = warningLvlDeliveredItems != WarningLvlDeliveredItems.DoNotShowWarning && CurrentLineScanned.DeliveredQuantity + scannedCurrentQuantity > (int)warningLvlDeliveredItems * TotalItemQuantityOnReceipt;
 
                 // Lines with nothing ordered never trigger the warning.
                 if (CurrentLineScanned.OrderedQuantity != 0 && isMore)
@@ -449,7 +447,7 @@ namespace velnovio.Mobile.Features.Delivery
             {
                 // The suggestions use the item stored in ProcessModel, so they relate to the last
                 // item added.
-                var bins = (await _binService.SuggestBinsOrEmptyMessage(StockMovementOperationsEnum.Receiving, ProcessModel.ItemInfo.Id))?.ToList();
+                var bins = (await _binService.SuggestBinsOrEmptyMessage(StockMovementOperationsEnum.PutToStockWithDeliveryDocument, ProcessModel.ItemInfo.Id))?.ToList();
                 SuggestedBins.Clear();
                 bins.ForEach(x => SuggestedBins.Add(x));
                 

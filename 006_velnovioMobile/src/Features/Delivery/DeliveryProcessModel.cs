@@ -26,7 +26,7 @@ namespace velnovio.Mobile.Features.Delivery
             DeliveryType = deliveryType;
             // The delivery type is fixed when the model is built, so IsOnDemand and the title
             // never change afterwards.
-            IsOnDemand = deliveryType == DeliveryType.OnDemand;
+            IsOnDemand = deliveryType == DeliveryType.OnDemandDelivery;
             Title = IsOnDemand ? VelnovioMobileResource.OnDemandDelivery_Name : VelnovioMobileResource.Delivery_Name;
             DocumentNrEditable = true;
         }

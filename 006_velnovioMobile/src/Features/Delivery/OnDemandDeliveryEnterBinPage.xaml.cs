@@ -13,7 +13,7 @@ namespace velnovio.Mobile.Features.Delivery
         {
             InitializeComponent();
 
-            DefaultFocusedControlName = appSettings.DefaultFocusedControl == CursorPositionEnum.Bin ? "Bin" : "Quantity";
+            DefaultFocusedControlName = appSettings.DefaultFocusedControl == CursorPositionEnum.Ean ? "Bin" : "Quantity";
         }
 
         protected override void OnAppearing()

@@ -4,7 +4,6 @@ using velnovio.Infrastructure.Common.Standard.Dtos.Delivery;
 using velnovio.Infrastructure.Common.Standard.Enums;
 using velnovio.Infrastructure.Common.Standard.Enums.Delivery;
 using velnovio.Infrastructure.Common.Standard.Resources;
-using velnovio.Mobile.Common.IoC.Unity;
 using velnovio.Mobile.Interfaces.Core.Services;
 using velnovio.Mobile.Services.Delivery;
 using velnovio.MobileShared.Core;
@@ -17,7 +16,6 @@ using velnovio.MobileShared.Services.Stock;
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using velnovio.MobileShared.Services.Logging;
 
 namespace velnovio.Mobile.Features.Delivery
 {

@@ -1,7 +1,6 @@
 using velnovio.Mobile.Features.Common.Search;
 using velnovio.Infrastructure.Common.Standard.Interfaces.Core;
 using velnovio.Mobile.Core;
-using velnovio.Mobile.Core.ScanInput;
 using velnovio.Mobile.Interfaces.Core.Services;
 using velnovio.MobileShared.Interfaces;
 using velnovio.MobileShared.ServiceClient.Interfaces;

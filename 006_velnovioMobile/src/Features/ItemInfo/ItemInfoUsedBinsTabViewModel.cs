@@ -211,7 +211,7 @@ namespace velnovio.Mobile.Features.ItemInfo
             }
 
             // BinsCount counts individual bins, not location groups.
-            this.BinsCount = itemBins.Count;
+            this.BinsCount = itemBins.Count();
             // Quantity is nullable. Sum skips null values and returns null only when there are no
             // non-null values, and ?? 0 turns that case into 0.
             this.TotalQuantity = itemBins.Sum(x => x.Quantity) ?? 0;

@@ -12,7 +12,6 @@ using Xamarin.Essentials;
 using UnifiedStorage;
 using System.Threading;
 using System.Threading.Tasks;
-using velnovio.Mobile.Services.Storage;
 
 
 namespace velnovio.Mobile.Features.Login

@@ -105,8 +105,7 @@ namespace velnovio.Mobile.Features.PickToBox
                 await SetBoxPhysicallyFull();
 
             var picklistNavigation = new PicklistNavigation(Core, ProcessModel.Picklist);
-            await picklistNavigation.GoToNextItem(confirmation: false, increment: true, completePicklist: true,
-                clearPagesAsAction: RemovePagesFromNavigation);
+            await picklistNavigation.GoToNextItem(false, true, true, RemovePagesFromNavigation);
         }
 
         private void RemovePagesFromNavigation()

@@ -119,8 +119,8 @@ namespace velnovio.Mobile.Features.PickToBox
 
             // The picklist moves from Assigned to InProgress on the first confirmed pick; any
             // other status is left as it is.
-            if (ProcessModel.Picklist.PickingStatus == PicklistPickingProgressEnum.Assigned)
-                ProcessModel.Picklist.PickingStatus = PicklistPickingProgressEnum.InProgress;
+            if (ProcessModel.Picklist.PickingStatus == PicklistPickingProgressEnum.Open)
+                ProcessModel.Picklist.PickingStatus = PicklistPickingProgressEnum.Inprogress;
 
             // Quantity.Value is safe here only because CanContinue requires a non-null Quantity
             // before Continue can run.

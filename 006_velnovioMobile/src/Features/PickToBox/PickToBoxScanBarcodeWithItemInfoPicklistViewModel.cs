@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using GARVEVEX.Velnovio.ServiceClient.Exceptions;
-using velnovio.Infrastructure.Common.Standard.Dtos.Platform.Authentication;
 using velnovio.Infrastructure.Common.Standard.Enums.Invoice;
 using velnovio.Infrastructure.Common.Standard.ValueObjects;
 using velnovio.Mobile.Features.Common.Picklist;
@@ -22,10 +20,8 @@ using velnovio.MobileShared.Interfaces;
 using velnovio.Infrastructure.Common.Standard.Enums;
 using Unity;
 using Unity.Injection;
-using GARVEVEX.Velnovio.ServiceClient;
 using Microsoft.AppCenter.Crashes;
 using Xamarin.Forms;
-using velnovio.Mobile.Common.Input;
 using velnovio.MobileShared.Helpers;
 using Microsoft.AppCenter.Analytics;
 
@@ -151,7 +147,7 @@ namespace velnovio.Mobile.Features.PickToBox
 			// The line may have changed on the server since the picklist loaded; only Hold and
 			// Released lines may still be picked, and any other status moves on to the next item.
 			var status = await _customerOrderServiceClient.Value.GetOrderlineStatus(ProcessModel.Picklist.CurrentItem.OrderlineId);
-			if (status != OrderLineStatesEnum.Hold && status != OrderLineStatesEnum.Released)
+			if (status != OrderLineStatesEnum.HAL && status != OrderLineStatesEnum.FUS)
 			{
 				await Core.Alerts.WarningOk(VelnovioMobileResource.PickToBoxScanIn_ItemStatusChanged);
 				await SwitchItemAsync(DirectionEnum.Forward);
@@ -237,9 +233,9 @@ namespace velnovio.Mobile.Features.PickToBox
 
             // Picking status moves from NotStarted to Started only once MarkItemAsPicked has
             // returned an item; if that call returns null, the status is left unchanged.
-            if (ProcessModel.Picklist.PickingStatus == PicklistPickingProgressEnum.NotStarted)
+            if (ProcessModel.Picklist.PickingStatus == PicklistPickingProgressEnum.Open)
             {
-                ProcessModel.Picklist.PickingStatus = PicklistPickingProgressEnum.Started;
+                ProcessModel.Picklist.PickingStatus = PicklistPickingProgressEnum.Inprogress;
             }
 
             var boxModel = await _picklistService.Value.PutIntoBox(putModel);
@@ -293,7 +289,7 @@ namespace velnovio.Mobile.Features.PickToBox
 
 		private void OnCurrentItemChanged(object sender, EventArgs e)
 		{
-			_messagingService.Value.CreatePickEvent(ProcessModel.Picklist.CurrentItem, ProgramsListOrderEnum.SerialNumber.ToString());
+			_messagingService.Value.CreatePickEvent(ProcessModel.Picklist.CurrentItem, ProgramsListOrderEnum.PickToBox.ToString());
 		}
 
 	}

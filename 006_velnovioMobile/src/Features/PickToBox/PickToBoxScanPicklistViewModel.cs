@@ -12,7 +12,7 @@ namespace velnovio.Mobile.Features.PickToBox
     public class PickToBoxScanPicklistViewModel : ScanPicklistBaseViewModel<PicklistProcessModel>
     {
         public PickToBoxScanPicklistViewModel(ICoreMobileServicesFactory coreFactory, IPicklistServiceClient picklistServiceClient, IAppSettings appSettings, IVelnovioSettingsService velnovioSettings, IBinService binService) : 
-            base(coreFactory, picklistServiceClient, appSettings, velnovioSettings, binService, PicklistGroupItemsOptionsEnum.NoGroup, true, true, false)
+            base(coreFactory, picklistServiceClient, appSettings, velnovioSettings, binService, PicklistGroupItemsOptionsEnum.None, true, true, false)
         {
             
         }

@@ -9,7 +9,6 @@ using velnovio.MobileShared.Resources;
 using velnovio.Mobile.Helpers;
 using velnovio.Mobile.Interfaces.Core;
 using velnovio.Mobile.Interfaces.Core.Services;
-using velnovio.Mobile.Themes.Helpers;
 using velnovio.MobileShared.Core;
 using velnovio.MobileShared.Core.Models;
 using velnovio.MobileShared.Models.Common;
@@ -145,7 +144,7 @@ namespace velnovio.Mobile.Features.PickToBox
                 bool putIntoBox = await _serialNumberViewModelService.Value.PutIntoBox(
                     this.ProcessModel.Picklist,
                     SerialNumber,
-                    scanValidation: true,
+                    insertInsteadOfAppend: true,
                     batchNumber: ProcessModel.Picklist.CurrentItem.InventoryKey.BatchNumber,
                     bestBeforeDate: ProcessModel.Picklist.CurrentItem.InventoryKey.BestBeforeDate,
                     itemId: ProcessModel.Picklist.CurrentItem.InventoryKey.ItemId);

@@ -134,8 +134,8 @@ namespace velnovio.Mobile.Features.PickToBox
                 }
 
                 // Only NotPicking becomes Picking; any later status is left as it is.
-                if (ProcessModel.Picklist.PickingStatus == PicklistPickingProgressEnum.NotPicking)
-                    ProcessModel.Picklist.PickingStatus = PicklistPickingProgressEnum.Picking;
+                if (ProcessModel.Picklist.PickingStatus == PicklistPickingProgressEnum.Open)
+                    ProcessModel.Picklist.PickingStatus = PicklistPickingProgressEnum.Inprogress;
 
                 // Uses the inventory key that batch validation may have just replaced.
                 var pickedToBox = await _serialNumberViewModelService.Value.PutIntoBox(ProcessModel.Picklist, SerialNumber, true, ProcessModel.Picklist.CurrentItem.InventoryKey.BatchNumber, ProcessModel.Picklist.CurrentItem.InventoryKey.BestBeforeDate);
@@ -213,8 +213,8 @@ namespace velnovio.Mobile.Features.PickToBox
                 return;
             }
                 
-            if (ProcessModel.Picklist.PickingStatus == PicklistPickingProgressEnum.NotPicking)
-                ProcessModel.Picklist.PickingStatus = PicklistPickingProgressEnum.Picking;
+            if (ProcessModel.Picklist.PickingStatus == PicklistPickingProgressEnum.Open)
+                ProcessModel.Picklist.PickingStatus = PicklistPickingProgressEnum.Inprogress;
 
             var boxModel = await _picklistService.Value.PutIntoBox(dto);
 

@@ -4,7 +4,6 @@ using velnovio.Mobile.Core;
 using velnovio.Mobile.Core.Mvvm;
 using velnovio.Mobile.Features.Common.Picklist;
 using velnovio.Mobile.Interfaces.Core.Services;
-using velnovio.Mobile.ViewModels.Core;
 using velnovio.MobileShared.Core;
 
 namespace velnovio.Mobile.Features.Picklist

@@ -58,7 +58,7 @@ namespace velnovio.Mobile.Features.Picklist
                                                         Lazy<IAppSettings> appSettings, IBoxesServiceClient boxesServiceClient)
             : base(coreFactory, velnovioSettingsService, picklistServiceClient, stockShortageService,
                    authenticationService, customerOrderServiceClient, messagingService, binService, appSettings, boxesServiceClient,
-                   PicklistGroupItemsOptionsEnum.Bin)
+                   PicklistGroupItemsOptionsEnum.ItemsAndBin)
         {
             IsPickingProgressVisible = true;
             _batchManagementService = batchManagementService;
@@ -240,9 +240,9 @@ namespace velnovio.Mobile.Features.Picklist
             else
             {
                 //picklist is now in progress
-                if (ProcessModel.Picklist.PickingStatus == Infrastructure.Common.Standard.Enums.PicklistPickingProgressEnum.NotStarted)
+                if (ProcessModel.Picklist.PickingStatus == Infrastructure.Common.Standard.Enums.PicklistPickingProgressEnum.Open)
                 {
-                    ProcessModel.Picklist.PickingStatus = Infrastructure.Common.Standard.Enums.PicklistPickingProgressEnum.InProgress;
+                    ProcessModel.Picklist.PickingStatus = Infrastructure.Common.Standard.Enums.PicklistPickingProgressEnum.Inprogress;
                 }
                 await GoToNextItemAsync();
             }
@@ -256,7 +256,7 @@ namespace velnovio.Mobile.Features.Picklist
         {
             if (ProcessModel.Picklist.CurrentItem.PickedStatus == null)
             {
-                _messagingService.Value.CreatePickEvent(ProcessModel.Picklist.CurrentItem, ProgramsListOrderEnum.Mobile_Picklists.ToString());
+                _messagingService.Value.CreatePickEvent(ProcessModel.Picklist.CurrentItem, ProgramsListOrderEnum.Picklist.ToString());
             }
         }
         

@@ -7,7 +7,6 @@ using velnovio.MobileShared.Services.Stock;
 using velnovio.Mobile.Interfaces.Core.Services;
 using velnovio.MobileShared.Services.Messaging;
 using velnovio.MobileShared.ServiceClient.Interfaces;
-using velnovio.MobileShared.Services.Core;
 using velnovio.Infrastructure.Common.Standard.Dtos.Messaging;
 using velnovio.MobileShared.Enums;
 

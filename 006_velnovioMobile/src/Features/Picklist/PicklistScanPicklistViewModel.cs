@@ -20,7 +20,7 @@ namespace velnovio.Mobile.Features.Picklist
                                    IVelnovioSettingsService velnovioSettings,
                                    IBinService binService) 
             : base(coreFactory, picklistServiceClient, appSettings, velnovioSettings, binService,
-                  PicklistGroupItemsOptionsEnum.Bin, false, false, false)
+                  PicklistGroupItemsOptionsEnum.ItemsAndBin, false, false, false)
         {
             ExcludeSplitPicklists = true;
         }

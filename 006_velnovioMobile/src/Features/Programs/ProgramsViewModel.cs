@@ -175,7 +175,7 @@ namespace velnovio.Mobile.Features.Programs
                     IconSource = "ic_delivery.png",
                     TargetType = typeof(DeliveryEnterDeliveryDocumentViewModel),
                     RequiredPermission = "PP11",
-                    InitialPageModel = new DeliveryProcessModel(DeliveryType.Standard),
+                    InitialPageModel = new DeliveryProcessModel(DeliveryType.NormalDeliveryProcess),
                     SortOrder = 6
                 },
                 new ProgramModel
@@ -184,7 +184,7 @@ namespace velnovio.Mobile.Features.Programs
                     IconSource = "ic_onDemand.png",
                     TargetType = typeof(DeliveryEnterDeliveryDocumentViewModel),
                     RequiredPermission = "PP11",
-                    InitialPageModel = new DeliveryProcessModel(DeliveryType.OnDemand),
+                    InitialPageModel = new DeliveryProcessModel(DeliveryType.OnDemandDelivery),
                     SortOrder = 7
                 },
                 new ProgramModel

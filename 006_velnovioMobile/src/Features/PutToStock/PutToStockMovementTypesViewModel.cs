@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 using velnovio.Infrastructure.Common.Standard.Exceptions;
 using velnovio.Mobile.Core;
-using velnovio.Mobile.Core.Constants;
 using velnovio.Mobile.Core.Mvvm;
 using velnovio.Mobile.Features.Common.BasicStockOperations;
 using velnovio.Mobile.Interfaces.Core.Services;

@@ -1,7 +1,6 @@
 using System.Threading.Tasks;
 using System.Windows.Input;
 using velnovio.Mobile.Core;
-using velnovio.Mobile.Core.Helpers;
 using velnovio.Mobile.Core.Mvvm;
 using velnovio.Mobile.Interfaces.Core.Services;
 using velnovio.MobileShared;

@@ -13,7 +13,6 @@ using velnovio.MobileShared.Core;
 using velnovio.MobileShared.Core.Models;
 using velnovio.MobileShared.Interfaces;
 using velnovio.MobileShared.Models.Common;
-using velnovio.MobileShared.Models.Mapping;
 using velnovio.MobileShared.Resources;
 using velnovio.MobileShared.ServiceClient.Interfaces;
 using velnovio.MobileShared.Services.BatchManagement;

@@ -10,7 +10,7 @@ namespace velnovio.Mobile.Features.Relocate {
     public partial class RelocateEnterQuantityAndItemOrBinPage : ActivityPage {
         public RelocateEnterQuantityAndItemOrBinPage(IAppSettings appSettings) {
             InitializeComponent();
-            DefaultFocusedControlName = appSettings.DefaultFocusedControl == CursorPositionEnum.Qty ? nameof(Quantity) : nameof(EntryBinOrBarcode);
+            DefaultFocusedControlName = appSettings.DefaultFocusedControl == CursorPositionEnum.Quantity ? nameof(Quantity) : nameof(EntryBinOrBarcode);
         }
         protected override void OnAppearing() {
             base.OnAppearing();

@@ -429,7 +429,7 @@ namespace velnovio.Mobile.Features.Relocate
                     if (ProcessModel.LastScannedItemId != _lastLoadedItemId || !_wasBinSuggestionsAlreadyLoaded)
                     {
                         var suggestedBins = (await _binService.Value.SuggestBinsOrEmptyMessage(
-                            StockMovementOperationsEnum.Relocate, ProcessModel.LastScannedItemId,
+                            StockMovementOperationsEnum.RelocatePositive, ProcessModel.LastScannedItemId,
                             new[] {ProcessModel.SourceBin}))?.ToList();
                        
                         SuggestedBins.Clear();

@@ -1,14 +1,11 @@
 using FreshMvvm;
 using velnovio.Mobile.Core;
-using velnovio.Mobile.Core.Exceptions;
 using velnovio.Mobile.Core.Mvvm;
 using velnovio.Mobile.Features.Replenishment.Pick;
 using velnovio.Mobile.Features.Replenishment.ProcessModel;
 using velnovio.Mobile.Features.Replenishment.Put;
 using velnovio.Mobile.Features.Replenishment.List;
-using velnovio.Mobile.Features.Shared;
 using velnovio.Mobile.Interfaces.Core.Services;
-using velnovio.Mobile.Interfaces.Services.Exceptions;
 using velnovio.MobileShared;
 using velnovio.MobileShared.Core;
 using System;

@@ -3,7 +3,6 @@
  * XAML, and the constructor only loads it.
  */
 using velnovio.Mobile.Converters;
-using velnovio.Mobile.Core.Enumerations;
 using velnovio.Mobile.Core.Mvvm;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -10,7 +10,6 @@ using velnovio.MobileShared.Models.Common;
 using velnovio.MobileShared.Services.Archive;
 using velnovio.MobileShared.Services.Invoice;
 using velnovio.Mobile.Core.Mvvm;
-using velnovio.Mobile.Features.Return.Models;
 using velnovio.Mobile.Core;
 using velnovio.Mobile.Interfaces.Core.Services;
 using velnovio.Mobile.Services.Return;

@@ -1,8 +1,6 @@
 using velnovio.Infrastructure.Common.Standard.Dtos.Returns;
 using velnovio.Mobile.Core;
 using velnovio.Mobile.Core.Mvvm;
-using velnovio.Mobile.Features.Returns.ReturnProcess;
-using velnovio.Mobile.Interfaces.Core.ManagerService;
 using velnovio.Mobile.Interfaces.Core.Services;
 using velnovio.MobileShared.Core;
 using velnovio.MobileShared.Resources;

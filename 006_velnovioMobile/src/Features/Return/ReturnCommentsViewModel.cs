@@ -2,7 +2,6 @@ using System.Threading.Tasks;
 
 using FreshMvvm;
 
-using velnovio.Mobile.Core.Chaining;
 using velnovio.Mobile.Core.Mvvm;
 using velnovio.Mobile.Interfaces.Core.Services;
 using velnovio.MobileShared.Core;

@@ -9,7 +9,6 @@ using velnovio.Infrastructure.Common.Standard.Dtos.Invoice;
 using velnovio.Infrastructure.Common.Standard.Dtos.Returns;
 using velnovio.Mobile.Core;
 using velnovio.Mobile.Core.Mvvm;
-using velnovio.Mobile.Features.Common.ViewModels;
 using velnovio.Mobile.Interfaces.Core.Services;
 using velnovio.Mobile.Services.Return;
 using velnovio.MobileShared.Constants;

@@ -130,7 +130,7 @@ namespace velnovio.Mobile.Features.Return
                 var returnDto = new ReturnDto()
                 {
                     ReturnLines = returnLines,
-                    StatusId = ReturnStatusEnum.AwaitingReceive,
+                    StatusId = ReturnStatusEnum.New,
                     InvoiceId = ProcessModel.Invoice.Id,
                     IsSpecialCase = IsSpecialCaseSelected
                 };
@@ -224,7 +224,7 @@ namespace velnovio.Mobile.Features.Return
             // the list already loaded.
             if (!_isBinSuggestionsVisible)
             {
-                var suggestedBins = await _binService.SuggestBinsOrEmptyMessage(StockMovementOperationsEnum.Return,
+                var suggestedBins = await _binService.SuggestBinsOrEmptyMessage(StockMovementOperationsEnum.ReturnFromCustomer,
                     ProcessModel.CurrentLines.First().ItemInfo.Id);
 
                 SuggestedBins.Clear();

@@ -3,6 +3,7 @@ using velnovio.Mobile.Interfaces.Core.Services;
 using velnovio.Mobile.Models.Return;
 using velnovio.Mobile.Services.Camera;
 using velnovio.Mobile.Services.Return;
+using velnovio.MobileShared.Core;
 using velnovio.MobileShared.Interfaces.Core;
 using velnovio.MobileShared.Resources;
 using Plugin.Media.Abstractions;
@@ -76,6 +77,19 @@ namespace velnovio.Mobile.Features.Return
             _cameraService = cameraService;
             IsGalleryVisible = false;
             ImagesCollection = new ObservableCollection<ReturnImageModel>();
+        }
+
+        /// <summary>
+        /// The gallery has no continue step: photos are added and deleted by their own commands.
+        /// </summary>
+        protected override Task<ValidationResult> OnContinueValidate()
+        {
+            return Task.FromResult<ValidationResult>(null);
+        }
+
+        public override Task OnContinue()
+        {
+            return Task.CompletedTask;
         }
 
         /// <summary>

@@ -8,8 +8,8 @@ using velnovio.Mobile.Interfaces.Core;
 using velnovio.Mobile.Interfaces.Core.Services;
 using velnovio.Mobile.Resources;
 using velnovio.MobileShared.Enums;
-using velnovio.MobileShared.Exceptions;
 using velnovio.MobileShared.Helpers;
+using velnovio.MobileShared.Models.Common;
 using velnovio.MobileShared.Interfaces.Core;
 using velnovio.MobileShared.Resources;
 using velnovio.MobileShared.ServiceClient.Interfaces;
@@ -219,7 +219,7 @@ namespace velnovio.Mobile.Features.ScanIn
                                             ProcessModel.Picklist.CurrentItem.Bin.Id,//process item source bin,
                                             ProcessModel.Picklist.CurrentItem.FromBox,//process item source box,
                                             ProcessModel.Picklist.CurrentItem.ToBox,//process item temp box,
-                                            ProcessModel.Picklist.CurrentItem.ItemInfo?.Barcodes?.FirstOrDefault(x => x.Type == ItemCodeTypeEnum.Item)?.Value,//process item barcode,
+                                            ProcessModel.Picklist.CurrentItem.ItemInfo?.Barcodes?.FirstOrDefault(x => x.Type == ItemCodeTypeEnum.Barcode)?.Value,//process item barcode,
                                             ProcessModel.Picklist.CurrentItem.InventoryKey.BatchNumber,
                                             ProcessModel.Picklist.CurrentItem.InventoryKey.BestBeforeDate, transportBinId: ProcessModel.TransportBin?.Id);
             var result = await this._picklistService.Value.PutIntoBox(inputData);

@@ -1,10 +1,8 @@
 using velnovio.Mobile.Features.Common.Picklist;
 using velnovio.Mobile.Interfaces.Core.Services;
 using velnovio.MobileShared.Interfaces;
-using velnovio.MobileShared.Models.Domain.Stock;
 using velnovio.MobileShared.Services.VelnovioSettings;
 using velnovio.MobileShared.Services.Stock;
-using velnovio.Infrastructure.Common.Standard.Models.Picklist;
 using velnovio.MobileShared.Resources;
 using velnovio.MobileShared.ServiceClient.Interfaces;
 using System.Threading.Tasks;

@@ -8,7 +8,6 @@ using velnovio.Mobile.Core.Mvvm;
 using velnovio.Mobile.Helpers;
 using velnovio.Mobile.Interfaces.Core.Services;
 using velnovio.MobileShared.Core;
-using velnovio.MobileShared.Infrastructure;
 using velnovio.MobileShared.Services.Authentication;
 using velnovio.MobileShared.Services.Stock;
 

@@ -171,7 +171,7 @@ namespace velnovio.Mobile.Features.ScanIn
                 ProcessModel.Picklist.CurrentItem.FromBox,
                 ProcessModel.Picklist.CurrentItem.ToBox,
                 ProcessModel.Picklist.CurrentItem.ItemInfo?.Barcodes?.FirstOrDefault(x =>
-                    x.Type == ItemCodeTypeEnum.EAN && x.IsDefault)?.Value,
+                    x.Type == ItemCodeTypeEnum.Barcode && x.IsDefault)?.Value,
                 ProcessModel.Picklist.CurrentItem.InventoryKey.BatchNumber,
                 ProcessModel.Picklist.CurrentItem.InventoryKey.BestBeforeDate,
                 SerialNumber, transportBinId: ProcessModel.TransportBin?.Id);

@@ -12,11 +12,8 @@ using System.ComponentModel;
 using System.Linq;
 using velnovio.Infrastructure.Common.Standard.Core;
 using velnovio.Infrastructure.Common.Standard.Dtos;
-using velnovio.Mobile.Core.Clients;
-using velnovio.Mobile.Core.Extensions;
 using velnovio.Mobile.Core.Mvvm;
 using velnovio.Mobile.Resources;
-using velnovio.MobileShared.Clients.Core;
 using velnovio.MobileShared.Enums;
 using velnovio.MobileShared.Interfaces;
 using velnovio.MobileShared.Models.Settings;
@@ -209,11 +206,11 @@ namespace velnovio.Mobile.Features.Settings
                 // scanning type.
                 if (answer == VelnovioMobileResource.Settings_ScanningType_OptionHardwareScanner)
                 {
-                    Model.DefaultScanningType.Value = ScanningTypeEnum.HardwareDeviceScanner;
+                    Model.DefaultScanningType.Value = ScanningTypeEnum.HardwareScanner;
                 }
                 else if (answer == VelnovioMobileResource.Settings_ScanningType_OptionCamera)
                 {
-                    Model.DefaultScanningType.Value = ScanningTypeEnum.Camera;
+                    Model.DefaultScanningType.Value = ScanningTypeEnum.DeviceCamera;
                 }
             }
             else if (setting.Name == VelnovioMobileResource.Settings_DefaultSortingType)
@@ -232,7 +229,7 @@ namespace velnovio.Mobile.Features.Settings
                 }
                 else if (answer == VelnovioMobileResource.Settings_SortingType_OptionManufacturerAndItemName)
                 {
-                    Model.DefaultSortingType.Value = SortingTypeEnum.ManufacturerAndItemName;
+                    Model.DefaultSortingType.Value = SortingTypeEnum.ByManufacturerAndItemName;
                 }
             }
             else if (setting.Name == VelnovioMobileResource.Settings_ReloadBins)

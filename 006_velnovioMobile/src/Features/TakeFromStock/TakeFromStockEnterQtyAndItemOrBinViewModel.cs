@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using velnovio.Infrastructure.Common.Standard.Enums;
 using velnovio.Infrastructure.Common.Standard.Extensions;
 using velnovio.Mobile.Features.Common.BasicStockOperations;
-using velnovio.Mobile.Interfaces.Core.ScanDependentUiElements;
 using velnovio.Mobile.Interfaces.Core.Services;
 using velnovio.MobileShared;
 using velnovio.MobileShared.Core;
@@ -62,7 +61,7 @@ namespace velnovio.Mobile.Features.TakeFromStock
             }
         }
 
-        protected override StockMovementOperationsEnum StockMovementOperation => StockMovementOperationsEnum.TakeFromStock;
+        protected override StockMovementOperationsEnum StockMovementOperation => StockMovementOperationsEnum.TakeOut;
 
         protected override async Task OnGoToStockMovement()
         {

@@ -4,7 +4,6 @@ using velnovio.Mobile.Features.Common.BasicStockOperations;
 using velnovio.Mobile.Interfaces.Core.Services;
 using velnovio.MobileShared;
 using velnovio.MobileShared.Core;
-using velnovio.MobileShared.Extensions;
 using velnovio.MobileShared.Helpers;
 using velnovio.MobileShared.Interfaces;
 using velnovio.MobileShared.Models.Common;

@@ -24,7 +24,7 @@ namespace velnovio.Mobile.Services.Invoice
 
         public async Task<InvoiceDto> Get(string invoiceNumber, bool onlyInvoiceLinesWithPositiveQuantity = false)
         {
-            OrderLineStatesEnum[] filteredInvoiceLinesStatuses = new[] { OrderLineStatesEnum.Delivered, OrderLineStatesEnum.ReceivedFromPerpetual };
+            OrderLineStatesEnum[] filteredInvoiceLinesStatuses = new[] { OrderLineStatesEnum.AUS, OrderLineStatesEnum.EIN };
             InvoiceDto invoice = await _invoiceServiceClient.Value.Get(invoiceNumber, filteredInvoiceLinesStatuses);
             // When asked, lines with zero or negative quantity are dropped. Null invoices and null
             // line lists are passed back as they are.

@@ -81,8 +81,8 @@ namespace velnovio.Mobile.Services.Picklist
 
         private void AddDataForInvBinItemLog(int picklistId, PutIntoBoxDto dto)
         {
-            dto.Application = StockMovementOperationsApplicationEnum.ListsRetail;
-            dto.Operation = StockMovementOperationsEnum.AddItemToTransportBin;
+            dto.Application = StockMovementOperationsApplicationEnum.Mobile;
+            dto.Operation = StockMovementOperationsEnum.PicklistPickWithTransportBin;
             // This replaces any reason the caller gave, including the default set above.
             dto.StockOperationReason = string.Format(VelnovioMobileResource.TransportBin_Reason, picklistId);
         }

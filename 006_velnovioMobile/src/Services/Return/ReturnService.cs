@@ -37,12 +37,12 @@ namespace velnovio.Mobile.Services.Return
 
         public Task<IList<CodeTableValueDto>> GetReasons()
         {
-            return _codeTableValueCache.GetCodeTableValues(CodeTableTypeEnum.ReturnReason);
+            return _codeTableValueCache.GetCodeTableValues(CodeTableTypeEnum.ReturnLineReason);
         }
 
         public Task<IList<CodeTableValueDto>> GetItemQualityClassifications()
         {
-            return _codeTableValueCache.GetCodeTableValues(CodeTableTypeEnum.ReturnItemQuality);
+            return _codeTableValueCache.GetCodeTableValues(CodeTableTypeEnum.ItemQualityClassification);
         }
 
         public Task<ReturnDto> Post(ReturnDto dto)
@@ -71,7 +71,7 @@ namespace velnovio.Mobile.Services.Return
 
             var request = new DocumentStorageCreateRequestDto
             {
-                DocumentType = DocumentStorageDocumentType.Return,
+                DocumentType = DocumentStorageDocumentType.ReturnImage,
                 DomainObjectId = returnId,
                 FileName = $"{DateTime.Now:yyyyMMddHHmmssfff}_Return_{returnId}.jpg",
                 ContentBase64 = base64Content
@@ -100,7 +100,7 @@ namespace velnovio.Mobile.Services.Return
         {
             var model = new DocumentStorageDeleteRequestDto
             {
-                DocumentType = DocumentStorageDocumentType.Return,
+                DocumentType = DocumentStorageDocumentType.ReturnImage,
                 StreamId = new Guid(documentId)
             };
 
@@ -113,7 +113,7 @@ namespace velnovio.Mobile.Services.Return
             // oldest first.
             var response = await _returnServiceClient.Value.GetReturns(new ReturnSearchDto
             {
-                ReturnStatusId = (int) ReturnStatusEnum.Created,
+                ReturnStatusId = (int) ReturnStatusEnum.New,
                 InvoiceNr = invoiceNr,
                 Page = 1,
                 PageSize = 50,

@@ -97,7 +97,7 @@ namespace velnovio.Mobile.Services.Stock
         }
 
         /// <summary>
-        /// Every inbound or relocating operation uses the put-to-stock rules; any operation not
+        /// Every inbound, relocating or put-away operation uses the put-to-stock rules; any operation not
         /// listed throws NotSupportedException.
         /// </summary>
         public Task<IEnumerable<BinModel>> SuggestBins(StockMovementOperationsEnum operation, int itemId, IEnumerable<string> excludedBins = null)
@@ -105,12 +105,13 @@ namespace velnovio.Mobile.Services.Stock
             switch (operation)
             {
                 case StockMovementOperationsEnum.PutToStock:
-                case StockMovementOperationsEnum.ReceivePurchase:
+                case StockMovementOperationsEnum.PutToStockWithDeliveryDocument:
                 case StockMovementOperationsEnum.ReturnFromCustomer:
-                case StockMovementOperationsEnum.MoveItems:
-                case StockMovementOperationsEnum.ChangeBin:
+                case StockMovementOperationsEnum.RelocatePositive:
+                case StockMovementOperationsEnum.RelocateNegative:
+                case StockMovementOperationsEnum.ReplenishmentPut:
                     return SuggestBinsPutToStock(itemId, excludedBins);
-                case StockMovementOperationsEnum.TakeFromStock:
+                case StockMovementOperationsEnum.TakeOut:
                     return SuggestBinsTakeFromStock(itemId, excludedBins);
                 default: throw new NotSupportedException($"SuggestBins for {operation} not implemented.");
             }

@@ -24,6 +24,13 @@ public class VelnovioSettingsService : IVelnovioSettingsService
     private readonly Lazy<Task<List<VelnovioDbSettingDto>>> _velnovioSettings;
     private readonly IEnumerable<VelnovioDbSettingsEnum> _settingsToLoad;
 
+    public VelnovioSettingsService(IVelnovioDbSettingServiceClient velnovioDbSettingServiceClient, IEnumerable<VelnovioDbSettingsEnum> settingsToLoad)
+    {
+        _velnovioDbSettingServiceClient = velnovioDbSettingServiceClient;
+        _settingsToLoad = settingsToLoad;
+        _velnovioSettings = new Lazy<Task<List<VelnovioDbSettingDto>>>(Load);
+    }
+
     private async Task<List<VelnovioDbSettingDto>> Load()
     {
         return (await _velnovioDbSettingServiceClient.GetSettings(_settingsToLoad)).ToList();

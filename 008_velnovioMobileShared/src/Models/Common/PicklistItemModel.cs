@@ -3,6 +3,7 @@ using velnovio.Infrastructure.Common.Standard.Dtos.Core;
 using velnovio.MobileShared.Core;
 using velnovio.MobileShared.Resources;
 using System.Collections.Generic;
+using Newtonsoft.Json;
 
 namespace velnovio.MobileShared.Models.Common
 {
@@ -62,5 +63,13 @@ namespace velnovio.MobileShared.Models.Common
 
         public int? OrdersOnPicklist { get; set; }
         public int PicklistId { get; set; }
+
+        /// <summary>
+        /// A copy that shares no objects with this line, e.g. for the part split off an order line.
+        /// </summary>
+        public PicklistItemModel DeepClone()
+        {
+            return JsonConvert.DeserializeObject<PicklistItemModel>(JsonConvert.SerializeObject(this));
+        }
     }
 }

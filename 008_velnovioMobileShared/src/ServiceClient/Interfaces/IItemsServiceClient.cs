@@ -25,7 +25,7 @@ namespace velnovio.MobileShared.ServiceClient.Interfaces
         Task<ItemInfoDto> GetItemInfo(int id, bool handleErrors = true);
         
         /// <exception cref="ItemNotFoundException"></exception>
-        Task<ItemInfoDto> GetItemInfo(string ean, string locationCode, int? supplierId = null, bool handleErrors = true);
+        Task<ItemInfoDto> GetItemInfo(string ean, string locationCode, int? supplierId = null, bool handleErrors = true, bool enableGs1 = false);
         /// <summary>
         /// Quick search for items matching a term within one location.
         /// </summary>

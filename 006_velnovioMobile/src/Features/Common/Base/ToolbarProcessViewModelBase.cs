@@ -1,12 +1,10 @@
 using AutoMapper;
 using velnovio.Infrastructure.Common.Standard.Core;
 using velnovio.Infrastructure.Common.Standard.Interfaces.Core;
-using velnovio.Infrastructure.Common.Standard.Interfaces.Stock.ItemBarcodes;
 using velnovio.Mobile.Core.Mvvm;
 using velnovio.Mobile.Interfaces.Core.Services;
 using velnovio.MobileShared.Models.Common;
 using velnovio.MobileShared.Resources;
-using velnovio.MobileShared.Services.System;
 using System;
 using System.Collections.ObjectModel;
 using System.Linq;

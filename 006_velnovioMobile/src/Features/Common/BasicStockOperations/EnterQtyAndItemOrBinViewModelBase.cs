@@ -297,7 +297,7 @@ namespace velnovio.Mobile.Features.Common.BasicStockOperations
 
                 // Only for wares receiving, a bin is marked when its quantity is below the last
                 // scanned quantity; a null quantity never sets the mark.
-                if (StockMovementOperation == StockMovementOperationsEnum.WaresReceiving && suggestedBins != null)
+                if (StockMovementOperation == StockMovementOperationsEnum.PutToStock && suggestedBins != null)
                 {
                     foreach (var bin in suggestedBins)
                     {

@@ -37,6 +37,14 @@ namespace velnovio.Mobile.Features.Common.BasicStockOperations
         /// <summary>
         /// The selection itself closes the page, so there is nothing to validate on continue.
         /// </summary>
+        /// <summary>
+        /// Choosing a type pops the page itself; there is nothing to continue to.
+        /// </summary>
+        public override Task OnContinue()
+        {
+            return Task.CompletedTask;
+        }
+
         protected override Task<ValidationResult> OnContinueValidate()
         {
             return Task.FromResult<ValidationResult>(null);

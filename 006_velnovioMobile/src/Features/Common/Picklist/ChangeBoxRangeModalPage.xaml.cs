@@ -1,4 +1,3 @@
-using velnovio.Mobile.Features.Common.Picklist.ViewModels;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -19,7 +18,7 @@ namespace velnovio.Mobile.Features.Common.Picklist
             var tap = new TapGestureRecognizer();
             tap.SetBinding(
                 TapGestureRecognizer.CommandProperty,
-                nameof(PickListViewModel.CloseModalCommand)
+                nameof(ChangeBoxRangeModalViewModel.CloseModalCommand)
             );
             CloseButton.GestureRecognizers.Add(tap);
         }

@@ -46,7 +46,7 @@ namespace velnovio.Mobile.Features.Common.Picklist
             // PageCurrent is one-based while the model stores a zero-based index, so page 3
             // restores index 2.
             var currentPageIndex = PageCurrent - 1;
-            var picklistDetail = await _picklistServiceClient.Value.GetPicklistDetail(PicklistId, ExcludeSplitPicklists, PicklistGroupItemsOptionsEnum.Hide, PicklistBinGroup);
+            var picklistDetail = await _picklistServiceClient.Value.GetPicklistDetail(PicklistId, ExcludeSplitPicklists, PicklistGroupItemsOptionsEnum.None, PicklistBinGroup);
             // A null detail means the picklist no longer exists on the server; the user goes back
             // to the picklist page as a new root instead of scanning.
             if (picklistDetail == null)

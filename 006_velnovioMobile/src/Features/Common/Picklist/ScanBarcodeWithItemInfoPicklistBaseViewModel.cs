@@ -13,7 +13,6 @@ using velnovio.Mobile.Services.Picklist;
 using velnovio.MobileShared.Core;
 using velnovio.MobileShared.Interfaces.Core;
 using velnovio.MobileShared.Models.Common;
-using velnovio.MobileShared.Models.Core;
 using velnovio.MobileShared.Resources;
 using velnovio.MobileShared.ServiceClient.Interfaces;
 using velnovio.MobileShared.Services.Authentication;
@@ -24,9 +23,7 @@ using System;
 using velnovio.Infrastructure.Common.Standard.Enums;
 using velnovio.Infrastructure.Common.Standard.Interfaces.Core;
 using System.Collections.ObjectModel;
-using velnovio.Infrastructure.Common.Standard.Dtos.Picklists;
 using velnovio.MobileShared.Interfaces;
-using velnovio.MobileShared.State.Picklist;
 
 namespace velnovio.Mobile.Features.Common.Picklist
 {
@@ -79,7 +76,7 @@ namespace velnovio.Mobile.Features.Common.Picklist
             Lazy<IBinService> binService,
             Lazy<IAppSettings> appSettings,
             IBoxesServiceClient boxesServiceClient,
-            PicklistGroupItemsOptionsEnum groupItems = PicklistGroupItemsOptionsEnum.DoNotGroup
+            PicklistGroupItemsOptionsEnum groupItems = PicklistGroupItemsOptionsEnum.None
         ) : base(coreFactory)
         {
             VelnovioSettingsService = velnovioSettingsService;
@@ -273,16 +270,16 @@ namespace velnovio.Mobile.Features.Common.Picklist
 
         protected ICommand ReportStockShortageCommand => _reportStockShortageCommand ??= new VelnovioTaskCommand(arg => ReportStockShortage(), this);
         
-        public ICommand SwipedRightCommand =>  _swipedRightCommand ??= new VelnovioTaskCommand(arg => SwitchItemAsync(DirectionEnum.Right), this);
+        public ICommand SwipedRightCommand =>  _swipedRightCommand ??= new VelnovioTaskCommand(arg => SwitchItemAsync(DirectionEnum.Backward), this);
 
-        public ICommand SwipedLeftCommand => _swipedLeftCommand ??= new VelnovioTaskCommand(args => SwitchItemAsync(DirectionEnum.Left), this);
+        public ICommand SwipedLeftCommand => _swipedLeftCommand ??= new VelnovioTaskCommand(args => SwitchItemAsync(DirectionEnum.Forward), this);
 
         protected async Task SwitchItemAsync(DirectionEnum direction)
         {
             // Right goes back and left goes forward. Swiping past page 1 or past PageCount is
             // ignored, so the ends of the list do not wrap.
-            if (direction == DirectionEnum.Right && ProcessModel.Picklist.PageCurrent <= 1
-                || direction == DirectionEnum.Left && ProcessModel.Picklist.PageCurrent == ProcessModel.Picklist.PageCount)
+            if (direction == DirectionEnum.Backward && ProcessModel.Picklist.PageCurrent <= 1
+                || direction == DirectionEnum.Forward && ProcessModel.Picklist.PageCurrent == ProcessModel.Picklist.PageCount)
             {
                 return;
             }
@@ -324,7 +321,7 @@ namespace velnovio.Mobile.Features.Common.Picklist
             }
             
             var success = await _picklistServiceClient.Value.DeleteItemFromPicklist(ProcessModel.Picklist.CurrentItem.PicklistId, binId.Value, ProcessModel.Picklist.CurrentItem.ItemInfo.Id, quantity.Value, 
-                _groupItems == PicklistGroupItemsOptionsEnum.DoNotGroup ? (int?)ProcessModel.Picklist.CurrentItem.OrderlineId : null);
+                _groupItems == PicklistGroupItemsOptionsEnum.None ? (int?)ProcessModel.Picklist.CurrentItem.OrderlineId : null);
 
             // If the whole remaining quantity was removed, the item leaves the list. If only part
             // was removed, the picklist is reloaded. When the reload returns null the picklist is
@@ -386,7 +383,7 @@ namespace velnovio.Mobile.Features.Common.Picklist
                     Picklist = ProcessModel
                 };
                 
-                await CoreMethods.PushPageModel<ScanPicklistStockShortageViewModel>(pickFromAnotherBinProcessModel, isModal: false, animate: true);
+                await CoreMethods.PushPageModel<ScanPicklistStockShortageViewModel>(pickFromAnotherBinProcessModel, modal: false, animate: true);
             }
             else
             {

@@ -3,7 +3,6 @@ using velnovio.Mobile.Core.Mvvm;
 using velnovio.Mobile.Interfaces.Core.Services;
 using velnovio.MobileShared.Core;
 using velnovio.MobileShared.ServiceClient.Interfaces;
-using velnovio.MobileShared.State.Picklist;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

@@ -1,25 +1,13 @@
 using AutoMapper;
 using velnovio.Infrastructure.Common.Standard.Dtos.Bins;
-using velnovio.Infrastructure.Common.Standard.Dtos.InventoryDispute;
-using velnovio.Infrastructure.Common.Standard.Dtos.InventoryDispute.Request;
 using velnovio.Infrastructure.Common.Standard.Dtos.ModelDto.Bins;
-using velnovio.Infrastructure.Common.Standard.Dtos.Staff;
 using velnovio.Infrastructure.Common.Standard.Dtos.Stock;
 using velnovio.Infrastructure.Common.Standard.Enums;
 using velnovio.Mobile.Core;
 using velnovio.Mobile.Core.Mvvm;
-using velnovio.Mobile.Features.Common.InventoryDispute;
-using velnovio.Mobile.Infrastructure;
-using velnovio.Mobile.Infrastructure.Common;
 using velnovio.Mobile.Interfaces.Core.Services;
-using velnovio.Mobile.Interfaces.System;
-using velnovio.Mobile.Resources.Validations;
-using velnovio.Mobile.Services.Staff;
 using velnovio.MobileShared.Core;
-using velnovio.MobileShared.Core.Mvvm;
 using velnovio.MobileShared.Enums;
-using velnovio.MobileShared.Infrastructure;
-using velnovio.MobileShared.Infrastructure.Services;
 using velnovio.MobileShared.Interfaces;
 using velnovio.MobileShared.Models.Common;
 using velnovio.MobileShared.Resources;
@@ -31,7 +19,6 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
-using User = velnovio.Mobile.Models.Users.User;
 
 namespace velnovio.Mobile.Features.Common.Picklist
 {
@@ -153,9 +140,9 @@ namespace velnovio.Mobile.Features.Common.Picklist
 
             // A list that is already fully picked keeps that status. Only lists that are not yet
             // picked move to Picking.
-            if(ProcessModel.Picklist.PickingStatus != PicklistPickingProgressEnum.Picked)
+            if(ProcessModel.Picklist.PickingStatus != PicklistPickingProgressEnum.Done)
             {
-                ProcessModel.Picklist.PickingStatus = PicklistPickingProgressEnum.Picking;
+                ProcessModel.Picklist.PickingStatus = PicklistPickingProgressEnum.Inprogress;
             }
             
             await RedirectToPicklistAsync();

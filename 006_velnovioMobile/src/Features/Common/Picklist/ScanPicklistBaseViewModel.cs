@@ -17,7 +17,6 @@ using velnovio.Mobile.Helpers;
 using velnovio.Mobile.Interfaces.Core.Services;
 using velnovio.MobileShared.Core;
 using velnovio.MobileShared.Helpers;
-using velnovio.MobileShared.Infrastructure;
 using velnovio.MobileShared.Interfaces;
 using velnovio.MobileShared.Models;
 using velnovio.MobileShared.Resources;
@@ -58,8 +57,9 @@ namespace velnovio.Mobile.Features.Common.Picklist
 
         #endregion
 
-        protected ScanPicklistBaseViewModel(ICoreMobileServicesFactory coreFactory, IPicklistServiceClient picklistServiceClient, IAppSettings appSettings, IVelnovioSettingsService velnovioSettingsService, IBinService binServiceClient, PicklistGroupItemsOptionsEnum groupItems = PicklistGroupItemsOptionsEnum.NoGroup, bool onlyParentPicklists = false, bool hide1SS=false, bool isScanIn = false) : base(coreFactory)
+        protected ScanPicklistBaseViewModel(ICoreMobileServicesFactory coreFactory, IPicklistServiceClient picklistServiceClient, IAppSettings appSettings, IVelnovioSettingsService velnovioSettingsService, IBinService binServiceClient, PicklistGroupItemsOptionsEnum groupItems = PicklistGroupItemsOptionsEnum.None, bool onlyParentPicklists = false, bool hide1SS=false, bool isScanIn = false, bool excludeSplitPicklists = false) : base(coreFactory)
         {
+            ExcludeSplitPicklists = excludeSplitPicklists;
             
             PicklistServiceClient = picklistServiceClient;
             _appSettings = appSettings;

@@ -4,13 +4,11 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using GARVEVEX.Foundation.Camera.Scanner.Interfaces.EventArgs;
 using velnovio.Infrastructure.Common.Standard.Dtos.Picklist;
 using velnovio.Infrastructure.Common.Standard.Enums;
 using velnovio.Mobile.Core;
 using velnovio.Mobile.Core.Mvvm;
 using velnovio.Mobile.Interfaces.Core.Services;
-using velnovio.Mobile.PubSubEvents;
 using velnovio.MobileShared.Core;
 using velnovio.MobileShared.Interfaces;
 using velnovio.MobileShared.Models.Common;
@@ -237,7 +235,7 @@ namespace velnovio.Mobile.Features.Common.Picklist
             // returns to the same page.
             int currentPageIndex = ProcessModel.Picklist.Picklist.PageCurrent - 1;
             var picklistDetails = await _picklistServiceClient
-                .GetPicklistDetail(ProcessModel.Picklist.Picklist.CurrentItem.PicklistId, ProcessModel.Picklist.Picklist.ExcludeSplitPicklists, PicklistGroupItemsOptionsEnum.DontGroup, ProcessModel.Picklist.Picklist.BinGroup);
+                .GetPicklistDetail(ProcessModel.Picklist.Picklist.CurrentItem.PicklistId, ProcessModel.Picklist.Picklist.ExcludeSplitPicklists, PicklistGroupItemsOptionsEnum.None, ProcessModel.Picklist.Picklist.BinGroup);
             ProcessModel.Picklist.InitializeModel(ProcessModel.Picklist.Picklist.CurrentItem.PicklistId,
                 ProcessModel.Picklist.Picklist.IsOneScanShipping, picklistDetails, ProcessModel.Picklist.Picklist.ExcludeSplitPicklists,
                 ProcessModel.Picklist.Picklist.BinGroup, currentPageIndex);

@@ -7,7 +7,6 @@ using velnovio.Infrastructure.Common.Standard.Dtos.StockOperations;
 using velnovio.Infrastructure.Common.Standard.Enums;
 using velnovio.Mobile.Core;
 using velnovio.Mobile.Features.Common.BasicStockOperations;
-using velnovio.Mobile.PubSubEvents;
 using velnovio.MobileShared.Core;
 using velnovio.MobileShared.Interfaces;
 using velnovio.MobileShared.Interfaces.Core;

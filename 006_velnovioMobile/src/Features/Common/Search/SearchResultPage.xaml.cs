@@ -4,12 +4,8 @@
  */
 using FreshMvvm;
 using velnovio.Mobile.Core.Mvvm;
-using velnovio.Mobile.Functions;
 using Sheetpage = velnovio.Mobile.Core.Mvvm.ActivityPage;
 using Xamarin.Essentials;
-using velnovio.Mobile.Errors;
-using velnovio.MobileShared.Models.Replenishment.Response;
-using velnovio.Mobile.Functions.Material;
 using Xamarin.Forms.Xaml;
 using velnovio.Mobile.Resources;
 

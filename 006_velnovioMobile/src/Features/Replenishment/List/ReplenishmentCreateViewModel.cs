@@ -60,7 +60,7 @@ namespace velnovio.Mobile.Features.Replenishment.List
 				var count = await _replenishmentService.Value.CreateReplenishments(dto);
 				// The message uses an indefinite duration, so the created count stays visible
 				// after the page is popped below.
-				Core.Snackbar.Show(string.Format(VelnovioMobileResource.Replenishment_Create_NrOfDocsCreated, count), SnackbarDurationEnum.InDefinite);
+				Core.Snackbar.Show(string.Format(VelnovioMobileResource.Replenishment_Create_NrOfDocsCreated, count), SnackbarDurationEnum.Indefinite);
 			}
 			catch (Exception e)
 			{

@@ -84,7 +84,7 @@ namespace velnovio.Mobile.Features.Replenishment.List
         /// Deleting is enabled only for documents whose status is Done; the check dereferences
         /// ProcessModel, so it must not run after ProcessModel is set to null.
         /// </summary>
-        public ICommand DeleteReplenishmentCommand => _deleteReplenishmentCommand ?? (_deleteReplenishmentCommand = new VelnovioTaskCommand(args => DeleteReplenishment(), args => ProcessModel.ReplenishmentDocument.Status == ReplenishmentStatusEnum.Done));
+        public ICommand DeleteReplenishmentCommand => _deleteReplenishmentCommand ?? (_deleteReplenishmentCommand = new VelnovioTaskCommand(args => DeleteReplenishment(), args => ProcessModel.ReplenishmentDocument.Status == ReplenishmentStatusEnum.Closed));
 
         /// <summary>
         /// True only for status New; any other status reads as not ready.

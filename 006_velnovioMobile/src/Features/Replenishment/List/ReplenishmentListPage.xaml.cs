@@ -12,7 +12,7 @@ namespace velnovio.Mobile.Features.Replenishment.List
     /// </summary>
     public class ReplenishmentListPage : ReplenishmentListPageBase
     {
-        public ReplenishmentListPage() : base(ReplenishmentProgramTypeEnum.Velnovio)
+        public ReplenishmentListPage() : base(ReplenishmentProgramTypeEnum.List)
         {
             Title = VelnovioMobileResource.Replenishment_List_Title;
         }

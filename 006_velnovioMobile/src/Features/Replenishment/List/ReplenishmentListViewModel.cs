@@ -1,3 +1,4 @@
+using velnovio.Mobile.Interfaces.Core.Services;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -8,7 +9,6 @@ using velnovio.Mobile.Core.Mvvm;
 using velnovio.Mobile.Features.Replenishment.ProcessModel;
 using velnovio.MobileShared.Core;
 using velnovio.MobileShared.Enums;
-using velnovio.MobileShared.Infrastructure;
 using velnovio.MobileShared.Models.Replenishment;
 using velnovio.MobileShared.Services.Replenishment;
 using Xamarin.Forms;
@@ -111,7 +111,7 @@ namespace velnovio.Mobile.Features.Replenishment.List
             
             // The lines are fetched before navigating so the detail page opens with the document
             // and its lines together.
-            ProcessModel = new ReplenishmentProcessModelBase(SelectedDocument, replenishmentLines, ReplenishmentProgramTypeEnum.Velnovio);
+            ProcessModel = new ReplenishmentProcessModelBase(SelectedDocument, replenishmentLines, ReplenishmentProgramTypeEnum.List);
             await CoreMethods.PushPageModel<ReplenishmentDetailViewModel>(ProcessModel, animate: true, modal: false);
         }
         

@@ -9,9 +9,7 @@ using velnovio.Mobile.Core.Mvvm;
 using velnovio.Mobile.Features.Replenishment.ProcessModel;
 using velnovio.Mobile.Interfaces.Core.Services;
 using velnovio.MobileShared.Core;
-using velnovio.MobileShared.Extensions;
 using velnovio.MobileShared.Helpers;
-using velnovio.MobileShared.Infrastructure;
 using velnovio.MobileShared.Models.Replenishment;
 using velnovio.MobileShared.Resources;
 using velnovio.MobileShared.Services.Replenishment;
@@ -82,7 +80,7 @@ public class ReplenishmentPickListViewModel : ProcessViewModelBase<Replenishment
         // Only new and in-progress documents are offered for picking.
         var searchParams = new ReplenishmentDocumentsSearchParamsDto
         {
-            Statuses = new List<int>{(int)ReplenishmentStatusEnum.New, (int)ReplenishmentStatusEnum.InProgress}
+            Statuses = new List<int>{(int)ReplenishmentStatusEnum.New, (int)ReplenishmentStatusEnum.ReadyToPick}
         };
 
         // The list is cleared before the awaited call, so it stays empty while loading; if the

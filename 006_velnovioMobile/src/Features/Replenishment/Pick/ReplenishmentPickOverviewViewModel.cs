@@ -122,7 +122,7 @@ namespace velnovio.Mobile.Features.Replenishment.Pick
 
             // Only reached when nothing is left to pick or the worker chose to finish anyway; the
             // server reply decides whether the document closed or only moved on to put-away.
-            var result = await _replenishmentService.UpdateDocument(ProcessModel.ReplenishmentDocument.Id, ReplenishmentStatusEnum.Picked);
+            var result = await _replenishmentService.UpdateDocument(ProcessModel.ReplenishmentDocument.Id, ReplenishmentStatusEnum.ReadyToPut);
 
             // Both messages are formatted with the document number, so each resource string must
             // take exactly one placeholder.

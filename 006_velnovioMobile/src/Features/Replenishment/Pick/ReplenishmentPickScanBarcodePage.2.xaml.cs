@@ -13,6 +13,13 @@ namespace velnovio.Mobile.Features.Replenishment.Pick
     [XamlFilePath("Features\\Replenishment\\Pick\\ReplenishmentPickScanBarcodePage.xaml")]
     public partial class ReplenishmentPickScanBarcodePage : ActivityPage
     {
+        private Label TitleLabel;
+        private StackLayout TagsView;
+        private Label PrevLabel;
+        private Label NextLabel;
+        private ContinueEntry Quantity;
+        private ContinueEntry Barcode;
+
         /// <summary>
         /// Builds the page in code; the bound names (ProcessModel.*, Quantity, ScannedBarcode, the
         /// item commands) must match the binding context's properties, since a mismatched path

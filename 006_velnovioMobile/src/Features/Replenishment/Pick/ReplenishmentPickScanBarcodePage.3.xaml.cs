@@ -1,11 +1,9 @@
 using velnovio.Mobile.Core.Mvvm;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using velnovio.Mobile.Confighelpers;
 using velnovio.MobileShared.Helpers;
 using Xamarin.Essentials;
 using FFImageLoading.Forms;
-using velnovio.Mobile.Components.Extensions.Sections.Presentation.Base;
 using System;
 using FreshMvvm;
 using velnovio.Mobile.Features;

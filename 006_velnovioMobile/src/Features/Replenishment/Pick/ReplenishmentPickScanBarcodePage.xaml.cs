@@ -2,9 +2,7 @@ using velnovio.Mobile.Core.Mvvm;
 using velnovio.MobileShared;
 using velnovio.MobileShared.Enums;
 using velnovio.MobileShared.Interfaces;
-using velnovio.MobileShared.Responses;
 using System;
-using Xamarin.CommunityToolkit.Behaviors;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

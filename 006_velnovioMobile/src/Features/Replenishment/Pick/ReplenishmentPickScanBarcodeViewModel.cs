@@ -408,9 +408,9 @@ public class ReplenishmentPickScanBarcodeViewModel : ToolbarProcessViewModelBase
     private async Task UpdateProcessModel(bool reportStockShortage = true)
     {
         // The first pick or shortage moves a NotStarted document to Started on the server.
-        if (ProcessModel.ReplenishmentDocument.Status == ReplenishmentStatusEnum.NotStarted)
+        if (ProcessModel.ReplenishmentDocument.Status == ReplenishmentStatusEnum.New)
         {
-            var replenishmentDocument = await _replenishmentService.UpdateDocument(ProcessModel.ReplenishmentDocument.Id, ReplenishmentStatusEnum.Started);
+            var replenishmentDocument = await _replenishmentService.UpdateDocument(ProcessModel.ReplenishmentDocument.Id, ReplenishmentStatusEnum.ReadyToPick);
             ProcessModel.UpdateDocumentAfterStatusChange(replenishmentDocument);
         }
 

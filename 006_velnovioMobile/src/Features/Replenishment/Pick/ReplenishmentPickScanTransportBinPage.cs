@@ -9,7 +9,7 @@ namespace velnovio.Mobile.Features.Replenishment.Pick;
 /// </summary>
 public class ReplenishmentPickScanTransportBinPage : ReplenishmentScanTransportBinPage
 {
-    public ReplenishmentPickScanTransportBinPage() : base(ReplenishmentProgramTypeEnum.REPLPick)
+    public ReplenishmentPickScanTransportBinPage() : base(ReplenishmentProgramTypeEnum.Pick)
     {
         Title = VelnovioMobileResource.Replenishment_Pick_Title;
     }

@@ -72,7 +72,7 @@ namespace velnovio.Mobile.Features.Replenishment.ProcessModel {
             CurrentItem = ItemsForPick?.FirstOrDefault();
         }
 
-        public async Task GoToNextItem(DirectionEnum direction = DirectionEnum.Up) {
+        public async Task GoToNextItem(DirectionEnum direction = DirectionEnum.Forward) {
             int nextIndex = FindNextIndex(direction);
             // An out-of-range index leaves the current line unchanged, so moving past either end
             // does nothing.
@@ -121,7 +121,7 @@ namespace velnovio.Mobile.Features.Replenishment.ProcessModel {
         public bool TransportBinFullEnabled() {
             // The full-bin action needs a document in progress and at least one line already
             // picked into this bin.
-            return ReplenishmentDocument.Status == ReplenishmentStatusEnum.InProgress
+            return ReplenishmentDocument.Status == ReplenishmentStatusEnum.ReadyToPick
                 && ReplenishmentItems.Any(x => x.PickedQty > 0 && x.TransportBin.Id == TransportBin.Id);
         }
 
@@ -146,20 +146,20 @@ namespace velnovio.Mobile.Features.Replenishment.ProcessModel {
             return SwitchItem(switchToLine);
         }
 
-        private int FindNextIndex(DirectionEnum direction = DirectionEnum.Up) {
+        private int FindNextIndex(DirectionEnum direction = DirectionEnum.Forward) {
             if (ItemsForPick.Count <= 0) {
                 return -1;
             }
 
-            // Lines are matched by ReplenishmentLineId. A missing current line gives -1, so Up
-            // yields 0 and Down yields -2, which GoToNextItem rejects.
+            // Lines are matched by ReplenishmentLineId. A missing current line gives -1, so Forward
+            // yields 0 and Backward yields -2, which GoToNextItem rejects.
             var nextIndex = ItemsForPick.FindIndex(x => x.ReplenishmentLineId == CurrentItem.ReplenishmentLineId);
             switch (direction) {
-                case DirectionEnum.Up: {
+                case DirectionEnum.Forward: {
                     nextIndex += 1;
                     break;
                 }
-                case DirectionEnum.Down: {
+                case DirectionEnum.Backward: {
                     nextIndex -= 1;
                     break;
                 }
@@ -171,8 +171,8 @@ namespace velnovio.Mobile.Features.Replenishment.ProcessModel {
         private List<ReplenishmentLineItemModel> ItemsForPick {
             get {
                 // Closed documents yield null rather than an empty list.
-                if (ReplenishmentDocument.Status == ReplenishmentStatusEnum.Completed
-                    || ReplenishmentDocument.Status == ReplenishmentStatusEnum.Cancelled) {
+                if (ReplenishmentDocument.Status == ReplenishmentStatusEnum.Closed
+                    || ReplenishmentDocument.Status == ReplenishmentStatusEnum.Closed) {
                     return default;
                 }
 

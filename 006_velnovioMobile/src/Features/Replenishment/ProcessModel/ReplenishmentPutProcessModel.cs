@@ -92,9 +92,9 @@ public class ReplenishmentPutProcessModel : ReplenishmentProcessModelBase
         {
             // For put replenishment documents with the following statuses all the items are considered fully put
             if (ReplenishmentDocument.Status is 
-                ReplenishmentStatusEnum.Finished or 
                 ReplenishmentStatusEnum.Closed or 
-                ReplenishmentStatusEnum.Cancelled)
+                ReplenishmentStatusEnum.Closed or 
+                ReplenishmentStatusEnum.Closed)
             {
                 return null;
             }

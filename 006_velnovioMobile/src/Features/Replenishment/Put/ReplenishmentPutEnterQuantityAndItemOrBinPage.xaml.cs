@@ -1,10 +1,7 @@
 using velnovio.Mobile.Core;
 using velnovio.Mobile.Core.Mvvm;
-using velnovio.Mobile.Features.Prepacking;
-using velnovio.Mobile.Services.Extensions;
 using velnovio.MobileShared.Enums;
 using velnovio.MobileShared.Interfaces;
-using velnovio.MobileShared.Messages;
 using System;
 using FreshMvvm;
 using Xamarin.Forms;
@@ -24,7 +21,7 @@ namespace velnovio.Mobile.Features.Replenishment.Put
 
             // When the barcode is the default cursor position, focus still starts on Quantity,
             // because the quantity is entered before the scan.
-            DefaultFocusedControlName = appSettings.DefaultFocusedControl == CursorPositionEnum.Barcode
+            DefaultFocusedControlName = appSettings.DefaultFocusedControl == CursorPositionEnum.Ean
                 ? nameof(Quantity)
                 : nameof(EntryBinOrBarcode);
         }

@@ -13,12 +13,10 @@ using velnovio.Mobile.Core;
 using velnovio.Mobile.Features.Common.Base;
 using velnovio.Mobile.Features.Replenishment.ProcessModel;
 using velnovio.Mobile.Fresh.Interfaces;
-using velnovio.Mobile.Fresh.Navigation;
 using velnovio.Mobile.Helpers;
 using velnovio.Mobile.Interfaces.Core.Services;
 using velnovio.MobileShared.Core;
 using velnovio.MobileShared.Enums;
-using velnovio.MobileShared.Exceptions;
 using velnovio.MobileShared.Helpers;
 using velnovio.MobileShared.Interfaces;
 using velnovio.MobileShared.Interfaces.Core;
@@ -242,7 +240,7 @@ namespace velnovio.Mobile.Features.Replenishment.Put
                     // The transport bin is passed as a bin to leave out, so it is never suggested
                     // as its own target.
                     var items = await _binService.SuggestBinsOrEmptyMessage(
-                        StockMovementOperationsEnum.Putaway,
+                        StockMovementOperationsEnum.ReplenishmentPut,
                         ProcessModel.LastScannedItem.ItemId,
                         new[] { ProcessModel.TransportBin.Name }
                     );

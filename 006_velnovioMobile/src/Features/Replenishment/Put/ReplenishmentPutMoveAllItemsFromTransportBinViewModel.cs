@@ -54,7 +54,7 @@ namespace velnovio.Mobile.Features.Replenishment.Put
             {
                 ToBinId = _targetBinId,
                 TransportBinId = ProcessModel.TransportBin.Id,
-                PutOperationType = PutOperationTypeEnum.AllItems
+                PutOperationType = PutOperationTypeEnum.MoveAllItemsFromBin
             };
 
             var result = await _replenishmentService.Value.ReleaseTransportBin(ProcessModel.ReplenishmentDocument.Id, releaseTransportBinParamsDto);

@@ -1,10 +1,8 @@
 using velnovio.Infrastructure.Common.Standard.Dtos.Replenishments.Put.ReleaseTransportBin;
 using velnovio.Infrastructure.Common.Standard.Enums.Replenishment;
-using velnovio.Mobile.Core.Contracts.Services;
 using velnovio.Mobile.Core.Mvvm;
 using velnovio.Mobile.Features.Replenishment.ProcessModel;
 using velnovio.Mobile.Interfaces.Core.Services;
-using velnovio.MobileShared.Constants.Purchasing;
 using velnovio.MobileShared.Core;
 using velnovio.MobileShared.Interfaces;
 using velnovio.MobileShared.Models.Replenishment;
@@ -52,7 +50,7 @@ namespace velnovio.Mobile.Features.Replenishment.Put
             {
                 ToBinId = ProcessModel.TransportBin.Id,
                 TransportBinId = ProcessModel.TransportBin.Id,
-                PutOperationType = PutOperationTypeEnum.StockShortage
+                PutOperationType = PutOperationTypeEnum.ReportStockShortage
             };
 
             var releaseStockShortageResult = await _replenishmentService.ReleaseTransportBin(ProcessModel.ReplenishmentDocument.Id, releaseParameters);

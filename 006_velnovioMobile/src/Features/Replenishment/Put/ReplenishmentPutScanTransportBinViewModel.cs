@@ -2,7 +2,6 @@ using velnovio.Infrastructure.Common.Standard.Dtos.Bins;
 using velnovio.Infrastructure.Common.Standard.Dtos.Replenishments.Search;
 using velnovio.Infrastructure.Common.Standard.Enums.Replenishment;
 using velnovio.Infrastructure.Common.Standard.Resources;
-using velnovio.Mobile.Core.Contracts.Services;
 using velnovio.Mobile.Core.Mvvm;
 using velnovio.Mobile.Features.Replenishment.ProcessModel;
 using velnovio.Mobile.Features.Replenishment.Shared;
@@ -49,7 +48,7 @@ namespace velnovio.Mobile.Features.Replenishment.Put
 
             if (transportBinData.DocumentId == ProcessModel?.ReplenishmentDocument?.Id
                 && transportBinData.TransportBinId == ProcessModel?.TransportBin.Id
-                && ProcessModel?.ReplenishmentDocument?.Status == ReplenishmentStatusEnum.InProgress)
+                && ProcessModel?.ReplenishmentDocument?.Status == ReplenishmentStatusEnum.ReadyToPick)
             {
                 return null;
             }
@@ -64,7 +63,7 @@ namespace velnovio.Mobile.Features.Replenishment.Put
 
             // Only a document still in progress may be put away; any other status is reported to
             // the worker as a bin that does not exist.
-            if (existingDocument != null && existingDocument.Status != ReplenishmentStatusEnum.InProgress)
+            if (existingDocument != null && existingDocument.Status != ReplenishmentStatusEnum.ReadyToPick)
             {
                 return new ValidationResult(VelnovioResource.Replenishment_TransportBinDoesNotExists);
             }

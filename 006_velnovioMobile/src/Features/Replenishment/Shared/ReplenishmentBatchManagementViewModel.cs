@@ -33,7 +33,7 @@ namespace velnovio.Mobile.Features.Replenishment.Shared
                 {
                     return VelnovioMobileResource.Replenishment_Pick_Title;
                 }
-                if (ProcessModel.ProgramTypeEnum == ReplenishmentProgramTypeEnum.PutAway)
+                if (ProcessModel.ProgramTypeEnum == ReplenishmentProgramTypeEnum.Put)
                 {
                     return VelnovioMobileResource.Replenishment_Put_Title;
                 }

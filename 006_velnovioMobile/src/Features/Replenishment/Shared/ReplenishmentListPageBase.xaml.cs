@@ -14,7 +14,7 @@ namespace velnovio.Mobile.Features.Replenishment.Shared
         {
             InitializeComponent();
             _replenishmentProgramType = replenishmentProgramType;
-            if (_replenishmentProgramType != ReplenishmentProgramTypeEnum.SpendingApproval)
+            if (_replenishmentProgramType != ReplenishmentProgramTypeEnum.List)
             {
                 CreateBtnStackLayout.IsVisible = false;
             }

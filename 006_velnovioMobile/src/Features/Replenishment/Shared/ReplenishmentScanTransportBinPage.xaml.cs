@@ -13,7 +13,7 @@ namespace velnovio.Mobile.Features.Replenishment.Shared
 
             DefaultFocusedControlName = "TransportBin";
 
-            if (programTypeEnum == ReplenishmentProgramTypeEnum.BulkStorage)
+            if (programTypeEnum == ReplenishmentProgramTypeEnum.Put)
             {
                 DocumentNrStackLayout.IsVisible = false;
             }

@@ -20,7 +20,7 @@ namespace velnovio.Mobile.Interfaces.Core.Services
 
         Task PopToNewRoot<T>(object data = null, bool animated = true) where T : FreshBasePageModel;
 
-        Task PopToNewRoot<T>(FreshBasePageModel pageModel, object data = null, bool animated = true)
+        Task PopToNewRoot<T>(FreshBasePageModel pageModel, object data = null, bool animated = true, bool isNewProcess = false)
             where T : FreshBasePageModel;
 
         Task ReturnToPage<T>(object data = null, bool animated = true) where T : FreshBasePageModel;

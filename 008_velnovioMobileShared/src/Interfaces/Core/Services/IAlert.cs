@@ -14,7 +14,8 @@ namespace velnovio.MobileShared.Interfaces.Core.Services
         /// <param name="header">Message box header</param>
         /// <param name="content">Message box content</param>
         /// <param name="beep">Play error beep</param>
-        Task<bool> ContinueCancel(string header, string content, bool beep = true);
+        /// <param name="confirmIsDestructive">The confirmation removes or ends something</param>
+        Task<bool> ContinueCancel(string header, string content, bool beep = true, bool confirmIsDestructive = false);
 
         /// <summary>
         /// Displays message box with two buttons - ok and cancel and returns whether user confirmed Ok.
@@ -31,8 +32,10 @@ namespace velnovio.MobileShared.Interfaces.Core.Services
         /// </summary>
         /// <param name="content">Message box content</param>
         /// <param name="beep">Play error beep</param>
+        /// <param name="subscribeToRelayoutWhenKeyboardAppears">Keep the page laid out for the keyboard while the message shows</param>
+        /// <param name="isSnackbar">Show the message as a snackbar instead of a message box</param>
         /// <returns>Task</returns>
-        Task WarningOk(string content, bool beep = true);
+        Task WarningOk(string content, bool beep = true, bool subscribeToRelayoutWhenKeyboardAppears = false, bool isSnackbar = false);
 
         /// <summary>
         /// Displays an alert with numeric input. Returns the entered value if the 'OK' button is pressed.

@@ -1,0 +1,14 @@
+using velnovio.Mobile.Features.Common.BasicStockOperations;
+using velnovio.MobileShared.Resources;
+
+namespace velnovio.Mobile.Features.TakeFromStock
+{
+    public class TakeFromStockEnterBatchManagementDataPage : EnterBatchManagementDataBasePage
+    {
+        public TakeFromStockEnterBatchManagementDataPage()
+            : base()
+        {
+            Title = VelnovioMobileResource.TakeFromStock;
+        }
+    }
+}
