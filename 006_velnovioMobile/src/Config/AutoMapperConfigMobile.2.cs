@@ -7,6 +7,7 @@ using velnovio.Infrastructure.Common.Standard.ValueObjects;
 using velnovio.Mobile.Features.Common.BasicStockOperations;
 using velnovio.Mobile.Features.Relocate;
 using velnovio.MobileShared.Config;
+using velnovio.MobileShared.Core.Models;
 using velnovio.MobileShared.Models.Common;
 using System;
 using System.Linq;
@@ -40,7 +41,15 @@ namespace velnovio.Mobile.Config
                     .ForMember(dest => dest.TotalQty, opts => opts.Ignore())
                     .ForMember(dest => dest.LocationQty, opts => opts.Ignore())
                     .ForMember(dest => dest.Quantity, opts => opts.Ignore())
+                    .AfterMap((src, dest) => SetRequiredFields(src.Tags, dest))
                     .ReverseMap();
+
+                // Serial, batch and best-before travel as plain values; which of them the item
+                // requires is set from its tags after the item is mapped.
+                CreateMap<string, OptionalField<string>>().ConvertUsing(value => new OptionalField<string>(value, false));
+                CreateMap<DateTime?, OptionalField<DateTime?>>().ConvertUsing(value => new OptionalField<DateTime?>(value, false));
+                CreateMap<OptionalField<string>, string>().ConvertUsing(field => field == null ? null : field.Value);
+                CreateMap<OptionalField<DateTime?>, DateTime?>().ConvertUsing(field => field == null ? null : field.Value);
 
                 // Quick-search results fill only the listed members; ForAllOtherMembers ignores
                 // the rest, so batch, serial and barcode fields stay at their defaults.
@@ -83,6 +92,15 @@ namespace velnovio.Mobile.Config
                 CreateMap<ItemCodeDisplayModel, ItemInfoDto>()
                     .ForMember(dest => dest.Type, opts => opts.MapFrom(x => x.Type))
                     .ForAllOtherMembers(opts => opts.Ignore());
+
+                // Search results and bin contents carry one barcode, shown as the item's code.
+                CreateMap<ItemQuickSearchResultDto, ItemCodeDisplayModel>()
+                    .ForMember(dest => dest.Value, opts => opts.MapFrom(src => src.Barcode))
+                    .ForMember(dest => dest.Type, opts => opts.Ignore());
+
+                CreateMap<BinItemQuantityResultDto, ItemCodeDisplayModel>()
+                    .ForMember(dest => dest.Value, opts => opts.MapFrom(src => src.Barcode))
+                    .ForMember(dest => dest.Type, opts => opts.Ignore());
 
                 CreateMap<InvoiceLineDto, ItemCodeDisplayModel>()
                     .ForMember(dest => dest.Type, opts => opts.MapFrom<ItemCodeTypeResolver>())

@@ -16,6 +16,8 @@ using System.Linq;
 using velnovio.Infrastructure.Common.Standard.Enums;
 using velnovio.Infrastructure.Common.Standard.ValueObjects;
 
+using velnovio.MobileShared.Config;
+
 namespace velnovio.Mobile.Config
 {
     public partial class AutoMapperConfigMobile
@@ -36,6 +38,21 @@ namespace velnovio.Mobile.Config
                 return tags.FirstOrDefault(tag => string.Equals(tag, "A", StringComparison.OrdinalIgnoreCase)
                                                   || string.Equals(tag, "B", StringComparison.OrdinalIgnoreCase)
                                                   || string.Equals(tag, "C", StringComparison.OrdinalIgnoreCase));
+            }
+
+            /// <summary>
+            /// Serial number, batch number and best-before date are required when the item has
+            /// the SN, Batch Number (or Batch Number Unique) and Best Before Date tags.
+            /// </summary>
+            private static void SetRequiredFields(IEnumerable<string> tags, ItemInfoModel item)
+            {
+                var tagList = tags?.ToList() ?? new List<string>();
+                item.SerialNumber = item.SerialNumber ?? new OptionalField<string>();
+                item.BatchNumber = item.BatchNumber ?? new OptionalField<string>();
+                item.BestBeforeDate = item.BestBeforeDate ?? new OptionalField<DateTime?>();
+                item.SerialNumber.IsRequired = tagList.Contains(VelnovioMobileConfig.SerialNumberTag);
+                item.BatchNumber.IsRequired = tagList.Any(tag => tag.StartsWith(VelnovioMobileConfig.BatchManagement.BatchNumber));
+                item.BestBeforeDate.IsRequired = tagList.Contains(VelnovioMobileConfig.BatchManagement.BestBeforeDate);
             }
         }
     }

@@ -31,11 +31,12 @@ namespace velnovio.Mobile.Config
         {
             public BinMapProfile()
             {
-                // HasItems and HasRequestedQuantity have no counterpart on BinDto, so they must
+                // HasItems, HasRequestedQuantity and IsSelected have no counterpart on BinDto, so they must
                 // stay ignored or the validity check at startup throws.
                 CreateMap<BinDto, BinModel>()
                     .ForMember(dest => dest.HasItems, opts => opts.Ignore())
-                    .ForMember(dest => dest.HasRequestedQuantity, opts => opts.Ignore());
+                    .ForMember(dest => dest.HasRequestedQuantity, opts => opts.Ignore())
+                    .ForMember(dest => dest.IsSelected, opts => opts.Ignore());
             }
         }
         public class StockMovementTypeMapProfile : Profile
