@@ -12,6 +12,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using static Xamarin.Forms.Internals.GIFBitmap;
 
+[assembly: ExportRenderer(typeof(AdvancedEntry), typeof(velnovio.Mobile.Droid.Renders.AdvancedEntryRenderer))]
+
 namespace velnovio.Mobile.Droid.Renders
 {
     public class AdvancedEntryRenderer : EntryRenderer

@@ -2,6 +2,8 @@ using Android.Content;
 using Xamarin.Essentials;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(velnovio.Mobile.Controls.DynamicFontSizeLabel), typeof(velnovio.Mobile.Droid.Renders.DynamicFontSizeLabelRenderer))]
+
 namespace velnovio.Mobile.Droid.Renders
 {
     public class DynamicFontSizeLabelRenderer : LabelRenderer

@@ -32,6 +32,7 @@ namespace AndroidDevice
         private readonly Handheld _handheld;
         private readonly TextReader _input;
         private readonly TextWriter _output;
+        // The errors since the start are shown, so one that stopped the app from starting is seen.
         private int _errorsShown;
         private int _soundsShown;
 
@@ -40,7 +41,6 @@ namespace AndroidDevice
             _handheld = handheld;
             _input = input;
             _output = output;
-            _errorsShown = handheld.Errors.Count;
             _soundsShown = handheld.Sounds.Count;
         }
 
