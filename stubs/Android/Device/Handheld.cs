@@ -208,10 +208,21 @@ namespace AndroidDevice
         /// <summary>What the screen shows now.</summary>
         public string Show() => RunOnUiThread(() => Screen.Render(_app));
 
-        /// <summary>Runs one device command (see <see cref="CommandLoop"/>) and waits until the app is idle.</summary>
+        /// <summary>The page the user looks at: the open flyout menu, else the innermost shown page; null before one is shown.</summary>
+        public Xamarin.Forms.Page CurrentPage => RunOnUiThread(Screen.ContentPage);
+
+        /// <summary>
+        /// Runs one device command (see <see cref="CommandLoop"/>) and waits until the app is idle;
+        /// a command the screen cannot take (no such target, no focused field) throws ArgumentException.
+        /// </summary>
         public void Execute(string command)
         {
-            new CommandLoop(this, TextReader.Null, TextWriter.Null).Execute(command);
+            var refused = new StringWriter();
+            new CommandLoop(this, TextReader.Null, refused).Execute(command);
+            if (refused.ToString().Length > 0)
+            {
+                throw new ArgumentException(refused.ToString().Trim());
+            }
         }
 
         public void Dispose()

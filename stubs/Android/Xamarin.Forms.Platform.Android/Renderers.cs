@@ -74,6 +74,10 @@ namespace Xamarin.Forms.Platform.Android
         /// <summary>The native view that takes the focus when the element asks for it.</summary>
         internal virtual AView FocusView => null;
 
+        /// <summary>
+        /// As on a device the focus moves later on the main thread, after the focus work under way;
+        /// a view inside a hidden layout has no size then and does not take it.
+        /// </summary>
         private void OnFocusChangeRequested(object sender, VisualElement.FocusRequestArgs e)
         {
             var view = FocusView;
@@ -81,15 +85,33 @@ namespace Xamarin.Forms.Platform.Android
             {
                 return;
             }
+            e.Result = true;
             if (e.Focus)
             {
-                e.Result = view.RequestFocus();
+                global::Android.OS.Looper.MainLooper.Post(() =>
+                {
+                    if (FocusView == view && Shown(Element))
+                    {
+                        view.RequestFocus();
+                    }
+                });
             }
             else
             {
                 view.ClearFocus();
-                e.Result = true;
             }
+        }
+
+        private static bool Shown(Element element)
+        {
+            for (var e = element; e != null; e = e.Parent)
+            {
+                if (e is VisualElement visual && !visual.IsVisible)
+                {
+                    return false;
+                }
+            }
+            return element != null;
         }
 
         protected override void Dispose(bool disposing)
