@@ -42,7 +42,7 @@ namespace FreshMvvm
         }
 
         /// <summary>
-        /// Called once the page is bound, with the data the page model was pushed with.
+        /// Called before the page is bound, with the data the page model was pushed with.
         /// </summary>
         public virtual void Init(object initData)
         {

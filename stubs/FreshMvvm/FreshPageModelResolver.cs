@@ -22,8 +22,9 @@ namespace FreshMvvm
         }
 
         /// <summary>
-        /// Page model and page both come from FreshIOC.Container; the page is bound and its
-        /// Appearing/Disappearing wired to the page model before Init(data).
+        /// Page model and page both come from FreshIOC.Container; the page's Appearing/Disappearing
+        /// are wired to the page model, Init(data) runs, and then the page is bound, so its
+        /// bindings read what Init set up.
         /// </summary>
         internal static Page ResolvePageModel(Type type, object data, FreshBasePageModel previousPageModel)
         {
@@ -34,9 +35,9 @@ namespace FreshMvvm
             pageModel.CurrentPage = page;
             pageModel.CoreMethods = new PageModelCoreMethods(page, pageModel);
             pageModel.WirePageEvents(page);
-            page.BindingContext = pageModel;
-
             pageModel.Init(data);
+
+            page.BindingContext = pageModel;
             return page;
         }
 
