@@ -52,9 +52,13 @@ namespace velnovio.Mobile.Core
             await ExecuteAsync(parameter);
         }
 
+        /// <summary>
+        /// As with Forms commands, the caller checks CanExecute: a view model runs its refresh
+        /// command itself while it reports refreshing. Only a run under way is not started again.
+        /// </summary>
         public async Task ExecuteAsync(object parameter = null)
         {
-            if (!CanExecute(parameter))
+            if (_isExecuting)
             {
                 return;
             }
