@@ -225,6 +225,7 @@ namespace AndroidDevice
             }
         }
 
+        /// <summary>Closes the app and ends its process: what it still had shown or queued goes with it.</summary>
         public void Dispose()
         {
             try
@@ -238,6 +239,15 @@ namespace AndroidDevice
                     _app.TopActivity?.FinishAffinity();
                 });
                 WaitForIdle(TimeSpan.FromSeconds(5));
+                RunOnUiThread(() =>
+                {
+                    Looper.MainLooper.EndProcess();
+                    foreach (var popup in Xamarin.CommunityToolkit.UI.Views.PopupHost.Shown)
+                    {
+                        popup.Dismiss(null);
+                    }
+                    Google.Android.Material.Snackbar.Snackbar.Current?.Dismiss();
+                });
             }
             finally
             {

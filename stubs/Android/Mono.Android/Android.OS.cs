@@ -18,20 +18,21 @@ namespace Android.OS
         private readonly Stopwatch _clock = Stopwatch.StartNew();
         private readonly Thread _thread;
         private long _seq;
+        private int _generation;
         private long _lastActivity;
         private int _pendingOperations;
         private bool _busy;
 
         private Looper(string name)
         {
-            SynchronizationContext = new LooperSynchronizationContext(this);
+            SynchronizationContext = new LooperSynchronizationContext(this, 0);
             _thread = new Thread(Loop) { Name = name, IsBackground = true };
             _thread.Start();
         }
 
         public static Looper MainLooper => Main.Value;
 
-        internal SynchronizationContext SynchronizationContext { get; }
+        internal SynchronizationContext SynchronizationContext { get; private set; }
 
         internal bool IsCurrentThread => Thread.CurrentThread == _thread;
 
@@ -114,6 +115,22 @@ namespace Android.OS
             Touch();
         }
 
+        /// <summary>
+        /// The app's process ends: what its async methods still post to their SynchronizationContext
+        /// is dropped and they no longer count as pending, so a next app started on this thread runs
+        /// alone, as in a new process. (Messages posted to the looper itself, such as the animation
+        /// ticks of Forms, which keeps one ticker for all apps, still run.)
+        /// </summary>
+        internal void EndProcess()
+        {
+            lock (_gate)
+            {
+                _generation++;
+                SynchronizationContext = new LooperSynchronizationContext(this, _generation);
+                Interlocked.Exchange(ref _pendingOperations, 0);
+            }
+        }
+
         private void Touch()
         {
             Interlocked.Exchange(ref _lastActivity, _clock.ElapsedMilliseconds);
@@ -192,18 +209,26 @@ namespace Android.OS
             }
         }
 
+        /// <summary>The context of one process; once it has ended, what is posted to it is dropped.</summary>
         private sealed class LooperSynchronizationContext : SynchronizationContext
         {
             private readonly Looper _looper;
+            private readonly int _generation;
 
-            public LooperSynchronizationContext(Looper looper)
+            public LooperSynchronizationContext(Looper looper, int generation)
             {
                 _looper = looper;
+                _generation = generation;
             }
+
+            private bool Alive => Volatile.Read(ref _looper._generation) == _generation;
 
             public override void Post(SendOrPostCallback d, object state)
             {
-                _looper.Post(() => d(state));
+                if (Alive)
+                {
+                    _looper.Post(() => d(state));
+                }
             }
 
             public override void Send(SendOrPostCallback d, object state)
@@ -213,12 +238,18 @@ namespace Android.OS
 
             public override void OperationStarted()
             {
-                _looper.OperationStarted();
+                if (Alive)
+                {
+                    _looper.OperationStarted();
+                }
             }
 
             public override void OperationCompleted()
             {
-                _looper.OperationCompleted();
+                if (Alive)
+                {
+                    _looper.OperationCompleted();
+                }
             }
 
             public override SynchronizationContext CreateCopy()
