@@ -3,6 +3,7 @@ using velnovio.Infrastructure.Common.Standard.Dtos;
 using velnovio.Mobile.Controls;
 using velnovio.Mobile.Core;
 using velnovio.Mobile.Core.Mvvm;
+using velnovio.Mobile.Features.BinInfo;
 using velnovio.Mobile.Features.Common.BasicStockOperations;
 using velnovio.Mobile.Features.ItemInventory;
 using velnovio.Mobile.Features.PutToStock;
@@ -160,9 +161,11 @@ namespace velnovio.Mobile.Features.ItemInfo
             }
         }
 
-        private Task GoToSelectedBin(string binName)
+        private async Task GoToSelectedBin(string binName)
         {
-            throw new NotImplementedException($"One day I will go to {binName} info page!");
+            // The bin's item list of the bin info job, as after entering the bin there.
+            var binInfo = new BinInfoProcessModel { BinName = binName, ItemsInBin = (await _binService.GetBinItemsWithPrices(binName)).ToArray() };
+            await CoreMethods.PushPageModel<BinInfoItemListViewModel>(binInfo);
         }
 
         private async Task GetBins()
