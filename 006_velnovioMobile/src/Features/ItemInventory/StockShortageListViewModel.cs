@@ -62,6 +62,7 @@ namespace velnovio.Mobile.Features.ItemInventory
             var inventoryProcessModel = new ItemInventoryProcessModel
             {
                 ItemInfo = _SelectedItem.ItemInfo, 
+                Barcode = _SelectedItem.DefaultBarcode?.Value,
                 Bin = _SelectedItem.Bin, 
                 ItemsCurrentlyInBin = (await _binService.GetBinItems(_SelectedItem.Bin.LocationCode, _SelectedItem.Bin.Name)).ToArray(),
                 ReturnToStockShortagesFlag = true
