@@ -10,7 +10,8 @@ namespace velnovio.Mobile.Controls
     public class ExtendedDatePicker : DatePicker
     {
         const string DateFormat = "d";
-        const string NoDateFormat = " ";
+        // A quoted space: a lone " " is no standard date format, and formatting with it throws.
+        const string NoDateFormat = "' '";
 
         public static readonly BindableProperty NullableDateProperty =
             BindableProperty.Create(nameof(NullableDate), typeof(DateTime?), typeof(ExtendedDatePicker), null, BindingMode.TwoWay,
