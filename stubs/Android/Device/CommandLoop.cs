@@ -14,10 +14,11 @@ namespace AndroidDevice
     /// <summary>
     /// Commands (a target is a reference shown on the screen such as e1, b2, r3, t1, d1, an
     /// x:Name, or the text the target shows):
-    ///   type TARGET TEXT   focus the field (also a dialog's) and type TEXT in place of its text
+    ///   type TARGET TEXT   focus the field (also a dialog's) and type TEXT in place of its text;
+    ///                      a date picker picks the date TEXT (e.g. 2027-06-30)
     ///   type TEXT          type TEXT into the focused field at its cursor
     ///   enter              the keyboard's action key in the focused field
-    ///   tap TARGET         tap a button, field, list row, toolbar item, switch or dialog button
+    ///   tap TARGET         tap a button, field, list row, toolbar item, tab, switch or dialog button
     ///   answer TEXT        tap the open dialog's button or item showing TEXT
     ///   scan BARCODE       scan with the device's scanner (DataWedge)
     ///   back               the Back key
@@ -221,6 +222,9 @@ namespace AndroidDevice
                         ((IMenuItemController)item).Activate();
                     }
                     break;
+                case Page tab when tab.Parent is TabbedPage tabbed:
+                    tabbed.CurrentPage = tab;
+                    break;
                 case Switch toggle:
                     if (toggle.IsEnabled)
                     {
@@ -288,6 +292,12 @@ namespace AndroidDevice
                 }
                 edit.SelectAll();
                 edit.Type(rest.Substring(space + 1));
+                return;
+            }
+            if (target?.Item is DatePicker picker)
+            {
+                // The date the user picks in the picker's calendar.
+                picker.Date = DateTime.Parse(rest.Substring(space + 1), System.Globalization.CultureInfo.InvariantCulture);
                 return;
             }
             if (target?.Item is InputView field)

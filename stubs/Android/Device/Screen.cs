@@ -61,6 +61,13 @@ namespace AndroidDevice
                 {
                     Add('t', item, "toolbar: " + item.Text + (item.IsEnabled ? "" : " (disabled)"));
                 }
+                foreach (var tabbed in PageHost.Current.ShownPages.OfType<TabbedPage>())
+                {
+                    foreach (var tab in tabbed.Children)
+                    {
+                        Add('t', tab, "tab: " + tab.Title + (tab == tabbed.CurrentPage ? " *" : ""));
+                    }
+                }
                 Walk(page, Add, text);
             }
 
@@ -241,16 +248,41 @@ namespace AndroidDevice
                     for (int j = 0; j < group.Count; j++)
                     {
                         add('r', group[j], string.Join(" | ", CellTexts(group[j])), list, i, j);
+                        CellButtons((group[j] as ViewCell)?.View, add);
                     }
                 }
                 else
                 {
                     add('r', items[i], string.Join(" | ", CellTexts(items[i])), list, -1, i);
+                    CellButtons((items[i] as ViewCell)?.View, add);
                 }
             }
             if (controller.FooterElement != null)
             {
                 Walk(controller.FooterElement, add, text);
+            }
+        }
+
+        /// <summary>The buttons and tappable views (an image by its file) of a row, each tappable on its own.</summary>
+        private static void CellButtons(Element element, AddTarget add)
+        {
+            if (element == null || element is VisualElement visual && !visual.IsVisible)
+            {
+                return;
+            }
+            if (element is Button button)
+            {
+                add('b', button, "  (" + button.Text + ")" + State(button));
+                return;
+            }
+            if (element is View view && Tappable(view))
+            {
+                add('o', view, "  (" + (((view as Image)?.Source as FileImageSource)?.File ?? string.Join(" | ", Texts(view))) + ")");
+                return;
+            }
+            foreach (var child in ((IElementController)element).LogicalChildren)
+            {
+                CellButtons(child, add);
             }
         }
 
