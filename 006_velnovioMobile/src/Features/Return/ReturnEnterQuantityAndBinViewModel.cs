@@ -149,9 +149,7 @@ namespace velnovio.Mobile.Features.Return
             {
                 try
                 {
-                    // Only the first mapped line is posted to an existing return. With an existing
-                    // return, CurrentLines is expected to hold the one line being added.
-                    ProcessModel.Return = await _returnServiceClient.PostLines(ProcessModel.Return.Id.Value, returnLines.Take(1));
+                    ProcessModel.Return = await _returnServiceClient.PostLines(ProcessModel.Return.Id.Value, returnLines);
                 }
                 catch (Exception ex)
                 {
