@@ -168,6 +168,12 @@ namespace AndroidDevice
             {
                 return;
             }
+            // A grid row of height 0 lays its children out with no height: they are not seen.
+            if (child.Parent is Grid grid && Grid.GetRow(child) < grid.RowDefinitions.Count
+                && grid.RowDefinitions[Grid.GetRow(child)].Height is var height && height.IsAbsolute && height.Value == 0)
+            {
+                return;
+            }
             switch (child)
             {
                 case Entry entry:
