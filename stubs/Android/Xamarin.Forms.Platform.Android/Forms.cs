@@ -111,7 +111,7 @@ namespace Xamarin.Forms
                 }
             }
 
-            public IIsolatedStorageFile GetUserStoreForApplication() => throw new NotSupportedException("No isolated storage; properties are kept by the deserializer");
+            public IIsolatedStorageFile GetUserStoreForApplication() => new AppFilesStorage();
 
             public void OpenUriAction(Uri uri)
             {
@@ -183,6 +183,30 @@ namespace Xamarin.Forms
                 style.Setters.Add(new Setter { Property = Label.FontSizeProperty, Value = fontSize });
                 return style;
             }
+        }
+
+        /// <summary>The app's own storage (UriImageSource keeps its image cache there): a folder in the app's files folder.</summary>
+        private sealed class AppFilesStorage : IIsolatedStorageFile
+        {
+            private static string Full(string path) =>
+                Path.Combine(((global::Android.App.Application)global::Android.App.Application.Context).FilesDir, "IsolatedStorage", path);
+
+            public Task CreateDirectoryAsync(string path)
+            {
+                Directory.CreateDirectory(Full(path));
+                return Task.CompletedTask;
+            }
+
+            public Task<bool> GetDirectoryExistsAsync(string path) => Task.FromResult(Directory.Exists(Full(path)));
+
+            public Task<bool> GetFileExistsAsync(string path) => Task.FromResult(File.Exists(Full(path)));
+
+            public Task<DateTimeOffset> GetLastWriteTimeAsync(string path) => Task.FromResult(new DateTimeOffset(File.GetLastWriteTime(Full(path))));
+
+            public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access) => OpenFileAsync(path, mode, access, FileShare.Read);
+
+            public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access, FileShare share) =>
+                Task.FromResult<Stream>(new FileStream(Full(path), mode, access, share));
         }
 
         /// <summary>Application.Properties, saved in the app's files folder.</summary>
