@@ -397,10 +397,17 @@ namespace VelnovioApi.Routes
                     : Api.Json(OrdersOf(store, invoice).Select(o => new CustomerOrderArchivedInfoDto { OrderId = o.Id, OrderNrExternal = o.OrderNrExternal, IsOrderArchived = o.IsArchived }).ToList());
             });
 
+            // The invoices of the packages with the tracking id, each with its package's scan-out date.
             app.MapGet("/api/v0.2/invoicepackages/returntrackingid/{trackingId}", (string trackingId) =>
                 Api.Json(store.InvoicePackages.Where(p => string.Equals(p.ReturnTrackingId, trackingId, StringComparison.OrdinalIgnoreCase))
-                    .Select(p => store.Invoices.FirstOrDefault(i => i.Id == p.InvoiceId)).Where(i => i != null).Distinct()
-                    .Select(i => ToDto(store, i)).ToList()));
+                    .GroupBy(p => p.InvoiceId).Select(g => (Invoice: store.Invoices.FirstOrDefault(i => i.Id == g.Key), ScanOutDate: g.Max(p => p.ScanOutDate)))
+                    .Where(x => x.Invoice != null)
+                    .Select(x =>
+                    {
+                        var dto = ToDto(store, x.Invoice);
+                        dto.ScanOutDate = x.ScanOutDate;
+                        return dto;
+                    }).ToList()));
 
             app.MapGet("/api/v0.2/archive/order", (HttpContext context) =>
             {
