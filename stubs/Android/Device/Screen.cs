@@ -59,7 +59,8 @@ namespace AndroidDevice
                 text.AppendLine("== " + (page.Title ?? page.GetType().Name) + " ==");
                 foreach (var item in PageHost.Current.ShownPages.SelectMany(p => p.ToolbarItems).Distinct())
                 {
-                    Add('t', item, "toolbar: " + item.Text + (item.IsEnabled ? "" : " (disabled)"));
+                    // An item without text shows its icon's file name.
+                    Add('t', item, "toolbar: " + (item.Text ?? (item.IconImageSource as FileImageSource)?.File) + (item.IsEnabled ? "" : " (disabled)"));
                 }
                 foreach (var tabbed in PageHost.Current.ShownPages.OfType<TabbedPage>())
                 {

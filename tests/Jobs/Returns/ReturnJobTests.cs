@@ -143,7 +143,7 @@ namespace velnovio.Tests.Jobs.Returns
             Plugin.Media.MediaImplementation.NextPhotoPath = photo;
             app.Execute("tap Open gallery");
             Plugin.Media.MediaImplementation.NextPhotoPath = photo;
-            app.Execute("tap t2");
+            app.Execute("tap ic_camera_white.png");
             Assert.Equal(2, app.Store.Documents.Count);
             Assert.All(app.Store.Documents, d => Assert.Equal((1, (int)DocumentStorageDocumentType.ReturnImage, Convert.ToBase64String(System.IO.File.ReadAllBytes(photo))), (d.DomainObjectId, d.DocumentType, d.ContentBase64)));
             Assert.All(app.Store.Documents, d => Assert.Matches(@"^\d{17}_Return_1\.jpg$", d.FileName));
