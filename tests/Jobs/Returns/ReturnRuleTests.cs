@@ -4,7 +4,6 @@ using velnovio.Infrastructure.Common.Standard.Enums.Return;
 using velnovio.Mobile.Features.Return;
 using velnovio.Tests.Support;
 using VelnovioApi;
-using Xamarin.Forms;
 using Xunit;
 
 namespace velnovio.Tests.Jobs.Returns
@@ -59,15 +58,10 @@ namespace velnovio.Tests.Jobs.Returns
         {
             using var app = AppSession.Start();
             app.LoginBehindLicenceCheck();
-            app.Execute("tap Returns", "tap Advanced search");
-            void Pick(string picker, DateTime date) => app.Ui(() => ((ContentPage)app.CurrentPage).FindByName<DatePicker>(picker).Date = date);
-
-            Pick("ScanoutFrom", new DateTime(2025, 5, 3));
-            Pick("ScanoutTo", new DateTime(2025, 5, 2));
-            Assert.Contains("The end date must not be before the start date.", app.Execute("tap Search"));
+            var screen = app.Execute("tap Returns", "tap Advanced search", "type ScanoutFrom 2025-05-03", "type ScanoutTo 2025-05-02", "tap Search");
+            Assert.Contains("The end date must not be before the start date.", screen);
             // The end day counts to its last second: RE-2025-0002 left at 15:00.
-            Pick("ScanoutTo", new DateTime(2025, 5, 3));
-            var screen = app.Execute("answer OK", "tap Search");
+            screen = app.Execute("answer OK", "type ScanoutTo 2025-05-03", "tap Search");
             Assert.Equal(new[] { "RE-2025-0002" }, app.ViewModel<ReturnAdvancedSearchResultsViewModel>().ProcessModel.Invoices.Select(i => i.InvoiceNumber));
 
             // Only a tracking id: the invoices of packages with it are added (RE-2025-0002 has it on a package only).
