@@ -30,6 +30,7 @@ namespace Xamarin.Forms.Platform.Android
             MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (sender, args) => OnMainThread(() => ShowAlert(args)));
             MessagingCenter.Subscribe<Page, ActionSheetArguments>(this, Page.ActionSheetSignalName, (sender, args) => OnMainThread(() => ShowActionSheet(args)));
             Looper.MainLooper.Idle += Refresh;
+            _application.PropertyChanged += OnApplicationPropertyChanged;
         }
 
         public static PageHost Current { get; private set; }
@@ -107,6 +108,19 @@ namespace Xamarin.Forms.Platform.Android
             }
         }
 
+        /// <summary>A new main page is shown alone, as the platform does: the modal pages shown over the old one go.</summary>
+        private void OnApplicationPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            var root = _application.MainPage;
+            if (e.PropertyName == nameof(Application.MainPage) && root != null)
+            {
+                for (var n = root.Navigation.ModalStack.Count; n > 0; n--)
+                {
+                    root.Navigation.PopModalAsync(false);
+                }
+            }
+        }
+
         /// <summary>Back on the top modal page pops it unless the page uses it; else the root page gets it.</summary>
         public bool HandleBackPressed()
         {
@@ -130,6 +144,7 @@ namespace Xamarin.Forms.Platform.Android
         public void Dispose()
         {
             Looper.MainLooper.Idle -= Refresh;
+            _application.PropertyChanged -= OnApplicationPropertyChanged;
             MessagingCenter.Unsubscribe<Page, AlertArguments>(this, Page.AlertSignalName);
             MessagingCenter.Unsubscribe<Page, ActionSheetArguments>(this, Page.ActionSheetSignalName);
             foreach (var renderer in _renderers.Values)
