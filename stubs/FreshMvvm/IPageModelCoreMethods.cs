@@ -18,6 +18,9 @@ namespace FreshMvvm
             bool addToNavigation = true, bool addToNavStack = true, bool allowMultiplePages = true)
             where T : FreshBasePageModel;
 
+        /// <summary>Pushes T with no data.</summary>
+        Task PushPageModel<T>(bool animate) where T : FreshBasePageModel;
+
         Task PopPageModel(bool modal = false, bool animate = true);
 
         /// <summary>

@@ -71,6 +71,11 @@ namespace FreshMvvm
             }
         }
 
+        public Task PushPageModel<T>(bool animate) where T : FreshBasePageModel
+        {
+            return PushPageModel<T>(null, false, animate);
+        }
+
         public Task PopPageModel(bool modal = false, bool animate = true)
         {
             return PopPageModel(null, modal, animate);
