@@ -18,7 +18,7 @@ namespace AndroidDevice
     ///                      a date picker picks the date TEXT (e.g. 2027-06-30)
     ///   type TEXT          type TEXT into the focused field at its cursor
     ///   enter              the keyboard's action key in the focused field
-    ///   tap TARGET         tap a button, field, list row, toolbar item, tab, switch or dialog button
+    ///   tap TARGET         tap a button, field, list row, toolbar item, tab, switch, picker (its list opens as a dialog) or dialog button
     ///   answer TEXT        tap the open dialog's button or item showing TEXT
     ///   scan BARCODE       scan with the device's scanner (DataWedge)
     ///   back               the Back key
@@ -229,6 +229,17 @@ namespace AndroidDevice
                     if (toggle.IsEnabled)
                     {
                         toggle.IsToggled = !toggle.IsToggled;
+                    }
+                    break;
+                case Picker picker:
+                    if (picker.IsEnabled)
+                    {
+                        // The picker's list opens as a dialog; answering with an item selects it.
+                        var items = picker.Items.ToArray();
+                        new AlertDialog.Builder(((AApplication)AApplication.Context).TopActivity)
+                            .SetTitle(picker.Title)
+                            .SetItems(items, (o, e) => picker.SelectedIndex = e.Which)
+                            .Create().Show();
                     }
                     break;
                 case CheckBox check:

@@ -200,7 +200,7 @@ namespace AndroidDevice
                     add('s', check, "check: " + (check.IsChecked ? "[x]" : "[ ]") + State(check));
                     return;
                 case Picker picker:
-                    add('p', picker, (picker.Title ?? "picker") + ": " + picker.SelectedItem + State(picker));
+                    add('p', picker, (picker.Title ?? "picker") + ": " + (picker.SelectedIndex >= 0 ? picker.Items[picker.SelectedIndex] : "") + State(picker));
                     return;
                 case DatePicker date:
                     add('p', date, "date: " + date.Date.ToString(date.Format ?? "d") + State(date));
