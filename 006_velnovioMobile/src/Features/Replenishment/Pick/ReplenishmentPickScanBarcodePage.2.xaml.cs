@@ -6,6 +6,7 @@ using velnovio.Mobile.Core.Mvvm;
 using velnovio.Mobile.Resources;
 using System;
 using Xamarin.Forms;
+using Xamarin.Forms.Internals;
 using Xamarin.Forms.Xaml;
 
 namespace velnovio.Mobile.Features.Replenishment.Pick
@@ -386,6 +387,12 @@ namespace velnovio.Mobile.Features.Replenishment.Pick
                 Spacing = 0d,
                 Children = { scrollView, footerLayout }
             };
+
+            // The entries are found by name for the default focus, as XAML names them.
+            INameScope nameScope = new NameScope();
+            NameScope.SetNameScope(this, nameScope);
+            nameScope.RegisterName(nameof(Quantity), Quantity);
+            nameScope.RegisterName(nameof(Barcode), Barcode);
         }
 
         private static string TranslateText(string key)

@@ -5,6 +5,7 @@ using velnovio.Mobile.Converters;
 using velnovio.Mobile.Core.Mvvm;
 using velnovio.Mobile.Resources;
 using Xamarin.Forms;
+using Xamarin.Forms.Internals;
 using Xamarin.Forms.Xaml;
 
 namespace velnovio.Mobile.Features.Replenishment.Put
@@ -225,6 +226,12 @@ namespace velnovio.Mobile.Features.Replenishment.Put
 			rootLayout.Children.Add(transportBinRow);
 
 			Content = new ScrollView { Content = rootLayout };
+
+			// The entries are found by name for the default focus, as XAML names them.
+			INameScope nameScope = new NameScope();
+			NameScope.SetNameScope(this, nameScope);
+			nameScope.RegisterName(nameof(Quantity), Quantity);
+			nameScope.RegisterName(nameof(EntryBinOrBarcode), EntryBinOrBarcode);
 		}
 
 		/// <summary>
