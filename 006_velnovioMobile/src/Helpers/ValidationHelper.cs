@@ -121,7 +121,6 @@ namespace velnovio.Mobile.Helpers
                        ?? lines.FirstOrDefault(x => IsCodeOf(scannedCode, addZeroToUpc, Codes(x)));
             if (line == null)
             {
-                processModel.CurrentItem = null;
                 return new ValidationResult(string.Format(VelnovioMobileResource.General_Alert_BarcodeDoesNotMatch, scannedCode));
             }
 

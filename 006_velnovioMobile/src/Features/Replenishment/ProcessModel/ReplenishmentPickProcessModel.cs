@@ -65,8 +65,9 @@ namespace velnovio.Mobile.Features.Replenishment.ProcessModel {
         public int CurrentPage => ItemsForPick.FindIndex(x => x == CurrentItem) + 1;
         /// <summary>
         /// Short-reported quantity is not subtracted: required 10, picked 4, short 2 still shows 6.
+        /// With no current line (the model was reset while its page still shows) it is 0.
         /// </summary>
-        public int QtyLeftToPick => CurrentItem.RequiredQty - CurrentItem.PickedQty;
+        public int QtyLeftToPick => CurrentItem == null ? 0 : CurrentItem.RequiredQty - CurrentItem.PickedQty;
 
         public void SetInitialItemForPick() {
             CurrentItem = ItemsForPick?.FirstOrDefault();
