@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
-using Newtonsoft.Json.Linq;
 using velnovio.Infrastructure.Common.Standard.Dtos.Bins;
 using velnovio.Infrastructure.Common.Standard.Dtos.Items;
 using velnovio.Infrastructure.Common.Standard.Dtos.Replenishments;
@@ -160,11 +159,19 @@ namespace VelnovioApi.Routes
                         return Api.BadRequest($"Unknown replenishment status {dto.ReplenishmentStatus}.");
                     }
 
-                    // ReadyToPut asks to end picking: with nothing picked there is nothing to put and the
-                    // document closes; otherwise it stays in progress (ReadyToPick), where the put job takes it.
-                    document.Status = dto.ReplenishmentStatus.Value != (int)ReplenishmentStatusEnum.ReadyToPut
-                        ? dto.ReplenishmentStatus.Value
-                        : document.Lines.All(l => l.PickedQty == 0) ? Closed : (int)ReplenishmentStatusEnum.ReadyToPick;
+                    // ReadyToPut ends picking: what is left unpicked is not picked, and a line with
+                    // nothing picked has nothing to put; with nothing picked at all the document closes.
+                    document.Status = dto.ReplenishmentStatus.Value == (int)ReplenishmentStatusEnum.ReadyToPut && document.Lines.All(l => l.PickedQty == 0)
+                        ? Closed
+                        : dto.ReplenishmentStatus.Value;
+                    if (document.Status == (int)ReplenishmentStatusEnum.ReadyToPut)
+                    {
+                        foreach (var line in document.Lines.Where(l => !l.IsClosed))
+                        {
+                            line.NotPickedQty = Math.Max(line.NotPickedQty, line.RequiredQty - line.PickedQty);
+                            line.IsClosed = line.PickedQty == 0;
+                        }
+                    }
 
                     if (document.Status == Closed)
                     {
@@ -483,17 +490,13 @@ namespace VelnovioApi.Routes
             PutQty = document.Lines.Sum(l => l.PutQty)
         };
 
-        private static object SourceBin(Store store, int binId) =>
-            store.FindBin(binId) is { } bin ? new { bin.Id, bin.Name, bin.Group, bin.SortNumber, bin.LocationCode } : null;
-
-        /// <summary>The detail DTO, plus SourceBin and Codes: the app's model reads those names.</summary>
-        private static JObject ToDetails(Store store, Replenishment document, ReplenishmentLine line)
+        private static ReplenishmentItemDetailsDto ToDetails(Store store, Replenishment document, ReplenishmentLine line)
         {
             var item = store.FindItem(line.ItemId);
             var fromBin = store.FindBin(line.FromBinId);
             var transportBin = store.FindBin(line.TransportBinId);
             var codes = store.CodesOf(item).Select(c => new ReplenishmentItemCodeDto { Code = c.Value }).ToList();
-            var dto = new ReplenishmentItemDetailsDto
+            return new ReplenishmentItemDetailsDto
             {
                 ReplenishmentId = document.Id,
                 ReplenishmentLineId = line.Id,
@@ -520,18 +523,14 @@ namespace VelnovioApi.Routes
                 ScannableItemCodesList = codes,
                 Manufacturer = item?.Manufacturer
             };
-            var json = JObject.FromObject(dto);
-            json["SourceBin"] = SourceBin(store, line.FromBinId) is { } source ? JObject.FromObject(source) : null;
-            json["Codes"] = JArray.FromObject(codes);
-            return json;
         }
 
-        private static JObject ToLineDto(Store store, Replenishment document, ReplenishmentLine line)
+        private static SearchLinesDetailedDto ToLineDto(Store store, Replenishment document, ReplenishmentLine line)
         {
             var item = store.FindItem(line.ItemId);
             var fromBin = store.FindBin(line.FromBinId);
             var transportBin = store.FindBin(line.TransportBinId);
-            var json = JObject.FromObject(new SearchLinesDetailedDto
+            return new SearchLinesDetailedDto
             {
                 ReplenishmentId = document.Id,
                 ReplenishmentLineId = line.Id,
@@ -550,10 +549,7 @@ namespace VelnovioApi.Routes
                 IsClosed = line.IsClosed,
                 picSmall = item?.ImageUrlSmall,
                 picLarge = item?.ImageUrl
-            });
-            json["SourceBin"] = SourceBin(store, line.FromBinId) is { } source ? JObject.FromObject(source) : null;
-            json["TransportBin"] = JObject.FromObject(new TransportBinDto { Id = transportBin?.Id ?? 0, Name = transportBin?.Name });
-            return json;
+            };
         }
     }
 }

@@ -81,14 +81,14 @@ namespace velnovio.Mobile.Features.Replenishment.List
         }
         
         /// <summary>
-        /// Deleting is enabled only for documents whose status is Done; the check dereferences
-        /// ProcessModel, so it must not run after ProcessModel is set to null.
+        /// Deleting is enabled only for documents not started yet (New); the command asks again
+        /// when the delete has run, after ProcessModel is set to null, and then reads false.
         /// </summary>
-        public ICommand DeleteReplenishmentCommand => _deleteReplenishmentCommand ?? (_deleteReplenishmentCommand = new VelnovioTaskCommand(args => DeleteReplenishment(), args => ProcessModel.ReplenishmentDocument.Status == ReplenishmentStatusEnum.Closed));
+        public ICommand DeleteReplenishmentCommand => _deleteReplenishmentCommand ?? (_deleteReplenishmentCommand = new VelnovioTaskCommand(args => DeleteReplenishment(), args => ProcessModel?.ReplenishmentDocument.Status == ReplenishmentStatusEnum.New));
 
         /// <summary>
-        /// True only for status New; any other status reads as not ready.
+        /// True only for status ReadyToPut; any other status reads as not ready.
         /// </summary>
-        public bool IsDocumentReadyToPut => ProcessModel.ReplenishmentDocument.Status == ReplenishmentStatusEnum.New;
+        public bool IsDocumentReadyToPut => ProcessModel.ReplenishmentDocument.Status == ReplenishmentStatusEnum.ReadyToPut;
     }
 }

@@ -42,13 +42,13 @@ namespace velnovio.Mobile.Features.Replenishment.Put
 
         protected override async Task<ValidationResult> OnContinueValidate()
         {
-            // A rescan of the bin that is already loaded, on a document still in progress, keeps
+            // A rescan of the bin that is already loaded, on a document still ready to put, keeps
             // the current process and its items.
             var transportBinData = await _binService.ValidateTransportBin(TransportBinName);
 
             if (transportBinData.DocumentId == ProcessModel?.ReplenishmentDocument?.Id
                 && transportBinData.TransportBinId == ProcessModel?.TransportBin.Id
-                && ProcessModel?.ReplenishmentDocument?.Status == ReplenishmentStatusEnum.ReadyToPick)
+                && ProcessModel?.ReplenishmentDocument?.Status == ReplenishmentStatusEnum.ReadyToPut)
             {
                 return null;
             }
@@ -61,9 +61,9 @@ namespace velnovio.Mobile.Features.Replenishment.Put
                 RowCount = 1
             })).FirstOrDefault();
 
-            // Only a document still in progress may be put away; any other status is reported to
-            // the worker as a bin that does not exist.
-            if (existingDocument != null && existingDocument.Status != ReplenishmentStatusEnum.ReadyToPick)
+            // Only a document ready to put (its picking finished) may be put away; any other status
+            // is reported to the worker as a bin that does not exist.
+            if (existingDocument != null && existingDocument.Status != ReplenishmentStatusEnum.ReadyToPut)
             {
                 return new ValidationResult(VelnovioResource.Replenishment_TransportBinDoesNotExists);
             }
