@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Threading.Tasks;
 using FreshMvvm;
+using velnovio.Mobile.Fresh.Interfaces;
 using velnovio.Mobile.Interfaces.Core.Services;
 using velnovio.MobileShared.Constants;
 using Xamarin.Forms;
@@ -26,9 +27,14 @@ namespace velnovio.Mobile.Core.Services
             MessagingCenter.Send(_pageModel.CurrentPage, MessageConsts.ViewModel.NewProcessModelOnSamePage);
         }
 
-        public Task PopToRoot(bool animated = true)
+        /// <summary>
+        /// Back to the first page, which starts over when its page model can reset itself.
+        /// </summary>
+        public async Task PopToRoot(bool animated = true)
         {
-            return Navigation.PopToRootAsync(animated);
+            var root = Navigation.NavigationStack.FirstOrDefault();
+            await Navigation.PopToRootAsync(animated);
+            (root?.GetModel() as IResettableViewModel)?.Reset();
         }
 
         /// <summary>

@@ -17,6 +17,7 @@ namespace velnovio.MobileShared.Models.Common
         public string LocationCode { get; set; }
         public System.DateTime? LastInventoryDate { get; set; }
         public bool HasItems { get; set; }
+        public bool EmptyBin => !HasItems;
         public bool HasRequestedQuantity { get; set; }
 
         public bool IsSelected
