@@ -49,13 +49,22 @@ namespace velnovio.Mobile.Core.Services
 
         /// <summary>
         /// The page of the given page model becomes the root and starts over with the data; a new
-        /// process on that same page is announced to its controls.
+        /// process on that same page is announced to its controls. A page model that is no T is
+        /// replaced by a new page of T.
         /// </summary>
         public async Task PopToNewRoot<T>(FreshBasePageModel pageModel, object data = null, bool animated = true, bool isNewProcess = false)
             where T : FreshBasePageModel
         {
             var page = pageModel.CurrentPage;
             var navigation = page.Navigation;
+            if (!(pageModel is T))
+            {
+                // A page model of another type gives way to a new page of T, started with the data.
+                navigation.InsertPageBefore(FreshPageModelResolver.ResolvePageModel<T>(data), navigation.NavigationStack[0]);
+                await navigation.PopToRootAsync(animated);
+                return;
+            }
+
             foreach (var below in navigation.NavigationStack.TakeWhile(x => x != page).ToList())
             {
                 navigation.RemovePage(below);
