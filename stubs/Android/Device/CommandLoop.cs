@@ -248,14 +248,6 @@ namespace AndroidDevice
                         check.IsChecked = !check.IsChecked;
                     }
                     break;
-                case Picker picker:
-                    if (picker.IsEnabled)
-                    {
-                        // As the picker's renderer does: a dialog lists its items; the one tapped is selected.
-                        new AlertDialog.Builder(((AApplication)AApplication.Context).TopActivity).SetTitle(picker.Title)
-                            .SetItems(picker.Items.ToArray(), (o, e) => picker.SelectedIndex = e.Which).Create().Show();
-                    }
-                    break;
                 case Cell cell:
                     if (target.Group >= 0)
                     {
