@@ -89,7 +89,7 @@ namespace velnovio.Tests.Jobs.Inventory
             // Scanning the bin again finishes the count.
             screen = app.Execute("back", "scan A-01-02");
             Assert.Contains("Inventory of bin A-01-02 saved.", screen);
-            Assert.Contains("BinEntry: A-01-02", screen);
+            Assert.Contains("BinEntry:  *", screen);
 
             Assert.Equal(20, InBin(app, 2, 3));
             Assert.Equal(90, InBin(app, 2, 9));
