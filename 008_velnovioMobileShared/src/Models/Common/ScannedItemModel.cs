@@ -17,6 +17,15 @@ namespace velnovio.MobileShared.Models.Common
         public InventoryKey SourceBinKey { get; set; }
         public bool HasBatchManagementInformation { get; set; }
 
+        /// <summary>
+        /// The same scanned item: same key and source bin, as AddScannedItem merges them (a booked
+        /// item is found again from the request the server echoes).
+        /// </summary>
+        public static bool operator ==(ScannedItemModel left, ScannedItemModel right) =>
+            ReferenceEquals(left, right) || left is not null && right is not null && left.Key == right.Key && left.SourceBinKey == right.SourceBinKey;
+
+        public static bool operator !=(ScannedItemModel left, ScannedItemModel right) => !(left == right);
+
         public int Quantity
         {
             get => _quantity;
