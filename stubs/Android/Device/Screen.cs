@@ -270,7 +270,7 @@ namespace AndroidDevice
             }
         }
 
-        /// <summary>The buttons and tappable views (an image by its file) of a row, each tappable on its own.</summary>
+        /// <summary>The buttons, switches and tappable views (an image by its file) of a row, each tappable on its own.</summary>
         private static void CellButtons(Element element, AddTarget add)
         {
             if (element == null || element is VisualElement visual && !visual.IsVisible)
@@ -280,6 +280,11 @@ namespace AndroidDevice
             if (element is Button button)
             {
                 add('b', button, "  (" + button.Text + ")" + State(button));
+                return;
+            }
+            if (element is Switch toggle)
+            {
+                add('s', toggle, "  switch: " + (toggle.IsToggled ? "on" : "off") + State(toggle));
                 return;
             }
             if (element is View view && Tappable(view))
