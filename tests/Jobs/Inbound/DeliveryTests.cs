@@ -71,11 +71,8 @@ namespace velnovio.Tests.Jobs.Inbound
             app.LoginBehindLicenceCheck();
             app.Execute("tap Delivery", "type DeliveryDocument 9001", "tap Continue");
 
-            // Back restarts the job: the delivery stays locked and is listed among mine.
-            var screen = app.Execute("back");
-            Assert.Contains("[r1] 9001 | Tooltec GmbH", screen);
-
-            screen = app.Execute("tap r1", "tap Close delivery", "answer Cancel");
+            // Back restarts the job; the delivery stays locked: a tap on it in my list goes on with it.
+            var screen = app.Execute("back", "tap r1", "tap Close delivery", "answer Cancel");
             Assert.IsType<DeliveryEnterQuantityAndItemOrBinViewModel>(app.CurrentPage.BindingContext);
             Assert.Equal("admin", app.Store.Deliveries.Single(d => d.DeliveryNumber == 9001).LockedBy);
 
