@@ -105,6 +105,19 @@ namespace velnovio.Tests.Jobs.Inbound
             Assert.Equal(new[] { "PB-0101", "PB-0102" }, app.Store.Stock.Where(s => s.BinId == 4 && s.ItemId == 7 && s.BatchNumber == "B-77").Select(s => s.SerialNumber));
         }
 
+        [Fact]
+        public void TheBatchPageWantsTheBatchAndBestBeforeDateTheItemsTagsAskFor()
+        {
+            using var app = OpenDelivery();
+            var screen = app.Execute("type Quantity 6", "enter", "scan 4012345000016", "answer Continue", "type BatchNumberEntry L2501");
+            Assert.Contains("[b1] (Continue) (disabled)", screen);
+
+            app.Execute("type BestBeforeDatePicker 2027-01-31", "tap Continue", "tap BinOrEan", "scan B-01-02", "answer Continue");
+
+            var booked = app.Store.Stock.Single(s => s.BinId == 5 && s.ItemId == 5);
+            Assert.Equal(("L2501", new System.DateTime(2027, 1, 31), 6), (booked.BatchNumber, booked.BestBeforeDate, booked.Quantity));
+        }
+
         [Theory]
         [InlineData("Mob_EnableSerialNumbers", "4001000000072", typeof(DeliveryEnterBatchManagementDataViewModel))]
         [InlineData("Mob_EnableBatchManagement", "4001000000058", typeof(DeliveryEnterQuantityAndItemOrBinViewModel))]
