@@ -185,8 +185,9 @@ namespace velnovio.Mobile.Features.Delivery
             }
 
             _currentItem = null;
-            // The batch management page is dropped from the stack so going back skips it.
+            // The batch management and serial pages are dropped from the stack so going back skips them.
             CoreMethods.RemoveFromNavigation<DeliveryEnterBatchManagementDataViewModel>();
+            CoreMethods.RemoveFromNavigation<DeliveryEnterBatchManagementAndSerialViewModel>();
             await CoreMethods.PopPageModel(ProcessModel);
         }
 
