@@ -131,6 +131,20 @@ namespace velnovio.Tests.Jobs.Inbound
         }
 
         [Fact]
+        public void AnOnDemandPieceWithItsSerialIsBookedAndTheItemStepFollows()
+        {
+            using var app = OpenDelivery("On-demand delivery");
+            app.Execute("scan 4001000000072", "answer Continue", "type BatchNumberEntry B-1", "tap SerialNumber", "scan PB-0201");
+            Assert.IsType<OnDemandDeliveryEnterBinViewModel>(app.CurrentPage.BindingContext);
+
+            app.Execute("type Bin XD-01", "enter");
+
+            Assert.IsType<DeliveryEnterQuantityAndItemOrBinViewModel>(app.CurrentPage.BindingContext);
+            Assert.Equal("PB-0201", app.Store.Stock.Single(s => s.BinId == 9 && s.ItemId == 7).SerialNumber);
+            Assert.Empty(app.Device.Errors);
+        }
+
+        [Fact]
         public void ItemsThatCouldNotBeBookedStayInTheList()
         {
             using var app = OpenDelivery();

@@ -55,10 +55,13 @@ namespace velnovio.Tests.Jobs.Inbound
             screen = app.Execute("type BinOrEan A-02-01", "enter");
             Assert.Contains("No items scanned. Cannot proceed.", screen);
 
-            app.Execute("answer OK", "type Quantity 4", "enter", "scan 4006381333931",
-                "type Quantity 30", "enter", "scan 4001000000089", "tap BinOrEan", "scan A-02-01");
-            screen = app.Execute("answer Continue");
-            Assert.Contains("(snackbar) 2 items (34 pcs) put to bin A-02-01.", screen);
+            // The bins suggested for the cable ties: the bin holding them first, then empty ones.
+            screen = app.Execute("answer OK", "type Quantity 4", "enter", "scan 4006381333931",
+                "type Quantity 30", "enter", "scan 4001000000089", "tap Suggested bins");
+            Assert.Contains("[r1] A-01-02 | | | 100\n", screen);
+            Assert.Contains("| | Empty bin", screen);
+            screen = app.Execute("tap A-01-02", "answer Continue");
+            Assert.Contains("(snackbar) 2 items (34 pcs) put to bin A-01-02.", screen);
             Assert.Equal(new[] { (1, 10, 4), (9, 50, 30) }, delivery.Lines.Select(l => (l.ItemId, l.OrderedQuantity, l.DeliveredQuantity)));
             Assert.Equal(30, app.Store.SupplierOrders.Single(o => o.OrderNumber == 7001).Lines.Single(l => l.ItemId == 9).DeliveredQuantity);
             Assert.Empty(app.Device.Errors);
