@@ -90,6 +90,21 @@ namespace velnovio.Tests.Jobs.Inbound
         }
 
         [Fact]
+        public void WithoutBatchScanningOneItemIsFollowedByItsBin()
+        {
+            using var app = AppSession.Start();
+            app.Store.Users.Single(u => u.Username == "admin").Permissions.Remove("PBSCN");
+            app.LoginBehindLicenceCheck();
+
+            var screen = app.Execute("tap Delivery", "type DeliveryDocument 9001", "tap Continue", "scan 4006381333931");
+            Assert.Contains("Enter bin\n[e1] BinOrEan:  *", screen);
+            Assert.Contains("Bin does not exist.", app.Execute("scan 4001000000089"));
+
+            app.Execute("answer OK", "type BinOrEan A-01-01", "enter", "answer Continue");
+            Assert.Equal(new[] { 1, 0 }, app.Store.Deliveries.Single(d => d.DeliveryNumber == 9001).Lines.Select(l => l.DeliveredQuantity));
+        }
+
+        [Fact]
         public void EachPieceOfAnItemWithUniqueNumbersGetsItsOwnSerialOnce()
         {
             using var app = OpenDelivery();
