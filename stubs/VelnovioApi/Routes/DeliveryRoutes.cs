@@ -26,7 +26,7 @@ namespace VelnovioApi.Routes
                     .Where(d => d.LockedBy != null && string.Equals(d.LockedBy, user, StringComparison.OrdinalIgnoreCase)
                                 && string.Equals(d.LocationCode, location, StringComparison.OrdinalIgnoreCase)
                                 && d.Status == (int)DeliveryStatusEnum.NEW)
-                    .Select(d => ToDto(store, d)).ToList());
+                    .Select(d => ToDto(store, d, user)).ToList());
             });
 
             app.MapGet(Root, (HttpContext context) =>
@@ -34,7 +34,7 @@ namespace VelnovioApi.Routes
                 var number = Api.QueryInt(context, "deliveryHeaderNr");
                 var location = Api.Query(context, "locationCode");
                 var delivery = store.Deliveries.FirstOrDefault(d => d.DeliveryNumber == number && string.Equals(d.LocationCode, location, StringComparison.OrdinalIgnoreCase));
-                return delivery == null ? Api.NotFound($"Delivery {number} does not exist at {location}.") : Api.Json(ToDto(store, delivery));
+                return delivery == null ? Api.NotFound($"Delivery {number} does not exist at {location}.") : Api.Json(ToDto(store, delivery, Api.UserName(context)));
             });
 
             app.MapPut(Root + "/lock", async (HttpContext context) =>
@@ -88,7 +88,7 @@ namespace VelnovioApi.Routes
                     }
                 }
 
-                return Api.Json(ToDto(store, delivery));
+                return Api.Json(ToDto(store, delivery, Api.UserName(context)));
             });
 
             app.MapPost(Root, async (HttpContext context) =>
@@ -100,7 +100,7 @@ namespace VelnovioApi.Routes
                     return Api.NotFound(supplier == null ? $"Supplier {dto?.SupplierCode} does not exist." : $"Location {dto.LocationCode} does not exist.");
                 }
 
-                return Api.Json(ToDto(store, NewDelivery(store, dto.LocationCode, supplier.Id, null, Api.UserName(context))));
+                return Api.Json(ToDto(store, NewDelivery(store, dto.LocationCode, supplier.Id, null, Api.UserName(context)), Api.UserName(context)));
             });
 
             app.MapPut(Root + "/{id:int}/mobile/items", async (HttpContext context, int id) =>
@@ -224,7 +224,9 @@ namespace VelnovioApi.Routes
             delivery.UpdatedBy = user;
         }
 
-        private static DeliveryDetailDto ToDto(Store store, Delivery delivery)
+        /// <summary>IsLocked tells the caller that it holds the lock; the app only locks a delivery that is not, and
+        /// a lock held by another user is then refused.</summary>
+        private static DeliveryDetailDto ToDto(Store store, Delivery delivery, string user)
         {
             var supplier = store.Suppliers.FirstOrDefault(s => s.Id == delivery.SupplierId);
             return new DeliveryDetailDto
@@ -243,7 +245,7 @@ namespace VelnovioApi.Routes
                 Created = delivery.Created,
                 CreatedBy = delivery.CreatedBy,
                 LocationCode = delivery.LocationCode,
-                IsLocked = delivery.LockedBy != null,
+                IsLocked = delivery.LockedBy != null && string.Equals(delivery.LockedBy, user, StringComparison.OrdinalIgnoreCase),
                 IsLockedBy = delivery.LockedBy,
                 WasReopened = false
             };

@@ -42,6 +42,12 @@ namespace velnovio.Tests.Jobs.Inbound
 
             // Restarted, the delivery is listed among mine.
             Assert.Contains("[r1] 9001 | Tooltec GmbH", app.Execute("back"));
+
+            // A delivery another user holds is refused.
+            app.Store.Deliveries.Single(d => d.DeliveryNumber == 9002).LockedBy = "other";
+            app.Store.Deliveries.Single(d => d.DeliveryNumber == 9002).Status = 0;
+            Assert.Contains("Delivery 9002 is in use and cannot be opened.", app.Execute("type DeliveryDocument 9002", "tap Continue"));
+            Assert.IsType<DeliveryEnterDeliveryDocumentViewModel>(app.CurrentPage.BindingContext);
         }
 
         [Theory]
