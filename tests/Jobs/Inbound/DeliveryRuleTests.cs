@@ -50,6 +50,18 @@ namespace velnovio.Tests.Jobs.Inbound
             Assert.IsType<DeliveryEnterDeliveryDocumentViewModel>(app.CurrentPage.BindingContext);
         }
 
+        [Fact]
+        public void AfterAScannedItemTheCursorStaysOnTheItemCodeForTheNextScan()
+        {
+            using var app = OpenDelivery();
+
+            // Other pages' focus handlers once moved the cursor to Quantity, where the next scan was lost.
+            var screen = app.Execute("scan 4006381333931", "scan 4001000000089");
+
+            Assert.Contains("BinOrEan:  *", screen);
+            Assert.Equal(2, ScannedTotal(app));
+        }
+
         [Theory]
         [InlineData("DoNotShowWarning", 0, 25, false)]
         [InlineData("ShowIfDeliveredQtyHigherThanOrdered", 8, 2, false)]

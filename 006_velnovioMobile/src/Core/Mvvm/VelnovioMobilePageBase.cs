@@ -55,10 +55,11 @@ namespace velnovio.Mobile.Core.Mvvm
             {
                 Focus(this);
                 // Focuses again after an alert is dismissed or after a new process model is shown
-                // on the same page. Subscribing happens on each appearance and there is no
-                // unsubscribe here.
-                _messageCenter.Subscribe<Page>(this, "velnovio.mobile.Alert.Dismissed", Focus);
-                _messageCenter.Subscribe<Page>(this, "velnovio.mobile.ViewModel.NewProcessModelOnSamePage", Focus);
+                // on this page (only its own messages: another page's would move the focus to the
+                // first entry of the page shown). Subscribing happens on each appearance and there
+                // is no unsubscribe here.
+                _messageCenter.Subscribe<Page>(this, "velnovio.mobile.Alert.Dismissed", Focus, this);
+                _messageCenter.Subscribe<Page>(this, "velnovio.mobile.ViewModel.NewProcessModelOnSamePage", Focus, this);
             }
 
             if (ResetScrollPosition)
