@@ -244,6 +244,7 @@ namespace velnovio.Mobile.Features.Picklist
                 {
                     ProcessModel.Picklist.PickingStatus = Infrastructure.Common.Standard.Enums.PicklistPickingProgressEnum.Inprogress;
                 }
+                MarkCurrentItemPicked();
                 await GoToNextItemAsync();
             }
         }
@@ -313,9 +314,19 @@ namespace velnovio.Mobile.Features.Picklist
             }
             else
             {
+                MarkCurrentItemPicked();
                 await GoToNextItemAsync();
             }
             
+        }
+
+        /// <summary>
+        /// The picked item shows who picked it, counts as picked for the overview and the transport
+        /// bin full entry, and is passed over when looking for the next unpicked item.
+        /// </summary>
+        private void MarkCurrentItemPicked()
+        {
+            ProcessModel.Picklist.CurrentItem.PickedStatus = new Infrastructure.Common.Standard.Dtos.Core.PicklistItemPickingStatus { UserName = _authenticationService.Value.User.Username, PickedTime = DateTime.Now };
         }
 
         public Task TransportBinFull()
