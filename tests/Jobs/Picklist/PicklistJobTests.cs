@@ -32,5 +32,28 @@ namespace velnovio.Tests.Jobs.Picklist
             Assert.Equal(3, app.Store.StockOf(10).Sum(s => s.Quantity));
             Assert.Equal((11, 38), (app.Store.QuantityInBin(1, 1), app.Store.QuantityInBin(1, 2)));
         }
+
+        [Fact]
+        public void PickingToBoxPutsEachPieceIntoItsOrdersBox()
+        {
+            using var app = AppSession.Start();
+            app.LoginBehindLicenceCheck();
+
+            app.Execute("tap Pick to box", "tap 501", "scan 4006381333931");
+            var screen = app.Execute("scan 2");
+            Assert.Contains("Box 2 is not box 1.", screen);
+            // The two screws of the same order are picked one at a time, each into box 1.
+            app.Execute("answer OK", "scan 1", "scan 96385074", "scan 1", "scan 96385074");
+            screen = app.Execute("scan 1", "scan 036000291452", "scan 1", "scan 4250367209127", "type SerialNumberEntry SN-X2-0003", "tap Continue");
+            Assert.Contains("Order 10002 Ben Mueller", screen);
+
+            var box1 = app.Store.Boxes.Single(b => b.Number == 1 && b.LocationCode == "MAIN");
+            var lines = app.Store.CustomerOrders.Single(o => o.OrderNr == 10001).Lines;
+            Assert.Equal(4, lines.Count);
+            Assert.All(lines, l => Assert.Equal((box1.Key, 1), (l.BoxKey, l.Quantity)));
+            Assert.Equal(38, app.Store.QuantityInBin(1, 2));
+            Assert.Equal("SN-X2-0003", app.Store.FindOrderLine(202).SerialNumber);
+            Assert.DoesNotContain(app.Store.Stock, s => s.SerialNumber == "SN-X2-0003");
+        }
     }
 }
