@@ -9,7 +9,7 @@ namespace velnovio.Tests.MobileShared
         [InlineData("501", true, 501, null)]
         [InlineData(" 501-A ", true, 501, "A")]
         [InlineData("501-", false, 501, null)]
-        [InlineData("T-001", false, 0, "001")]
+        [InlineData("T-001", false, 0, null)]
         [InlineData("", false, 0, null)]
         public void PicklistIdAndBinGroupAreReadFromTheCode(string scanned, bool valid, int picklistId, string binGroup)
         {

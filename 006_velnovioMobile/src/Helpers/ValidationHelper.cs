@@ -78,22 +78,23 @@ namespace velnovio.Mobile.Helpers
 
         /// <summary>
         /// The scanned code must be a code of the picklist's current item (of any open item when
-        /// onlyCurrentItem is off) whose order line may still be picked, and the item must be on
-        /// the picklist's transport bin when one is given.
+        /// onlyCurrentItem is off, the current one first; the item found becomes the current one)
+        /// whose order line may still be picked, and the item must lie on the transport bin when
+        /// one is given.
         /// </summary>
         public static async Task<ValidationResult> IsScannedCodeValid(string scannedCode, Lazy<IVelnovioSettingsService> settingsService, PicklistModelBase picklist,
-            Lazy<ICustomerOrderServiceClient> customerOrderServiceClient, bool onlyCurrentItem = true, bool checkOrderLineStatus = true, BinDto transportBin = null)
+            Lazy<ICustomerOrderServiceClient> customerOrderServiceClient, bool onlyCurrentItem = false, bool checkOrderLineStatus = true, BinDto transportBin = null)
         {
             var addZeroToUpc = await settingsService.Value.GetValueAsBool(VelnovioDbSettingsEnum.Item_Instore_Add0toUPC);
-            var candidates = onlyCurrentItem ? new[] { picklist.CurrentItem } : picklist.ItemsActive;
-            var item = candidates.FirstOrDefault(x => x != null && IsCodeOf(scannedCode, addZeroToUpc, x.ItemInfo.Barcodes?.Select(c => c.Value), x.ItemInfo.ItemNumberInternal));
-            if (item == null)
+            var candidates = (onlyCurrentItem ? new[] { picklist.CurrentItem } : new[] { picklist.CurrentItem }.Where(x => x?.Deleted == false).Concat(picklist.ItemsActive))
+                .Where(x => x != null && IsCodeOf(scannedCode, addZeroToUpc, x.ItemInfo.Barcodes?.Select(c => c.Value), x.ItemInfo.ItemNumberInternal)).ToList();
+            if (!candidates.Any())
             {
                 return new ValidationResult(string.Format(VelnovioMobileResource.General_Alert_BarcodeDoesNotMatch, scannedCode));
             }
 
-            if (transportBin != null && picklist is PicklistModel picked && picked.SelectedTransportBin != null
-                && !string.Equals(picked.SelectedTransportBin, transportBin.Name, StringComparison.OrdinalIgnoreCase))
+            var item = transportBin == null ? candidates.First() : candidates.FirstOrDefault(x => x.Bin?.Id == transportBin.Id);
+            if (item == null)
             {
                 return new ValidationResult(VelnovioMobileResource.ScanIn_ItemAndTransportBinDoNotMatch);
             }
@@ -105,6 +106,11 @@ namespace velnovio.Mobile.Helpers
                 {
                     return new ValidationResult(VelnovioMobileResource.PickToBoxScanIn_ItemStatusChanged);
                 }
+            }
+
+            if (item != picklist.CurrentItem)
+            {
+                picklist.SwitchItemOnPicklist(item);
             }
 
             return null;

@@ -25,8 +25,9 @@ namespace velnovio.MobileShared.Helpers
 
         public static string GetBinGroup(string scanned)
         {
+            // Only a code that starts with a picklist id has a bin group; "T-001" names a transport bin.
             var separator = scanned?.IndexOf(BinGroupSeparator) ?? -1;
-            if (separator < 0)
+            if (separator < 0 || GetPicklistId(scanned) == 0)
             {
                 return null;
             }

@@ -55,5 +55,28 @@ namespace velnovio.Tests.Jobs.Picklist
             Assert.Equal("SN-X2-0003", app.Store.FindOrderLine(202).SerialNumber);
             Assert.DoesNotContain(app.Store.Stock, s => s.SerialNumber == "SN-X2-0003");
         }
+
+        [Fact]
+        public void ScanningInPutsATransportBinsGoodsIntoBoxesAndReleasesTheEmptyBin()
+        {
+            using var app = AppSession.Start();
+            app.LoginBehindLicenceCheck();
+            app.Execute("tap Picklist", "tap 501", "scan T-001", "scan 4006381333931", "scan 96385074", "back", "back", "back");
+
+            // The transport bin names its picklist; the LED bulb is still in its bin A-01-02.
+            var screen = app.Execute("tap Scan in", "scan T-001", "scan 036000291452");
+            Assert.Contains("The item is not on this transport bin.", screen);
+            app.Execute("answer OK", "scan 4006381333931", "scan 1", "scan 96385074", "scan 1", "scan 96385074");
+            screen = app.Execute("scan 1");
+            Assert.Contains("Open transport bins", screen);
+
+            var box1 = app.Store.Boxes.Single(b => b.Number == 1 && b.LocationCode == "MAIN");
+            var lines = app.Store.CustomerOrders.Single(o => o.OrderNr == 10001).Lines.Where(l => l.ItemId != 3).ToList();
+            Assert.Equal(3, lines.Count);
+            Assert.All(lines, l => Assert.Equal(box1.Key, l.BoxKey));
+            Assert.Empty(app.Store.StockOf(10));
+            Assert.Empty(app.Store.TransportBinAttachments);
+            Assert.Equal(3, app.Store.ScanInHistory.Count);
+        }
     }
 }

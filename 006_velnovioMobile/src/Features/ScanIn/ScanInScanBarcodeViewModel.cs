@@ -230,10 +230,10 @@ namespace velnovio.Mobile.Features.ScanIn
             {
                 _picklistService.Value.MarkCurrentItemAsDeleted(ProcessModel.Picklist, result, quantity);
 
-                // The source bin is released only when it is not one of the process's transport
-                // bins and no undeleted line still picks from it; this check must follow
+                // The source bin is released only when it is one of the process's transport bins
+                // and no undeleted line still picks from it; this check must follow
                 // MarkCurrentItemAsDeleted so the just-picked line counts as deleted.
-                if (!ProcessModel.TransportBins.Where(b => b.Id == ProcessModel.Picklist.CurrentItem.Bin.Id).Any()
+                if (ProcessModel.TransportBins.Where(b => b.Id == ProcessModel.Picklist.CurrentItem.Bin.Id).Any()
                     && ProcessModel.Picklist.Items.Where(i => i.Bin.Id == ProcessModel.Picklist.CurrentItem.Bin.Id && !i.Deleted).Count() == 0)
                 {
                     await _binService.Value.ReleaseTransportBin(ProcessModel.Picklist.CurrentItem.Bin.Name);

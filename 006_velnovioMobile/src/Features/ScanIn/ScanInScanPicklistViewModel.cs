@@ -17,10 +17,8 @@ namespace velnovio.Mobile.Features.ScanIn
 											IAppSettings appSettings,
 											IVelnovioSettingsService velnovioSettings,
 											IBinService binService)
-			: base(coreFactory, picklistServiceClient, appSettings, velnovioSettings, binService, excludeSplitPicklists: true)
+			: base(coreFactory, picklistServiceClient, appSettings, velnovioSettings, binService, isScanIn: true)
 		{
-			// Set again after the base constructor, which already receives excludeSplitPicklists:
-			// true.
 			ExcludeSplitPicklists = true;
             ShowScanInHistoryMenuItem = true;
 		}

@@ -57,9 +57,8 @@ namespace velnovio.Mobile.Features.Common.Picklist
 
         #endregion
 
-        protected ScanPicklistBaseViewModel(ICoreMobileServicesFactory coreFactory, IPicklistServiceClient picklistServiceClient, IAppSettings appSettings, IVelnovioSettingsService velnovioSettingsService, IBinService binServiceClient, PicklistGroupItemsOptionsEnum groupItems = PicklistGroupItemsOptionsEnum.None, bool onlyParentPicklists = false, bool hide1SS=false, bool isScanIn = false, bool excludeSplitPicklists = false) : base(coreFactory)
+        protected ScanPicklistBaseViewModel(ICoreMobileServicesFactory coreFactory, IPicklistServiceClient picklistServiceClient, IAppSettings appSettings, IVelnovioSettingsService velnovioSettingsService, IBinService binServiceClient, PicklistGroupItemsOptionsEnum groupItems = PicklistGroupItemsOptionsEnum.None, bool onlyParentPicklists = false, bool hide1SS=false, bool isScanIn = false) : base(coreFactory)
         {
-            ExcludeSplitPicklists = excludeSplitPicklists;
             
             PicklistServiceClient = picklistServiceClient;
             _appSettings = appSettings;
