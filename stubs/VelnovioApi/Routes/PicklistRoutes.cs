@@ -186,7 +186,8 @@ namespace VelnovioApi.Routes
                 FromBox = picklist.FromBox,
                 ToBox = picklist.ToBox,
                 OtherItemsCount = order.Lines.Where(l => l != line && l.IsOpenOnPicklist).Sum(l => l.Quantity),
-                OrdersOnPicklist = openLines.Select(store.OrderOf).Distinct().Count(),
+                // Split picklists fill their parent's boxes, so the orders of the whole family need boxes.
+                OrdersOnPicklist = OpenLines(store, PicklistIds(store, picklist.ParentId ?? picklist.Id)).Select(store.OrderOf).Distinct().Count(),
                 PickingStatus = (PicklistPickingProgressEnum)picklist.PickingStatus,
                 Manufacturer = item?.Manufacturer
             };
@@ -209,6 +210,10 @@ namespace VelnovioApi.Routes
                                              && (p.FromBox <= box.Number && box.Number <= p.ToBox || p.DefinedBoxes.Contains(box.Number))
                                              && OpenLines(store, PicklistIds(store, p.Id)).Any());
         }
+
+        private static Picklist UsingPicklist(Store store, Box box) =>
+            store.Picklists.Where(p => p.LocationCode == box.LocationCode).OrderBy(p => !p.DefinedBoxes.Contains(box.Number))
+                .FirstOrDefault(p => p.DefinedBoxes.Contains(box.Number) || p.ParentId == null && p.FromBox <= box.Number && box.Number <= p.ToBox && OpenLines(store, PicklistIds(store, p.Id)).Any());
 
         private static List<Box> FreeBoxes(Store store, string location, int from, int? to, bool? express, int? excludePicklistId) =>
             store.Boxes.Where(b => string.Equals(b.LocationCode, location, StringComparison.OrdinalIgnoreCase) && b.Number >= from && (to == null || b.Number <= to))
@@ -289,17 +294,15 @@ namespace VelnovioApi.Routes
                 return Api.Ok();
             });
 
+            // The box and the picklist using it (holding it, defining it or, while open, ranging over it); 0 when free.
             app.MapGet(Root + "/box", (HttpContext context) =>
             {
                 var number = Api.QueryInt(context, "boxNr");
-                var box = store.Boxes.FirstOrDefault(b => b.Number == number && (b.PicklistId != null || store.Picklists.Any(p => p.DefinedBoxes.Contains(b.Number) && p.LocationCode == b.LocationCode)));
-                if (box == null)
-                {
-                    return Api.NotFound($"Box {number} is on no picklist.");
-                }
-
-                var picklistId = box.PicklistId ?? store.Picklists.First(p => p.DefinedBoxes.Contains(box.Number) && p.LocationCode == box.LocationCode).Id;
-                return Api.Json(new PicklistBoxDto { PicklistId = picklistId, Box = ToBoxDto(box) });
+                var boxes = store.Boxes.Where(b => b.Number == number).Select(b => new { Box = b, PicklistId = b.PicklistId ?? UsingPicklist(store, b)?.Id }).ToList();
+                var found = boxes.FirstOrDefault(b => b.PicklistId != null) ?? boxes.FirstOrDefault();
+                return found == null
+                    ? Api.NotFound($"Box {number} does not exist.")
+                    : Api.Json(new PicklistBoxDto { PicklistId = found.PicklistId ?? 0, Box = ToBoxDto(found.Box) });
             });
         }
 
@@ -365,7 +368,8 @@ namespace VelnovioApi.Routes
                 if (newBox)
                 {
                     var root = store.Picklists.First(p => p.Id == parentId);
-                    int from = dto.FromBox > 0 ? dto.FromBox : root.FromBox ?? 1, to = dto.ToBox > 0 ? dto.ToBox : root.ToBox ?? int.MaxValue;
+                    // The picklist's range as it is now (a box range change comes after the app loaded the lines).
+                    int from = root.FromBox ?? (dto.FromBox > 0 ? dto.FromBox : 1), to = root.ToBox ?? (dto.ToBox > 0 ? dto.ToBox : int.MaxValue);
                     box = root.DefinedBoxes.Any()
                         ? root.DefinedBoxes.Select(n => store.Boxes.FirstOrDefault(b => b.Number == n && b.LocationCode == root.LocationCode)).FirstOrDefault(b => b != null && b.OrderId == null)
                         : FreeBoxes(store, root.LocationCode, from, to, null, parentId).FirstOrDefault();

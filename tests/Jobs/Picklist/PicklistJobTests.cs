@@ -78,5 +78,24 @@ namespace velnovio.Tests.Jobs.Picklist
             Assert.Empty(app.Store.TransportBinAttachments);
             Assert.Equal(3, app.Store.ScanInHistory.Count);
         }
+
+        [Fact]
+        public void TheBoxRangeAndTheDefinedBoxesOfAPicklistAreChanged()
+        {
+            using var app = AppSession.Start();
+            app.LoginBehindLicenceCheck();
+
+            // The special barcode opens the box range; box 21 and the next free one serve 502's two orders.
+            var screen = app.Execute("tap Scan in", "scan 502", "scan BOXRANGE", "type BoxFrom 21", "enter");
+            Assert.Contains("BoxToEntry: 22", screen);
+            screen = app.Execute("tap Finish");
+            Assert.Contains("Box range changed to 21 - 22.", screen);
+            Assert.Equal((21, 22), (app.Store.Picklists[1].FromBox.Value, app.Store.Picklists[1].ToBox.Value));
+
+            screen = app.Execute("tap Define boxes", "type Box 5", "tap Add box");
+            Assert.Contains("Box 5 is assigned to picklist 501.", screen);
+            app.Execute("answer OK", "type Box 30", "tap Add box", "type Box 31", "tap Add box", "tap Finish");
+            Assert.Equal(new[] { 30, 31 }, app.Store.Picklists[1].DefinedBoxes);
+        }
     }
 }
