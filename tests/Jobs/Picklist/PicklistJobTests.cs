@@ -97,5 +97,25 @@ namespace velnovio.Tests.Jobs.Picklist
             app.Execute("answer OK", "type Box 30", "tap Add box", "type Box 31", "tap Add box", "tap Finish");
             Assert.Equal(new[] { 30, 31 }, app.Store.Picklists[1].DefinedBoxes);
         }
+
+        [Fact]
+        public void RemovingAnItemTakesItsQuantityOffThePicklist()
+        {
+            using var app = AppSession.Start();
+            app.LoginBehindLicenceCheck();
+
+            var screen = app.Execute("tap Picklist", "tap 502", "tap Skip", "tap Remove item", "type e2 3");
+            Assert.Contains("The quantity must be between 1 and 2.", screen);
+            screen = app.Execute("type e2 1", "tap Remove");
+            Assert.Contains("The quantity was removed.", screen);
+            Assert.Equal(1, app.Store.FindOrderLine(301).Quantity);
+
+            // The one drill left goes too; the cable ties are next.
+            screen = app.Execute("tap Remove item", "tap Remove");
+            Assert.Contains("Cable ties 200 mm", screen);
+            var drills = app.Store.CustomerOrders.Single(o => o.OrderNr == 10003).Lines.Where(l => l.ItemId == 1).ToList();
+            Assert.Equal((2, 2), (drills.Count, drills.Sum(l => l.Quantity)));
+            Assert.All(drills, l => Assert.Null(l.PicklistId));
+        }
     }
 }
