@@ -117,5 +117,27 @@ namespace velnovio.Tests.Jobs.Picklist
             Assert.Equal((2, 2), (drills.Count, drills.Sum(l => l.Quantity)));
             Assert.All(drills, l => Assert.Null(l.PicklistId));
         }
+
+        [Fact]
+        public void AShortageIsReportedAndTheItemIsPickedFromAnotherBin()
+        {
+            using var app = AppSession.Start();
+            app.LoginBehindLicenceCheck();
+
+            // Bin A-01-01 is short of drills; B-01-02, later on the walk, holds 5.
+            var screen = app.Execute("tap Pick to box", "tap 501", "tap Report stock shortage", "tap Pick from another bin");
+            Assert.Contains("Needed quantity: 1", screen);
+            screen = app.Execute("tap s1", "tap Continue");
+            Assert.Contains("The picklist was updated.", screen);
+            Assert.Equal(5, app.Store.FindOrderLine(101).BinId);
+
+            // No other bin of this location holds the screws: the picker goes on picking.
+            screen = app.Execute("tap Report stock shortage", "tap Pick from another bin");
+            Assert.Contains("Not enough items available in other bins.", screen);
+            screen = app.Execute("answer OK", "tap Continue picking");
+            Assert.Contains("Wood screws 4x40", screen);
+            Assert.Contains(app.Store.StockShortages, s => (s.ItemId, s.BinId, s.PicklistId) == (1, 1, 501));
+            Assert.Contains(app.Store.StockShortages, s => (s.ItemId, s.BinId, s.PicklistId) == (2, 1, 501));
+        }
     }
 }
