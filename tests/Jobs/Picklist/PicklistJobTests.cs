@@ -139,5 +139,24 @@ namespace velnovio.Tests.Jobs.Picklist
             Assert.Contains(app.Store.StockShortages, s => (s.ItemId, s.BinId, s.PicklistId) == (1, 1, 501));
             Assert.Contains(app.Store.StockShortages, s => (s.ItemId, s.BinId, s.PicklistId) == (2, 1, 501));
         }
+
+        [Fact]
+        public void ABoxMarkedPhysicallyFullGetsNoMoreItems()
+        {
+            using var app = AppSession.Start();
+            app.LoginBehindLicenceCheck();
+
+            var screen = app.Execute("tap Pick to box", "tap 501", "scan 4006381333931", "scan 3");
+            Assert.Contains("Box 3 is not box 1.", screen);
+            screen = app.Execute("answer OK", "tap Box physically full");
+            Assert.Contains("The operation was successful.", screen);
+            Assert.True(app.Store.Boxes.Single(b => b.Number == 1 && b.LocationCode == "MAIN").Full);
+
+            // The same order's next piece goes into a new box.
+            screen = app.Execute("scan 96385074");
+            Assert.Contains("Box\n2\nOrder 10001 Anna Schmidt", screen);
+            var box2 = app.Store.Boxes.Single(b => b.Number == 2 && b.LocationCode == "MAIN");
+            Assert.Equal(box2.Key, app.Store.FindOrderLine(102).BoxKey);
+        }
     }
 }
