@@ -206,7 +206,9 @@ namespace VelnovioApi.Routes
                 return false;
             }
 
-            return !store.Picklists.Any(p => p.Id != excludePicklistId && p.LocationCode == box.LocationCode
+            // A split picklist shares its parent's boxes, so the whole family of the excluded picklist is left out.
+            var excludedFamily = store.Picklists.FirstOrDefault(p => p.Id == excludePicklistId)?.ParentId ?? excludePicklistId;
+            return !store.Picklists.Any(p => (p.ParentId ?? p.Id) != excludedFamily && p.LocationCode == box.LocationCode
                                              && (p.FromBox <= box.Number && box.Number <= p.ToBox || p.DefinedBoxes.Contains(box.Number))
                                              && OpenLines(store, PicklistIds(store, p.Id)).Any());
         }

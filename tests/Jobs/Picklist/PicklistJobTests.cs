@@ -158,5 +158,23 @@ namespace velnovio.Tests.Jobs.Picklist
             var box2 = app.Store.Boxes.Single(b => b.Number == 2 && b.LocationCode == "MAIN");
             Assert.Equal(box2.Key, app.Store.FindOrderLine(102).BoxKey);
         }
+
+        [Fact]
+        public void TheScanInHistoryListsTheUsersLastPutsIntoBoxes()
+        {
+            using var app = AppSession.Start();
+            app.LoginBehindLicenceCheck();
+
+            var screen = app.Execute("tap Scan in", "tap History");
+            Assert.Contains("No data", screen);
+
+            // Picklist 502 was picked without transport bins; its split 503 shares its boxes.
+            screen = app.Execute("back", "scan 502", "scan 4006381333931", "scan 12");
+            Assert.Contains("Box 12 is not box 11.", screen);
+            screen = app.Execute("answer OK", "scan 11", "tap History");
+            Assert.Contains("Cordless drill 18V | 4006381333931 | Quantity | 1 | Date | ", screen);
+            Assert.Contains("| Picklist number | 502 | Box number | 11", screen);
+            Assert.Equal("admin", app.Store.ScanInHistory.Single().UserName);
+        }
     }
 }
