@@ -14,6 +14,7 @@ namespace velnovio.Tests.Jobs.Picklist
         {
             using var app = AppSession.Start();
             app.Store.TransportBinAttachments.Add(new TransportBinAttachment { BinId = 11, DocumentType = (int)BinDocumentTypeEnum.Picklist, DocumentId = 502 });
+            app.Store.EventConfigurations["PickEvents"] = true;
             app.LoginBehindLicenceCheck();
 
             // T-002 holds picklist 502's goods, so picking goes into the free T-001.
@@ -31,6 +32,8 @@ namespace velnovio.Tests.Jobs.Picklist
             Assert.All(lines, l => Assert.Equal((10, "admin"), (l.BinId.Value, l.PickedBy)));
             Assert.Equal(3, app.Store.StockOf(10).Sum(s => s.Quantity));
             Assert.Equal((11, 38), (app.Store.QuantityInBin(1, 1), app.Store.QuantityInBin(1, 2)));
+            // A pick event for each item shown to pick: the drill, the screws, the LED bulb.
+            Assert.Equal(new[] { "INT-1001", "INT-1002", "INT-1003" }, app.Store.PublishedMessages.Select(m => (string)Newtonsoft.Json.Linq.JObject.Parse(m.Body)["Data"]["ItemNrInt"]));
         }
 
         [Fact]
