@@ -90,7 +90,8 @@ namespace VelnovioApi.Routes
                         p.Picklist.Comment,
                         p.Picklist.FromBox,
                         p.Picklist.ToBox,
-                        p.Picklist.PickingStatus
+                        p.Picklist.PickingStatus,
+                        Boxes = p.Picklist.DefinedBoxes
                     }).ToList());
             });
 
