@@ -97,23 +97,23 @@ namespace velnovio.Tests.Jobs.Picklist
             var settings = new Lazy<IVelnovioSettingsService>(app.Resolve<IVelnovioSettingsService>());
             var orders = new Lazy<ICustomerOrderServiceClient>(app.Resolve<ICustomerOrderServiceClient>());
             var client = app.Resolve<IPicklistServiceClient>();
-            var picklist = app.Ui(async () => new ScanInModel(501, false, await client.GetPicklistDetail(501, true), true, null));
+            var picklist = app.UiAwait(async () => new ScanInModel(501, false, await client.GetPicklistDetail(501, true), true, null));
 
             // Only the current item, or any open one, which then becomes the current one.
             picklist.SwitchItemOnPicklist(picklist.Items.First(i => i.ItemInfo.Id == 1));
-            Assert.NotNull(app.Ui(() => ValidationHelper.IsScannedCodeValid("96385074", settings, picklist, orders, true, true)));
-            Assert.Null(app.Ui(() => ValidationHelper.IsScannedCodeValid("036000291452", settings, picklist, orders)));
+            Assert.NotNull(app.UiAwait(() => ValidationHelper.IsScannedCodeValid("96385074", settings, picklist, orders, true, true)));
+            Assert.Null(app.UiAwait(() => ValidationHelper.IsScannedCodeValid("036000291452", settings, picklist, orders)));
             Assert.Equal(3, picklist.CurrentItem.ItemInfo.Id);
 
             // An item already put into a box is no longer open.
             picklist.CurrentItem.Deleted = true;
-            Assert.NotNull(app.Ui(() => ValidationHelper.IsScannedCodeValid("036000291452", settings, picklist, orders)));
+            Assert.NotNull(app.UiAwait(() => ValidationHelper.IsScannedCodeValid("036000291452", settings, picklist, orders)));
 
             // On a transport bin only its items count; a line shipped meanwhile may not be picked.
-            Assert.NotNull(app.Ui(() => ValidationHelper.IsScannedCodeValid("96385074", settings, picklist, orders, transportBin: new BinDto { Id = 10, Name = "T-001" })));
+            Assert.NotNull(app.UiAwait(() => ValidationHelper.IsScannedCodeValid("96385074", settings, picklist, orders, transportBin: new BinDto { Id = 10, Name = "T-001" })));
             app.Store.FindOrderLine(102).Status = "AUS";
-            Assert.NotNull(app.Ui(() => ValidationHelper.IsScannedCodeValid("96385074", settings, picklist, orders)));
-            Assert.Null(app.Ui(() => ValidationHelper.IsScannedCodeValid("4006381333931", settings, picklist, orders, transportBin: new BinDto { Id = 1, Name = "A-01-01" })));
+            Assert.NotNull(app.UiAwait(() => ValidationHelper.IsScannedCodeValid("96385074", settings, picklist, orders)));
+            Assert.Null(app.UiAwait(() => ValidationHelper.IsScannedCodeValid("4006381333931", settings, picklist, orders, transportBin: new BinDto { Id = 1, Name = "A-01-01" })));
         }
 
         [Theory]
