@@ -17,7 +17,7 @@ namespace velnovio.Tests.Mobile
             var item = mapper.Map<ItemInfoModel>(new ItemInfoDto
             {
                 Id = 3,
-                Tags = new[] { "Batch Number Unique", "A" },
+                Tags = new[] { "Batch Number", "A" },
                 BatchNumber = "L1",
                 Barcodes = new[] { new ItemCode { Type = ItemCodeTypeEnum.InternalCode, Value = "INT-3", IsDefault = true } }
             });

@@ -42,7 +42,7 @@ namespace velnovio.Mobile.Config
 
             /// <summary>
             /// Serial number, batch number and best-before date are required when the item has
-            /// the SN, Batch Number (or Batch Number Unique) and Best Before Date tags.
+            /// the SN, Batch Number and Best Before Date tags ("Batch Number Unique" is no batch management).
             /// </summary>
             private static void SetRequiredFields(IEnumerable<string> tags, ItemInfoModel item)
             {
@@ -51,7 +51,7 @@ namespace velnovio.Mobile.Config
                 item.BatchNumber = item.BatchNumber ?? new OptionalField<string>();
                 item.BestBeforeDate = item.BestBeforeDate ?? new OptionalField<DateTime?>();
                 item.SerialNumber.IsRequired = tagList.Contains(VelnovioMobileConfig.SerialNumberTag);
-                item.BatchNumber.IsRequired = tagList.Any(tag => tag.StartsWith(VelnovioMobileConfig.BatchManagement.BatchNumber));
+                item.BatchNumber.IsRequired = tagList.Contains(VelnovioMobileConfig.BatchManagement.BatchNumber);
                 item.BestBeforeDate.IsRequired = tagList.Contains(VelnovioMobileConfig.BatchManagement.BestBeforeDate);
             }
         }

@@ -129,13 +129,13 @@ namespace velnovio.Tests.Jobs.Inbound
             app.Execute("type Quantity 2", "enter", "scan 4001000000072", "answer Continue");
             Assert.IsType<DeliveryEnterBatchManagementAndSerialViewModel>(app.CurrentPage.BindingContext);
 
-            var screen = app.Execute("type BatchNumberEntry B-77", "tap SerialNumber", "scan PB-0101", "scan PB-0101");
+            var screen = app.Execute("tap SerialNumber", "scan PB-0101", "scan PB-0101");
             Assert.Contains("The serial number was already scanned.", screen);
             app.Execute("answer OK", "scan PB-0102");
             Assert.Equal(2, ScannedTotal(app));
 
             app.Execute("tap BinOrEan", "scan B-01-01", "answer Continue");
-            Assert.Equal(new[] { "PB-0101", "PB-0102" }, app.Store.Stock.Where(s => s.BinId == 4 && s.ItemId == 7 && s.BatchNumber == "B-77").Select(s => s.SerialNumber));
+            Assert.Equal(new[] { "PB-0101", "PB-0102" }, app.Store.Stock.Where(s => s.BinId == 4 && s.ItemId == 7).Select(s => s.SerialNumber));
         }
 
         [Fact]
@@ -152,22 +152,22 @@ namespace velnovio.Tests.Jobs.Inbound
         }
 
         [Theory]
-        [InlineData("Mob_EnableSerialNumbers", "4001000000072", typeof(DeliveryEnterBatchManagementDataViewModel))]
-        [InlineData("Mob_EnableBatchManagement", "4001000000058", typeof(DeliveryEnterQuantityAndItemOrBinViewModel))]
-        public void WithoutSerialsOrBatchManagementTheirPagesAreSkipped(string setting, string barcode, System.Type nextPage)
+        [InlineData("Mob_EnableSerialNumbers", "4001000000072")]
+        [InlineData("Mob_EnableBatchManagement", "4001000000058")]
+        public void WithoutSerialsOrBatchManagementTheirPagesAreSkipped(string setting, string barcode)
         {
             using var app = OpenDelivery(settings: (setting, "false"));
 
             app.Execute("scan " + barcode, "answer Continue");
 
-            Assert.IsType(nextPage, app.CurrentPage.BindingContext);
+            Assert.IsType<DeliveryEnterQuantityAndItemOrBinViewModel>(app.CurrentPage.BindingContext);
         }
 
         [Fact]
         public void AnOnDemandPieceWithItsSerialIsBookedAndTheItemStepFollows()
         {
             using var app = OpenDelivery("On-demand delivery");
-            app.Execute("scan 4001000000072", "answer Continue", "type BatchNumberEntry B-1", "tap SerialNumber", "scan PB-0201");
+            app.Execute("scan 4001000000072", "answer Continue", "tap SerialNumber", "scan PB-0201");
             Assert.IsType<OnDemandDeliveryEnterBinViewModel>(app.CurrentPage.BindingContext);
 
             app.Execute("type Bin XD-01", "enter");

@@ -72,16 +72,14 @@ namespace velnovio.Tests.Jobs.Picklist
             using var app = AppSession.Start();
             app.Store.Settings["OrderScanContinuousScanning"] = "true";
             app.Store.CustomerOrders[2].Lines.Add(new VelnovioApi.OrderLine { Id = 303, ItemId = 7, Quantity = 2, Status = "FUS", PicklistId = 502, BinId = 5 });
-            // Each power bank's batch number is its own.
-            app.Store.Stock.Where(s => s.ItemId == 7).ToList().ForEach(s => s.BatchNumber = s.SerialNumber);
             app.LoginBehindLicenceCheck();
 
             var screen = app.Execute("tap Pick to box", "tap 502", "tap NEXT", "tap NEXT", "tap NEXT", "scan 4001000000072");
             Assert.Contains("1/2", screen);
-            screen = app.Execute("type e1 PB-0009", "type e2 PB-0009", "tap Continue");
+            screen = app.Execute("type e1 PB-0009", "tap Continue");
             Assert.Contains("The serial number is not in this bin.", screen);
-            app.Execute("answer OK", "type e1 PB-0002", "type e2 PB-0002", "tap Continue", "scan 11");
-            screen = app.Execute("type e1 PB-0003", "type e2 PB-0003", "tap Continue");
+            app.Execute("answer OK", "type e1 PB-0002", "tap Continue", "scan 11");
+            screen = app.Execute("type e1 PB-0003", "tap Continue");
             Assert.Contains("Order 10003 Clara Jensen", screen);
 
             var boxed = app.Store.CustomerOrders[2].Lines.Where(l => l.ItemId == 7).Select(l => l.SerialNumber).OrderBy(n => n);

@@ -88,14 +88,14 @@ namespace velnovio.Tests.Jobs.Stock
         public void BatchAndSerialPagesKeyTheStockTheyPutAndTake()
         {
             using var app = AppSession.Start();
-            // Continuous scanning asks a serial (and batch) for each piece of a "Batch Number Unique" item.
+            // Continuous scanning asks a serial for each piece of a "Batch Number Unique" item.
             app.Store.Settings["VelnovioMobile_General_AllowContinuousScanning"] = "true";
             app.LoginBehindLicenceCheck();
 
             app.Execute("tap Put to stock", "type QuantityEntry 2", "type BarcodeEntry 4001000000072", "enter");
-            Assert.Contains("2/2", app.Execute("type e1 PB-0101", "type e2 X-1", "tap Continue"));
-            Assert.Contains("The serial number was already scanned.", app.Execute("type e1 PB-0101", "type e2 X-1", "tap Continue"));
-            app.Execute("answer OK", "type e1 PB-0102", "type e2 X-2", "tap Continue");
+            Assert.Contains("2/2", app.Execute("type e1 PB-0101", "tap Continue"));
+            Assert.Contains("The serial number was already scanned.", app.Execute("type e1 PB-0101", "tap Continue"));
+            app.Execute("answer OK", "type e1 PB-0102", "tap Continue");
             // Batch and best before date of the vitamin C.
             app.Execute("type QuantityEntry 6", "type BinOrBarcodeEntry 4012345000016", "enter", "type BatchNumberEntry L2501", "type BestBeforeDatePicker 2028-01-31", "tap Continue");
             app.Execute("type BinOrBarcodeEntry C-01-02", "enter", "answer Continue");
