@@ -1,15 +1,11 @@
-using AutoMapper;
 using velnovio.Infrastructure.Common.Standard.Dtos.Replenishments;
 using velnovio.Infrastructure.Common.Standard.Dtos.Replenishments.OverView;
 using velnovio.Infrastructure.Common.Standard.Dtos.Replenishments.Put.ReleaseTransportBin;
 using velnovio.Infrastructure.Common.Standard.Dtos.Replenishments.Search;
-using velnovio.Infrastructure.Common.Standard.Dtos.Replenishments.SearchLines;
 using velnovio.Infrastructure.Common.Standard.Dtos.Replenishments.Update;
 using velnovio.Infrastructure.Common.Standard.Dtos.Replenishments.Update.LinePut;
 using velnovio.Infrastructure.Common.Standard.Enums.Replenishment;
 using velnovio.MobileShared.Models.Replenishment;
-using velnovio.MobileShared.ServiceClient.Interfaces;
-using velnovio.MobileShared.Services.Replenishment;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

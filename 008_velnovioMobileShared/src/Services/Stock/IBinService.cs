@@ -1,21 +1,9 @@
-using AutoMapper;
-using velnovio.Infrastructure.Common.Standard.Core;
 using velnovio.Infrastructure.Common.Standard.Dtos.Bins;
 using velnovio.Infrastructure.Common.Standard.Dtos.ModelDto.Bins;
 using velnovio.Infrastructure.Common.Standard.Dtos.Picklist;
 using velnovio.Infrastructure.Common.Standard.Enums;
-using velnovio.Infrastructure.Common.Standard.Extensions;
-using velnovio.Infrastructure.Common.Standard.Helpers;
-using velnovio.MobileShared.Config;
-using velnovio.MobileShared.Interfaces;
 using velnovio.MobileShared.Models.Common;
-using velnovio.MobileShared.Resources;
-using velnovio.MobileShared.ServiceClient.Interfaces;
-using velnovio.MobileShared.Services.VelnovioSettings;
-using velnovio.MobileShared.Services.Stock;
-using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Threading.Tasks;
 
 namespace velnovio.MobileShared.Services.Stock

@@ -1,11 +1,6 @@
-using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Threading.Tasks;
-using velnovio.Infrastructure.Common.Standard.Caching;
 using velnovio.Infrastructure.Common.Standard.Dtos.Bins;
-using velnovio.MobileShared.Interfaces;
-using velnovio.MobileShared.ServiceClient.Interfaces;
 
 namespace velnovio.MobileShared.Services.Stock
 {

@@ -1,8 +1,5 @@
-using System.Linq;
 using System.Threading.Tasks;
 using velnovio.Infrastructure.Common.Standard.Enums;
-using velnovio.Infrastructure.Common.Standard.Extensions;
-using velnovio.MobileShared.Services.CodeTables;
 
 namespace velnovio.MobileShared.Services.Stock
 {

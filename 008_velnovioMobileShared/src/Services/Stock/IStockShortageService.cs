@@ -1,10 +1,7 @@
-using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using AutoMapper;
 using velnovio.Infrastructure.Common.Standard.Dtos.Stock;
 using velnovio.MobileShared.Models.Common;
-using velnovio.MobileShared.ServiceClient.Interfaces;
 
 namespace velnovio.MobileShared.Services.Stock
 {
