@@ -22,9 +22,9 @@ namespace velnovio.Mobile.Converters
                 switch (status)
                 {
                     case PicklistPickingProgressEnum.Inprogress:
-                        return GetAppColor("AccentColor");
+                        return (Color)Application.Current.Resources["AccentColor"];
                     case PicklistPickingProgressEnum.Done:
-                        return GetAppColor("GreenColor");
+                        return (Color)Application.Current.Resources["GreenColor"];
                     default:
                         return Color.Default;
                 }
@@ -49,16 +49,6 @@ namespace velnovio.Mobile.Converters
         public object ProvideValue(IServiceProvider serviceProvider)
         {
             return this;
-        }
-
-        /// <summary>
-        /// A colour from App.xaml; Color.Default when there is no application or no such key.
-        /// </summary>
-        private static Color GetAppColor(string key)
-        {
-            return Application.Current != null && Application.Current.Resources.TryGetValue(key, out var color)
-                ? (Color)color
-                : Color.Default;
         }
     }
 }

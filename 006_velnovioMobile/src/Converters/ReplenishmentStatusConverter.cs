@@ -22,13 +22,13 @@ namespace velnovio.Mobile.Converters
                 switch (status)
                 {
                     case ReplenishmentStatusEnum.New:
-                        return GetAppColor("BlueColor");
+                        return (Color)Application.Current.Resources["BlueColor"];
                     case ReplenishmentStatusEnum.ReadyToPick:
-                        return GetAppColor("OrangeColor");
+                        return (Color)Application.Current.Resources["OrangeColor"];
                     case ReplenishmentStatusEnum.ReadyToPut:
-                        return GetAppColor("LightGreenColor");
+                        return (Color)Application.Current.Resources["LightGreenColor"];
                     case ReplenishmentStatusEnum.Closed:
-                        return GetAppColor("GreenColor");
+                        return (Color)Application.Current.Resources["GreenColor"];
                     default:
                         return Color.Default;
                 }
@@ -57,16 +57,6 @@ namespace velnovio.Mobile.Converters
         public object ProvideValue(IServiceProvider serviceProvider)
         {
             return this;
-        }
-
-        /// <summary>
-        /// A colour from App.xaml; Color.Default when there is no application or no such key.
-        /// </summary>
-        private static Color GetAppColor(string key)
-        {
-            return Application.Current != null && Application.Current.Resources.TryGetValue(key, out var color)
-                ? (Color)color
-                : Color.Default;
         }
     }
 }
