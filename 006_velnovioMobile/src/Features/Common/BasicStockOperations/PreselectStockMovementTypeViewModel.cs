@@ -35,9 +35,6 @@ namespace velnovio.Mobile.Features.Common.BasicStockOperations
         }
 
         /// <summary>
-        /// The selection itself closes the page, so there is nothing to validate on continue.
-        /// </summary>
-        /// <summary>
         /// Choosing a type pops the page itself; there is nothing to continue to.
         /// </summary>
         public override Task OnContinue()
@@ -45,6 +42,9 @@ namespace velnovio.Mobile.Features.Common.BasicStockOperations
             return Task.CompletedTask;
         }
 
+        /// <summary>
+        /// The selection itself closes the page, so there is nothing to validate on continue.
+        /// </summary>
         protected override Task<ValidationResult> OnContinueValidate()
         {
             return Task.FromResult<ValidationResult>(null);
