@@ -172,8 +172,7 @@ namespace velnovio.Mobile.Features.Replenishment.ProcessModel {
         private List<ReplenishmentLineItemModel> ItemsForPick {
             get {
                 // Closed documents yield null rather than an empty list.
-                if (ReplenishmentDocument.Status == ReplenishmentStatusEnum.Closed
-                    || ReplenishmentDocument.Status == ReplenishmentStatusEnum.Closed) {
+                if (ReplenishmentDocument.Status == ReplenishmentStatusEnum.Closed) {
                     return default;
                 }
 

@@ -92,8 +92,6 @@ public class ReplenishmentPutProcessModel : ReplenishmentProcessModelBase
         {
             // For put replenishment documents with the following statuses all the items are considered fully put
             if (ReplenishmentDocument.Status is 
-                ReplenishmentStatusEnum.Closed or 
-                ReplenishmentStatusEnum.Closed or 
                 ReplenishmentStatusEnum.Closed)
             {
                 return null;
