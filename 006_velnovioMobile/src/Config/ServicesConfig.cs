@@ -49,7 +49,6 @@ using velnovio.MobileShared.Services.Replenishment;
 using velnovio.MobileShared.Services.Stock;
 using velnovio.MobileShared.Services.Supplier;
 using velnovio.MobileShared.Services.VelnovioSettings;
-using velnovio.Mobile.Services.Application;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using ClientsServiceClient = velnovio.Mobile.ServiceClient.ClientsServiceClient;
