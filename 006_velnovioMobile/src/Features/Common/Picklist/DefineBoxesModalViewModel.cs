@@ -26,6 +26,7 @@ namespace velnovio.Mobile.Features.Common.Picklist
         private ICommand _finishCommand;
         private ICommand _refreshListCommand;
         private int? _box;
+        private PicklistBoxDto _picklistBox;
         private bool _isRefreshing;
         private bool _hasChanges;
 
@@ -84,18 +85,18 @@ namespace velnovio.Mobile.Features.Common.Picklist
                 return new ValidationResult(string.Format(VelnovioMobileResource.BoxesDefine_AlreadyDefined, Box));
             }
 
-            var picklistBox = await _picklistServiceClient.Value.GetPicklistBoxByBoxNr(Box.Value);
-            if (picklistBox?.Box == null)
+            _picklistBox = await _picklistServiceClient.Value.GetPicklistBoxByBoxNr(Box.Value);
+            if (_picklistBox?.Box == null)
             {
                 return new ValidationResult(string.Format(VelnovioMobileResource.Error_BoxNotExists, Box));
             }
 
-            if (picklistBox.PicklistId != 0 && picklistBox.PicklistId != ProcessModel.GetPicklistId())
+            if (_picklistBox.PicklistId != 0 && _picklistBox.PicklistId != ProcessModel.GetPicklistId())
             {
-                return new ValidationResult(string.Format(VelnovioMobileResource.BoxesDefine_BoxAssignetToDifferentPicklist, Box, picklistBox.PicklistId));
+                return new ValidationResult(string.Format(VelnovioMobileResource.BoxesDefine_BoxAssignetToDifferentPicklist, Box, _picklistBox.PicklistId));
             }
 
-            if (picklistBox.Box.CustRef != 0)
+            if (_picklistBox.Box.CustRef != 0)
             {
                 return new ValidationResult(string.Format(VelnovioMobileResource.BoxesDefine_BoxNotEmpty, Box));
             }
@@ -106,13 +107,13 @@ namespace velnovio.Mobile.Features.Common.Picklist
         /// <summary>
         /// Lists the scanned box; it is defined for the picklist only on Finish.
         /// </summary>
-        public override async Task OnContinue()
+        public override Task OnContinue()
         {
-            var picklistBox = await _picklistServiceClient.Value.GetPicklistBoxByBoxNr(Box.Value);
-            Boxes.Add(new PicklistBoxDto { PicklistId = ProcessModel.GetPicklistId(), Box = picklistBox.Box });
+            Boxes.Add(new PicklistBoxDto { PicklistId = ProcessModel.GetPicklistId(), Box = _picklistBox.Box });
             _hasChanges = true;
             Core.Snackbar.Show(string.Format(VelnovioMobileResource.BoxesDefine_BoxAddedSuccess, Box));
             Box = null;
+            return Task.CompletedTask;
         }
 
         private async Task LoadBoxes()
