@@ -6,7 +6,6 @@ namespace velnovio.Mobile.Features.TakeFromStock
     public class TakeFromStockEnterBatchManagementDataPage : EnterBatchManagementDataBasePage
     {
         public TakeFromStockEnterBatchManagementDataPage()
-            : base()
         {
             Title = VelnovioMobileResource.TakeFromStock;
         }
