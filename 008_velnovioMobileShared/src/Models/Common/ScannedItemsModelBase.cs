@@ -59,7 +59,7 @@ namespace velnovio.MobileShared.Models.Common
         /// </summary>
         public void AddScannedItem(ScannedItemModel scannedItem)
         {
-            var listed = ScannedItems.FirstOrDefault(x => x.Key == scannedItem.Key && x.SourceBinKey == scannedItem.SourceBinKey);
+            var listed = ScannedItems.FirstOrDefault(x => x == scannedItem);
             _lastScannedItem = listed ?? scannedItem;
             LastScannedItemRemovedFlag = false;
             if (listed == null)
