@@ -15,7 +15,6 @@ using System.Collections.Generic;
 using System.Linq;
 using velnovio.Infrastructure.Common.Standard.Enums;
 using velnovio.Infrastructure.Common.Standard.ValueObjects;
-
 using velnovio.MobileShared.Config;
 
 namespace velnovio.Mobile.Config
