@@ -1,4 +1,4 @@
-// Stand-in for Microsoft.AppCenter's AppCenter: remembers the secret, services and user id it is given (no network).
+// Stand-in for Microsoft.AppCenter's AppCenter: remembers the services and user id it is given (no network).
 using System;
 using System.Collections.Generic;
 
@@ -7,8 +7,6 @@ namespace Microsoft.AppCenter
     public static class AppCenter
     {
         private static readonly List<Type> StartedServices = new List<Type>();
-
-        public static string AppSecret { get; private set; }
 
         public static string UserId { get; private set; }
 
@@ -30,7 +28,6 @@ namespace Microsoft.AppCenter
         {
             lock (StartedServices)
             {
-                AppSecret = appSecret;
                 foreach (Type service in services)
                 {
                     if (!StartedServices.Contains(service))
