@@ -1,4 +1,4 @@
-// Stand-in for PendoSDKXamarin's Android implementation of IPendoInterface: it keeps the key, sessions and
+// Stand-in for PendoSDKXamarin's Android implementation of IPendoInterface: it keeps the sessions and
 // events it is given (no network), and on every page shown runs the SDK's page traversal and notes the screen.
 using System.Collections.Generic;
 using System.Linq;
@@ -15,8 +15,6 @@ namespace PendoSDKXamarin
         private static readonly List<string> AllScreens = new List<string>();
         private readonly AlsatoXamarinInternal _xamarin = new AlsatoXamarinInternal();
         private Application _application;
-
-        public static string AppKey { get; private set; }
 
         /// <summary>The sessions started, oldest first; the last one is open until EndSession.</summary>
         public static IReadOnlyList<PendoSession> Sessions
@@ -59,7 +57,6 @@ namespace PendoSDKXamarin
         /// <summary>Follows the pages the current application shows.</summary>
         public void Setup(string appKey)
         {
-            AppKey = appKey;
             if (_application != null)
             {
                 _application.PageAppearing -= OnPageAppearing;
@@ -77,7 +74,7 @@ namespace PendoSDKXamarin
             lock (Gate)
             {
                 OpenSession?.End();
-                AllSessions.Add(new PendoSession(visitorId, accountId, visitorData, accountData));
+                AllSessions.Add(new PendoSession(visitorId, accountId, visitorData));
             }
         }
 
@@ -113,12 +110,11 @@ namespace PendoSDKXamarin
 
     public sealed class PendoSession
     {
-        internal PendoSession(string visitorId, string accountId, Dictionary<string, object> visitorData, Dictionary<string, object> accountData)
+        internal PendoSession(string visitorId, string accountId, Dictionary<string, object> visitorData)
         {
             VisitorId = visitorId;
             AccountId = accountId;
             VisitorData = visitorData == null ? null : new Dictionary<string, object>(visitorData);
-            AccountData = accountData == null ? null : new Dictionary<string, object>(accountData);
         }
 
         public string VisitorId { get; }
@@ -126,8 +122,6 @@ namespace PendoSDKXamarin
         public string AccountId { get; }
 
         public IReadOnlyDictionary<string, object> VisitorData { get; }
-
-        public IReadOnlyDictionary<string, object> AccountData { get; }
 
         public bool Ended { get; private set; }
 
