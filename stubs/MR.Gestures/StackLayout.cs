@@ -1,4 +1,4 @@
-// Stand-in for MR.Gestures' StackLayout: a Xamarin.Forms StackLayout that reports swipes to SwipedCommand.
+// Stand-in for MR.Gestures' StackLayout: a Xamarin.Forms StackLayout with the SwipedCommand the app binds.
 using System.Windows.Input;
 using Xamarin.Forms;
 
@@ -13,18 +13,6 @@ namespace MR.Gestures
         {
             get => (ICommand)GetValue(SwipedCommandProperty);
             set => SetValue(SwipedCommandProperty, value);
-        }
-
-        /// <summary>
-        /// For a host: a swipe over the layout; SwipedCommand gets the SwipeEventArgs.
-        /// </summary>
-        public void RaiseSwiped(Direction direction)
-        {
-            var args = new SwipeEventArgs(direction);
-            if (SwipedCommand?.CanExecute(args) == true)
-            {
-                SwipedCommand.Execute(args);
-            }
         }
     }
 }

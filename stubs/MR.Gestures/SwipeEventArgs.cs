@@ -5,11 +5,6 @@ namespace MR.Gestures
 {
     public class SwipeEventArgs : EventArgs
     {
-        public SwipeEventArgs(Direction direction)
-        {
-            Direction = direction;
-        }
-
         public Direction Direction { get; }
     }
 }
