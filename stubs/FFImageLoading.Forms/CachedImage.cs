@@ -6,55 +6,14 @@ namespace FFImageLoading.Forms
 {
     public class CachedImage : Image
     {
-        public static readonly BindableProperty DownsampleToViewSizeProperty =
-            BindableProperty.Create(nameof(DownsampleToViewSize), typeof(bool), typeof(CachedImage), false);
+        public bool DownsampleToViewSize { get; set; }
 
-        public static readonly BindableProperty LoadingPlaceholderProperty =
-            BindableProperty.Create(nameof(LoadingPlaceholder), typeof(ImageSource), typeof(CachedImage));
+        public ImageSource LoadingPlaceholder { get; set; }
 
-        public static readonly BindableProperty ErrorPlaceholderProperty =
-            BindableProperty.Create(nameof(ErrorPlaceholder), typeof(ImageSource), typeof(CachedImage));
+        public ImageSource ErrorPlaceholder { get; set; }
 
-        public static readonly BindableProperty RetryCountProperty =
-            BindableProperty.Create(nameof(RetryCount), typeof(int), typeof(CachedImage), 0);
+        public int RetryCount { get; set; }
 
-        public static readonly BindableProperty CacheTypeProperty =
-            BindableProperty.Create(nameof(CacheType), typeof(CacheType?), typeof(CachedImage));
-
-        public bool DownsampleToViewSize
-        {
-            get => (bool)GetValue(DownsampleToViewSizeProperty);
-            set => SetValue(DownsampleToViewSizeProperty, value);
-        }
-
-        /// <summary>
-        /// Shown while Source loads.
-        /// </summary>
-        public ImageSource LoadingPlaceholder
-        {
-            get => (ImageSource)GetValue(LoadingPlaceholderProperty);
-            set => SetValue(LoadingPlaceholderProperty, value);
-        }
-
-        /// <summary>
-        /// Shown when Source cannot be loaded after RetryCount retries.
-        /// </summary>
-        public ImageSource ErrorPlaceholder
-        {
-            get => (ImageSource)GetValue(ErrorPlaceholderProperty);
-            set => SetValue(ErrorPlaceholderProperty, value);
-        }
-
-        public int RetryCount
-        {
-            get => (int)GetValue(RetryCountProperty);
-            set => SetValue(RetryCountProperty, value);
-        }
-
-        public CacheType? CacheType
-        {
-            get => (CacheType?)GetValue(CacheTypeProperty);
-            set => SetValue(CacheTypeProperty, value);
-        }
+        public CacheType? CacheType { get; set; }
     }
 }
