@@ -9,9 +9,6 @@ namespace Xamarin.Essentials
     {
         private static readonly Dictionary<Type, PermissionStatus> Statuses = new Dictionary<Type, PermissionStatus>();
 
-        /// <summary>What the user answers to a request; the host may make the user refuse.</summary>
-        public static PermissionStatus UserAnswer { get; set; } = PermissionStatus.Granted;
-
         public static Task<PermissionStatus> CheckStatusAsync<TPermission>() where TPermission : BasePermission, new()
         {
             return new TPermission().CheckStatusAsync();
@@ -36,12 +33,8 @@ namespace Xamarin.Essentials
             {
                 lock (Statuses)
                 {
-                    if (!Statuses.TryGetValue(GetType(), out var status) || status != PermissionStatus.Granted)
-                    {
-                        status = UserAnswer;
-                        Statuses[GetType()] = status;
-                    }
-                    return Task.FromResult(status);
+                    Statuses[GetType()] = PermissionStatus.Granted;
+                    return Task.FromResult(PermissionStatus.Granted);
                 }
             }
         }
