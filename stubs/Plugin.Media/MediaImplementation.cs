@@ -24,7 +24,7 @@ namespace Plugin.Media
         /// <summary>
         /// Where taken photos are stored, in a folder per StoreCameraMediaOptions.Directory.
         /// </summary>
-        public static string PicturesFolder { get; set; } = Path.Combine(Path.GetTempPath(), "Plugin.Media", "Pictures");
+        private static readonly string PicturesFolder = Path.Combine(Path.GetTempPath(), "Plugin.Media", "Pictures");
 
         public bool IsCameraAvailable => true;
 
