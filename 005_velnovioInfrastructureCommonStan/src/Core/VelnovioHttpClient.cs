@@ -56,24 +56,24 @@ namespace velnovio.Infrastructure.Common.Standard.Core
             return SendAsync(HttpMethod.Get, resource, null, handleErrors, isAuthenticatedCall, ReadAsync<T>);
         }
 
-        public Task<TResult> PostAsync<T, TResult>(string resource, T dto, bool handleErrors = true, bool isAuthenticatedCall = true)
+        public Task<TResult> PostAsync<T, TResult>(string resource, T dto, bool handleErrors = true)
         {
-            return SendAsync(HttpMethod.Post, resource, dto, handleErrors, isAuthenticatedCall, ReadAsync<TResult>);
+            return SendAsync(HttpMethod.Post, resource, dto, handleErrors, true, ReadAsync<TResult>);
         }
 
-        public Task<bool> PostAsync<T>(string resource, T dto, bool handleErrors = true, bool isAuthenticatedCall = true)
+        public Task<bool> PostAsync<T>(string resource, T dto, bool handleErrors = true)
         {
-            return SendAsync(HttpMethod.Post, resource, dto, handleErrors, isAuthenticatedCall, Success);
+            return SendAsync(HttpMethod.Post, resource, dto, handleErrors, true, Success);
         }
 
-        public Task<TResult> PutAsync<T, TResult>(string resource, T dto, bool handleErrors = true, bool isAuthenticatedCall = true)
+        public Task<TResult> PutAsync<T, TResult>(string resource, T dto, bool handleErrors = true)
         {
-            return SendAsync(HttpMethod.Put, resource, dto, handleErrors, isAuthenticatedCall, ReadAsync<TResult>);
+            return SendAsync(HttpMethod.Put, resource, dto, handleErrors, true, ReadAsync<TResult>);
         }
 
-        public Task<bool> PutAsync<T>(string resource, T dto, bool handleErrors = true, bool isAuthenticatedCall = true)
+        public Task<bool> PutAsync<T>(string resource, T dto, bool handleErrors = true)
         {
-            return SendAsync(HttpMethod.Put, resource, dto, handleErrors, isAuthenticatedCall, Success);
+            return SendAsync(HttpMethod.Put, resource, dto, handleErrors, true, Success);
         }
 
         public Task<bool> DeleteAsync(string resource, bool handleErrors = true, bool isAuthenticatedCall = true)
@@ -82,10 +82,6 @@ namespace velnovio.Infrastructure.Common.Standard.Core
         }
 
         Task<T> IVelnovioHttpClient.GetAsync<T>(string resource, bool handleErrors) => GetAsync<T>(resource, handleErrors);
-        Task<TResult> IVelnovioHttpClient.PostAsync<T, TResult>(string resource, T dto, bool handleErrors) => PostAsync<T, TResult>(resource, dto, handleErrors);
-        Task<bool> IVelnovioHttpClient.PostAsync<T>(string resource, T dto, bool handleErrors) => PostAsync(resource, dto, handleErrors);
-        Task<TResult> IVelnovioHttpClient.PutAsync<T, TResult>(string resource, T dto, bool handleErrors) => PutAsync<T, TResult>(resource, dto, handleErrors);
-        Task<bool> IVelnovioHttpClient.PutAsync<T>(string resource, T dto, bool handleErrors) => PutAsync(resource, dto, handleErrors);
         Task<bool> IVelnovioHttpClient.DeleteAsync(string resource, bool handleErrors) => DeleteAsync(resource, handleErrors);
 
         private async Task<TResult> SendAsync<TResult>(HttpMethod method, string resource, object dto, bool handleErrors,
