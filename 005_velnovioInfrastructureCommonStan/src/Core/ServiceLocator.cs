@@ -23,11 +23,6 @@ namespace velnovio.Infrastructure.Common.Standard.Core
             return _container;
         }
 
-        public T Resolve<T>()
-        {
-            return _container.Resolve<T>();
-        }
-
         public T Resolve<T>(params ResolverOverride[] overrides)
         {
             return _container.Resolve<T>(overrides);
