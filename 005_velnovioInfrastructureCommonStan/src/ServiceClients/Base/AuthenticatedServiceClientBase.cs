@@ -11,11 +11,8 @@ namespace velnovio.Infrastructure.Common.Standard.ServiceClients.Base
     {
         protected AuthenticatedServiceClientBase(IVelnovioHttpClientFactory httpClientFactory, string controllerPath, ApiVersionEnum apiVersion = ApiVersionEnum.V2)
         {
-            ApiVersion = apiVersion;
             HttpClient = httpClientFactory.Create(controllerPath);
         }
-
-        protected ApiVersionEnum ApiVersion { get; }
 
         protected VelnovioHttpClient HttpClient { get; }
     }
