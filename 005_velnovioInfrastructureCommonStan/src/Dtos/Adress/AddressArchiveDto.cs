@@ -5,6 +5,5 @@ namespace velnovio.Infrastructure.Common.Standard.Dtos.Adress
     /// </summary>
     public class AddressArchiveDto
     {
-        public int Id { get; set; }
     }
 }

@@ -5,6 +5,5 @@ namespace velnovio.Infrastructure.Common.Standard.Dtos.Customer
     /// </summary>
     public class CustomerArchiveDto
     {
-        public int Id { get; set; }
     }
 }
