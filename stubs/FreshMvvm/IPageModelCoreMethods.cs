@@ -11,9 +11,9 @@ namespace FreshMvvm
         /// Resolves T with its page, calls Init(data) and shows the page: modally, or pushed on the
         /// navigation page that holds the current page.
         /// </summary>
-        /// <param name="addToNavigation">false: the new page becomes the root of that navigation (the pages under it are removed).</param>
+        /// <param name="addToNavigation">The app passes only true, the default.</param>
         /// <param name="addToNavStack">false: the page pushed from is taken off the stack, so going back skips it.</param>
-        /// <param name="allowMultiplePages">false: when a page of T is already on the stack, go back to it (its model gets ReverseInit(data)) instead of pushing another.</param>
+        /// <param name="allowMultiplePages">The app passes only true, the default.</param>
         Task PushPageModel<T>(object data = null, bool modal = false, bool animate = true,
             bool addToNavigation = true, bool addToNavStack = true, bool allowMultiplePages = true)
             where T : FreshBasePageModel;

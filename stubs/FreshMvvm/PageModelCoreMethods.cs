@@ -33,41 +33,13 @@ namespace FreshMvvm
             }
 
             NavigationPage navigationPage = GetNavigationPage();
-            INavigation navigation = navigationPage.Navigation;
-
-            Page existing = allowMultiplePages ? null : navigation.NavigationStack.LastOrDefault(p => p.BindingContext is T);
-            if (existing != null)
-            {
-                // Back to the page already there: the pages above it go, the top one last.
-                var stack = navigation.NavigationStack.ToList();
-                for (int i = stack.Count - 2; i > stack.IndexOf(existing); i--)
-                {
-                    navigation.RemovePage(stack[i]);
-                }
-
-                if (navigationPage.CurrentPage != existing)
-                {
-                    await navigationPage.PopAsync(animate);
-                }
-
-                existing.GetModel().ReverseInit(data);
-                return;
-            }
-
             Page leaving = navigationPage.CurrentPage;
             Page page = FreshPageModelResolver.ResolvePageModel(typeof(T), data, _currentPageModel);
             await navigationPage.PushAsync(page, animate);
 
-            if (!addToNavigation)
+            if (!addToNavStack && leaving != null)
             {
-                foreach (Page below in navigation.NavigationStack.Where(p => p != page).ToList())
-                {
-                    navigation.RemovePage(below);
-                }
-            }
-            else if (!addToNavStack && leaving != null)
-            {
-                navigation.RemovePage(leaving);
+                navigationPage.Navigation.RemovePage(leaving);
             }
         }
 
