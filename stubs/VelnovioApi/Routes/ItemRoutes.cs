@@ -8,7 +8,6 @@ using Microsoft.AspNetCore.Http;
 using velnovio.Infrastructure.Common.Standard.Dtos.Delivery;
 using velnovio.Infrastructure.Common.Standard.Dtos.Items;
 using velnovio.Infrastructure.Common.Standard.Dtos.StockOperations;
-using velnovio.Infrastructure.Common.Standard.Enums;
 using velnovio.Infrastructure.Common.Standard.Enums.Delivery;
 using velnovio.Infrastructure.Common.Standard.Enums.SupplierOrder;
 

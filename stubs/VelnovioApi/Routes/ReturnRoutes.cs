@@ -9,7 +9,6 @@ using velnovio.Infrastructure.Common.Standard.Dtos.CustomerOrder;
 using velnovio.Infrastructure.Common.Standard.Dtos.DocumentStorage;
 using velnovio.Infrastructure.Common.Standard.Dtos.Invoice;
 using velnovio.Infrastructure.Common.Standard.Dtos.Returns;
-using velnovio.Infrastructure.Common.Standard.Enums;
 using velnovio.Infrastructure.Common.Standard.Enums.Return;
 using velnovio.Infrastructure.Common.Standard.Enums.DocumentStorage;
 
