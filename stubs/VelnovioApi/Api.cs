@@ -38,9 +38,7 @@ namespace VelnovioApi
             }
         }
 
-        public static Session Session(HttpContext context) => context.Items[SessionItem] as Session;
-
-        public static string UserName(HttpContext context) => Session(context)?.Username;
+        public static string UserName(HttpContext context) => (context.Items[SessionItem] as Session)?.Username;
 
         public static string Query(HttpContext context, string name)
         {
@@ -58,16 +56,12 @@ namespace VelnovioApi
             bool.TryParse(Query(context, name), out var value) ? value : (bool?)null;
 
         /// <summary>Dates come as "s" (yyyy-MM-ddTHH:mm:ss) or, from WithPopulatedProperties, as MM/dd/yyyy HH:mm:ss.</summary>
-        public static DateTime? QueryDate(HttpContext context, string name) => ParseDate(Query(context, name));
-
-        public static DateTime? ParseDate(string text) =>
-            DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.None, out var value) ? value : (DateTime?)null;
+        public static DateTime? QueryDate(HttpContext context, string name) =>
+            DateTime.TryParse(Query(context, name), CultureInfo.InvariantCulture, DateTimeStyles.None, out var value) ? value : (DateTime?)null;
 
         /// <summary>An enum sent by member name (UrlBuilder.WithParam) or by number (WithPopulatedProperties).</summary>
         public static TEnum? ParseEnum<TEnum>(string text) where TEnum : struct, Enum =>
             Enum.TryParse<TEnum>(text, true, out var value) ? value : (TEnum?)null;
-
-        public static string RouteString(HttpContext context, string name) => context.Request.RouteValues[name]?.ToString();
 
         public static bool Contains(string text, string part) =>
             !string.IsNullOrEmpty(text) && text.IndexOf(part, StringComparison.OrdinalIgnoreCase) >= 0;
