@@ -5,6 +5,7 @@ using System.Globalization;
 using System.Linq;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
+using velnovio.Infrastructure.Common.Standard.Constants;
 using velnovio.Infrastructure.Common.Standard.Dtos.Delivery;
 using velnovio.Infrastructure.Common.Standard.Dtos.Items;
 using velnovio.Infrastructure.Common.Standard.Dtos.StockOperations;
@@ -240,9 +241,9 @@ namespace VelnovioApi.Routes
                 return Api.Json(new ScanInItemInfoDto
                 {
                     Id = item.Id,
-                    BatchNumberRequired = item.HasTag("Batch Number"),
-                    BestBeforeDateRequired = item.HasTag("Best Before Date"),
-                    SerialNrRequired = item.HasTag("SN"),
+                    BatchNumberRequired = item.HasTag(ItemTagsConstants.BatchNumber),
+                    BestBeforeDateRequired = item.HasTag(ItemTagsConstants.BestBeforeDate),
+                    SerialNrRequired = item.HasTag(ItemTagsConstants.SerialNumber),
                     OrderLocked = string.Join(",", orders.Where(o => o.Locked).Select(o => o.OrderNr)),
                     PicLinkLarge = item.ImageUrl,
                     PicLinkSmall = item.ImageUrlSmall,
