@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
-using Newtonsoft.Json.Linq;
 using velnovio.Infrastructure.Common.Standard.Dtos.Bins;
 using velnovio.Infrastructure.Common.Standard.Dtos.Core;
 using velnovio.Infrastructure.Common.Standard.Dtos.ModelDto.Bins;
@@ -238,11 +237,11 @@ namespace VelnovioApi.Routes
 
         public static TransportBinAttachment AttachmentOf(Store store, int binId) => store.TransportBinAttachments.FirstOrDefault(a => a.BinId == binId);
 
-        private static object Match(Store store, TransportBinAttachment attachment) => new
+        private static TransportBinDocumentMatchDto Match(Store store, TransportBinAttachment attachment) => new TransportBinDocumentMatchDto
         {
             Bin = store.ToBinDto(store.FindBin(attachment.BinId)),
-            attachment.DocumentType,
-            attachment.DocumentId
+            DocumentType = (BinDocumentTypeEnum)attachment.DocumentType,
+            DocumentId = attachment.DocumentId
         };
 
         private static void MapTransportBins(WebApplication app, Store store)
@@ -284,35 +283,32 @@ namespace VelnovioApi.Routes
 
             app.MapPost(Root + "/transport/movePicklistItems", async (HttpContext context) =>
             {
-                var dto = await Api.Body<JObject>(context);
+                var dto = await Api.Body<PicklistItemToTransportBinPickDto>(context);
                 if (dto == null)
                 {
                     return Api.BadRequest("Nothing to move.");
                 }
 
-                var picklistId = (int?)dto["PicklistId"] ?? 0;
-                var itemId = (int?)dto["ItemId"] ?? 0;
-                var binId = (int?)dto["BinId"] ?? 0;
-                var transportBin = store.FindBin((int?)dto["TransportBinId"]);
+                var transportBin = store.FindBin(dto.TransportBinId);
                 if (transportBin == null || !transportBin.IsTransport)
                 {
                     return Api.BadRequest("The transport bin does not exist.");
                 }
 
                 var attachment = AttachmentOf(store, transportBin.Id);
-                if (attachment == null || attachment.DocumentType != (int)BinDocumentTypeEnum.Picklist || attachment.DocumentId != picklistId)
+                if (attachment == null || attachment.DocumentType != (int)BinDocumentTypeEnum.Picklist || attachment.DocumentId != dto.PicklistId)
                 {
-                    return Api.BadRequest($"Transport bin {transportBin.Name} is not connected to picklist {picklistId}.");
+                    return Api.BadRequest($"Transport bin {transportBin.Name} is not connected to picklist {dto.PicklistId}.");
                 }
 
-                var lines = store.OrderLines.Where(l => l.PicklistId == picklistId && l.IsOpenOnPicklist && l.PickedTime == null && l.BinId == binId && l.ItemId == itemId).ToList();
+                var lines = store.OrderLines.Where(l => l.PicklistId == dto.PicklistId && l.IsOpenOnPicklist && l.PickedTime == null && l.BinId == dto.BinId && l.ItemId == dto.ItemId).ToList();
                 if (!lines.Any())
                 {
-                    return Api.NotFound($"Picklist {picklistId} has no open line of item {itemId} in bin {binId}.");
+                    return Api.NotFound($"Picklist {dto.PicklistId} has no open line of item {dto.ItemId} in bin {dto.BinId}.");
                 }
 
-                var error = store.MoveStock(binId, transportBin.Id, itemId, null, (string)dto["BatchNumber"], (DateTime?)dto["BestBeforeDate"],
-                    lines.Sum(l => l.Quantity), Api.UserName(context), "PicklistPickWithTransportBin", $"Picklist {picklistId}");
+                var error = store.MoveStock(dto.BinId, transportBin.Id, dto.ItemId, null, dto.BatchNumber, dto.BestBeforeDate,
+                    lines.Sum(l => l.Quantity), Api.UserName(context), "PicklistPickWithTransportBin", $"Picklist {dto.PicklistId}");
                 if (error != null)
                 {
                     return Api.BadRequest(error);
@@ -324,9 +320,8 @@ namespace VelnovioApi.Routes
 
             app.MapPost(Root + "/documents/connect", async (HttpContext context) =>
             {
-                var dto = await Api.Body<JObject>(context);
-                var binToken = dto?["Bin"];
-                var bin = store.FindBin((int?)binToken?["Id"]) ?? store.FindBin((string)binToken?["Name"]);
+                var dto = await Api.Body<TransportBinDocumentMatchDto>(context);
+                var bin = store.FindBin(dto?.Bin?.Id) ?? store.FindBin(dto?.Bin?.Name);
                 if (bin == null)
                 {
                     return Api.NotFound("The transport bin does not exist.");
@@ -337,22 +332,20 @@ namespace VelnovioApi.Routes
                     return Api.BadRequest($"Bin {bin.Name} is not a transport bin.");
                 }
 
-                var type = DocumentType(dto["DocumentType"]);
-                var documentId = (int?)dto["DocumentId"] ?? 0;
-                if (type == null || !DocumentExists(store, type.Value, documentId))
+                if (!DocumentExists(store, dto.DocumentType, dto.DocumentId))
                 {
-                    return Api.NotFound($"{type} {documentId} does not exist or is closed.");
+                    return Api.NotFound($"{dto.DocumentType} {dto.DocumentId} does not exist or is closed.");
                 }
 
                 var attachment = AttachmentOf(store, bin.Id);
-                if (attachment != null && (attachment.DocumentType != (int)type || attachment.DocumentId != documentId))
+                if (attachment != null && (attachment.DocumentType != (int)dto.DocumentType || attachment.DocumentId != dto.DocumentId))
                 {
                     return Api.Conflict($"Transport bin {bin.Name} is in use by {(BinDocumentTypeEnum)attachment.DocumentType} {attachment.DocumentId}.");
                 }
 
                 if (attachment == null)
                 {
-                    store.TransportBinAttachments.Add(new TransportBinAttachment { BinId = bin.Id, DocumentType = (int)type, DocumentId = documentId });
+                    store.TransportBinAttachments.Add(new TransportBinAttachment { BinId = bin.Id, DocumentType = (int)dto.DocumentType, DocumentId = dto.DocumentId });
                 }
 
                 return Api.Json(new TransportBinDto { Id = bin.Id, Name = bin.Name });
@@ -397,19 +390,9 @@ namespace VelnovioApi.Routes
 
             app.MapGet(Root + "/attachedtodocumenttype/{placeholder}", (HttpContext context) =>
             {
-                var type = DocumentType(Api.Query(context, "documentType"));
+                var type = Api.ParseEnum<BinDocumentTypeEnum>(Api.Query(context, "documentType"));
                 return Api.Json(store.TransportBinAttachments.Where(a => type == null || a.DocumentType == (int)type).Select(a => Match(store, a)).ToList());
             });
-        }
-
-        private static BinDocumentTypeEnum? DocumentType(JToken token)
-        {
-            if (token == null || token.Type == JTokenType.Null)
-            {
-                return null;
-            }
-
-            return token.Type == JTokenType.Integer ? (BinDocumentTypeEnum)(int)token : Api.ParseEnum<BinDocumentTypeEnum>((string)token);
         }
 
         private static bool DocumentExists(Store store, BinDocumentTypeEnum type, int id) =>

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
-using Newtonsoft.Json.Linq;
 using velnovio.Infrastructure.Common.Standard.Dtos.Box;
 using velnovio.Infrastructure.Common.Standard.Dtos.Core;
 using velnovio.Infrastructure.Common.Standard.Dtos.CustomerOrder;
@@ -79,18 +78,18 @@ namespace VelnovioApi.Routes
                     .Select(p => new { Picklist = p, Count = OpenLines(store, p.ParentId == null ? PicklistIds(store, p.Id) : new List<int> { p.Id }).Sum(l => l.Quantity) })
                     .Where(p => p.Count > 0)
                     .OrderBy(p => p.Picklist.Created).ThenBy(p => p.Picklist.Id)
-                    .Select(p => new
+                    .Select(p => new PicklistDto
                     {
-                        p.Picklist.Id,
+                        Id = p.Picklist.Id,
                         ChildIds = store.Picklists.Where(c => c.ParentId == p.Picklist.Id).Select(c => c.Id).ToList(),
-                        OneScanShipping = (bool?)p.Picklist.OneScanShipping,
-                        p.Picklist.IsBoxPhysicallyFullEnabled,
+                        OneScanShipping = p.Picklist.OneScanShipping,
+                        IsBoxPhysicallyFullEnabled = p.Picklist.IsBoxPhysicallyFullEnabled,
                         ItemsCount = p.Count,
-                        p.Picklist.Created,
-                        p.Picklist.Comment,
-                        p.Picklist.FromBox,
-                        p.Picklist.ToBox,
-                        p.Picklist.PickingStatus,
+                        Created = p.Picklist.Created,
+                        Comment = p.Picklist.Comment,
+                        FromBox = p.Picklist.FromBox,
+                        ToBox = p.Picklist.ToBox,
+                        PickingStatus = (PicklistPickingProgressEnum)p.Picklist.PickingStatus,
                         Boxes = p.Picklist.DefinedBoxes
                     }).ToList());
             });
@@ -146,14 +145,11 @@ namespace VelnovioApi.Routes
 
             app.MapPut(Root + "/pickingProgress", async (HttpContext context) =>
             {
-                var dto = await Api.Body<JObject>(context);
-                var picklistId = (int?)dto?["PicklistId"] ?? 0;
-                var binId = (int?)dto?["BinId"];
-                var itemId = (int?)dto?["ItemId"];
-                var lines = OpenLines(store, PicklistIds(store, picklistId)).Where(l => l.BinId == binId && l.ItemId == itemId).ToList();
+                var dto = await Api.Body<PicklistPickingProgressDto>(context) ?? new PicklistPickingProgressDto();
+                var lines = OpenLines(store, PicklistIds(store, dto.PicklistId)).Where(l => l.BinId == dto.BinId && l.ItemId == dto.ItemId).ToList();
                 if (!lines.Any())
                 {
-                    return Api.Conflict($"Item {itemId} in bin {binId} is no longer open on picklist {picklistId}.");
+                    return Api.Conflict($"Item {dto.ItemId} in bin {dto.BinId} is no longer open on picklist {dto.PicklistId}.");
                 }
 
                 foreach (var line in lines.Where(l => l.PickedTime == null))
@@ -162,9 +158,9 @@ namespace VelnovioApi.Routes
                     line.PickedTime = DateTime.Now;
                 }
 
-                var picklist = store.Picklists.First(p => p.Id == picklistId);
+                var picklist = store.Picklists.First(p => p.Id == dto.PicklistId);
                 picklist.PickingStatus = (int)PicklistPickingProgressEnum.Inprogress;
-                return Api.Json(new { PicklistId = picklistId, BinId = binId, ItemId = itemId });
+                return Api.Json(dto);
             });
         }
 

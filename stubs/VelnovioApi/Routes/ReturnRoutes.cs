@@ -8,6 +8,7 @@ using Microsoft.AspNetCore.Http;
 using velnovio.Infrastructure.Common.Standard.Dtos.CustomerOrder;
 using velnovio.Infrastructure.Common.Standard.Dtos.DocumentStorage;
 using velnovio.Infrastructure.Common.Standard.Dtos.Invoice;
+using velnovio.Infrastructure.Common.Standard.Dtos.Paging;
 using velnovio.Infrastructure.Common.Standard.Dtos.Returns;
 using velnovio.Infrastructure.Common.Standard.Enums.Return;
 using velnovio.Infrastructure.Common.Standard.Enums.DocumentStorage;
@@ -59,7 +60,7 @@ namespace VelnovioApi.Routes
                     ordered = ordered.Reverse();
                 }
 
-                return Api.Json(new { Data = ordered.Skip((page - 1) * pageSize).Take(pageSize).ToList(), Total = matches.Count });
+                return Api.Json(new KendoPagedResult<ReturnDto> { Data = ordered.Skip((page - 1) * pageSize).Take(pageSize).ToList(), Total = matches.Count });
             });
 
             app.MapGet(Returns + "/{status}", (string status) =>

@@ -3,11 +3,13 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Security.Cryptography;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
 using Newtonsoft.Json.Linq;
 using velnovio.Infrastructure.Common.Standard.Dtos;
+using velnovio.Infrastructure.Common.Standard.Dtos.Messaging;
 using velnovio.Infrastructure.Common.Standard.Dtos.StockOperations;
 
 namespace VelnovioApi.Routes
@@ -40,24 +42,10 @@ namespace VelnovioApi.Routes
                 store.Sessions.Add(session);
                 context.Response.Cookies.Append(".ASPXAUTH", session.Token, new CookieOptions { HttpOnly = true, Path = "/" });
                 context.Response.Cookies.Append("XSRF-TOKEN", session.XsrfToken, new CookieOptions { Path = "/" });
-                var cookies = new[]
-                {
-                    new { Name = ".ASPXAUTH", Value = session.Token, Path = "/" },
-                    new { Name = "XSRF-TOKEN", Value = session.XsrfToken, Path = "/" }
-                };
+                var cookies = new List<Cookie> { new Cookie(".ASPXAUTH", session.Token, "/"), new Cookie("XSRF-TOKEN", session.XsrfToken, "/") };
                 var names = (user.FullName ?? user.Username).Split(' ');
-                return Api.Json(new
-                {
-                    Cookie = cookies[0],
-                    Cookies = cookies,
-                    AuthorizationHeaderToken = (string)null,
-                    Permissions = user.Permissions,
-                    UserEmail = user.Email,
-                    UserFullName = user.FullName,
-                    UserFirstName = names.First(),
-                    UserLastName = names.Length > 1 ? names.Last() : null,
-                    user.PasswordExpiresOn
-                });
+                return Api.Json(new MobileAuthorizationDataDto(cookies, null, user.Permissions, user.Email, user.FullName, names.First(),
+                    names.Length > 1 ? names.Last() : null, user.PasswordExpiresOn));
             });
 
             // The licence server: it refuses every session request; no user, setting or data changes that.
@@ -122,7 +110,7 @@ namespace VelnovioApi.Routes
             app.MapGet("/api/v0.2/messaging/eventconfiguration", (HttpContext context) =>
             {
                 var name = Api.Query(context, "eventName") ?? string.Empty;
-                return Api.Json(new { EventName = name, EventEnabled = store.EventConfigurations.TryGetValue(name, out var enabled) && enabled });
+                return Api.Json(new EventConfigurationDto { EventName = name, EventEnabled = store.EventConfigurations.TryGetValue(name, out var enabled) && enabled });
             });
             app.MapPost("/api/v0.2/messaging", async (HttpContext context) =>
             {
