@@ -7,7 +7,6 @@ using Microsoft.AspNetCore.Http;
 using velnovio.Infrastructure.Common.Standard.Dtos.Bins;
 using velnovio.Infrastructure.Common.Standard.Dtos.Items;
 using velnovio.Infrastructure.Common.Standard.Dtos.Replenishments;
-using velnovio.Infrastructure.Common.Standard.Dtos.Replenishments.Get;
 using velnovio.Infrastructure.Common.Standard.Dtos.Replenishments.OverView;
 using velnovio.Infrastructure.Common.Standard.Dtos.Replenishments.Put.ReleaseTransportBin;
 using velnovio.Infrastructure.Common.Standard.Dtos.Replenishments.SearchLines;
@@ -66,18 +65,6 @@ namespace VelnovioApi.Routes
 
             app.MapGet(Root + "/{id:int}/details", (int id) =>
                 Find(store, id) is { } document ? Api.Json(document.Lines.Select(l => ToDetails(store, document, l)).ToList()) : Api.NotFound($"Replenishment {id} does not exist."));
-
-            app.MapGet(Root + "/transportbin/{binId:int}/details", (int binId) =>
-                Api.Json(store.Replenishments.SelectMany(r => r.Lines.Where(l => l.TransportBinId == binId).Select(l => ToDetails(store, r, l))).ToList()));
-
-            app.MapGet(Root + "/transportbin/{binName}", (string binName) =>
-            {
-                var bin = store.FindBin(binName);
-                var attachment = bin == null ? null : BinRoutes.AttachmentOf(store, bin.Id);
-                return attachment == null || attachment.DocumentType != (int)BinDocumentTypeEnum.Replenishment
-                    ? Api.NotFound($"Transport bin {binName} holds no replenishment.")
-                    : Api.Json(new ReplenishmentIdByTransportBinDto { ReplenishmentId = attachment.DocumentId, TransportBinId = bin.Id });
-            });
 
             app.MapGet(Root + "/{id:int}/overview", (int id) =>
             {

@@ -167,7 +167,7 @@ namespace VelnovioApi.Routes
 
             app.MapGet(Returns + "/{id:int}/images", (int id) =>
                 store.Returns.Any(r => r.Id == id)
-                    ? Api.Json(store.Documents.Where(d => d.DomainObjectId == id && IsReturnImage(d.DocumentType)).OrderBy(d => d.Created).Select(d => d.Id.ToString()).ToList())
+                    ? Api.Json(store.Documents.Where(d => d.DomainObjectId == id && d.DocumentType == (int)DocumentStorageDocumentType.ReturnImage).OrderBy(d => d.Created).Select(d => d.Id.ToString()).ToList())
                     : Api.NotFound($"Return {id} does not exist."));
         }
 
@@ -427,10 +427,6 @@ namespace VelnovioApi.Routes
 
         #region document storage
 
-        /// <summary>Return images: ReturnImage, or a type number the shipped enum does not know (the app names it Return).</summary>
-        private static bool IsReturnImage(int type) =>
-            type == (int)DocumentStorageDocumentType.ReturnImage || !Enum.IsDefined(typeof(DocumentStorageDocumentType), type);
-
         private static void MapDocuments(WebApplication app, Store store)
         {
             app.MapPost(Documents, async (HttpContext context) =>
@@ -450,7 +446,7 @@ namespace VelnovioApi.Routes
                     return Api.BadRequest("The document content is not base64.");
                 }
 
-                if (IsReturnImage((int)dto.DocumentType) && store.Returns.All(r => r.Id != dto.DomainObjectId))
+                if (dto.DocumentType == DocumentStorageDocumentType.ReturnImage && store.Returns.All(r => r.Id != dto.DomainObjectId))
                 {
                     return Api.NotFound($"Return {dto.DomainObjectId} does not exist.");
                 }
@@ -462,18 +458,6 @@ namespace VelnovioApi.Routes
                 };
                 store.Documents.Add(document);
                 return Api.Json(new DocumentStorageCreateResultDto { Id = document.Id, DomainObjectId = document.DomainObjectId });
-            });
-
-            app.MapGet(Documents + "/{type}/{domainObjectId:int}", (string type, int domainObjectId) =>
-            {
-                var value = int.TryParse(type, out var number) ? number : (int?)Api.ParseEnum<DocumentStorageDocumentType>(type);
-                return Api.Json(store.Documents
-                    .Where(d => d.DomainObjectId == domainObjectId && (value == null ? IsReturnImage(d.DocumentType) : d.DocumentType == value))
-                    .Select(d => new DocumentStorageGetResultDto
-                    {
-                        ContentBase64 = d.ContentBase64, FileName = d.FileName, FileType = Path.GetExtension(d.FileName)?.TrimStart('.'),
-                        DomainObjectId = d.DomainObjectId, MimeType = MimeType(d.FileName)
-                    }).ToList());
             });
 
             app.MapDelete(Documents, (HttpContext context) =>
