@@ -82,7 +82,6 @@ namespace VelnovioApi.Routes
                     CurrentVersion = current,
                     DownloadUri = $"{request.Scheme}://{request.Host}/downloads/{Uri.EscapeDataString(version.DownloadFile)}",
                     ShouldUpdate = currentVersion != null && currentVersion < latestVersion,
-                    ShouldDowngrade = currentVersion != null && currentVersion > latestVersion,
                     IsCompatible = currentVersion != null && currentVersion >= minimumVersion
                 });
             });
