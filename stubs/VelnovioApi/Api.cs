@@ -59,7 +59,7 @@ namespace VelnovioApi
         public static DateTime? QueryDate(HttpContext context, string name) =>
             DateTime.TryParse(Query(context, name), CultureInfo.InvariantCulture, DateTimeStyles.None, out var value) ? value : (DateTime?)null;
 
-        /// <summary>An enum sent by member name (UrlBuilder.WithParam) or by number (WithPopulatedProperties).</summary>
+        /// <summary>An enum sent by member name (UrlBuilder.WithParam, WithId).</summary>
         public static TEnum? ParseEnum<TEnum>(string text) where TEnum : struct, Enum =>
             Enum.TryParse<TEnum>(text, true, out var value) ? value : (TEnum?)null;
 

@@ -26,7 +26,7 @@ namespace VelnovioApi.Routes
         {
             app.MapGet(Root + "/search", (HttpContext context) =>
             {
-                var statuses = Api.QueryList(context, "Statuses").Select(s => int.TryParse(s, out var n) ? n : (int?)Api.ParseEnum<ReplenishmentStatusEnum>(s) ?? -1).ToList();
+                var statuses = Api.QueryList(context, "Statuses").Select(s => int.TryParse(s, out var n) ? n : -1).ToList();
                 var first = Api.QueryInt(context, "StartWithDocumentId");
                 var count = Api.QueryInt(context, "RowCount") ?? 1000;
                 return Api.Json(store.Replenishments
@@ -37,17 +37,7 @@ namespace VelnovioApi.Routes
 
             app.MapPost(Root, async (HttpContext context) =>
             {
-                var parameters = await Api.Body<ReplenishmentDocumentCreateParamsDto>(context) ?? new ReplenishmentDocumentCreateParamsDto
-                {
-                    FromLocId = Api.QueryInt(context, "FromLocId") ?? 0,
-                    ToLocId = Api.QueryInt(context, "ToLocId") ?? 0,
-                    TotalReplenishmentQty = Api.QueryInt(context, "TotalReplenishmentQty") ?? 0,
-                    SplitByFromLocationGroup = Api.QueryBool(context, "SplitByFromLocationGroup") == true,
-                    IncludeTargetStock = Api.QueryBool(context, "IncludeTargetStock") == true,
-                    IncludeMinStock = Api.QueryBool(context, "IncludeMinStock") == true,
-                    IncludeOpenOrders = Api.QueryBool(context, "IncludeOpenOrders") == true,
-                    IncludeOldestBBD = Api.QueryBool(context, "IncludeOldestBBD") == true
-                };
+                var parameters = await Api.Body<ReplenishmentDocumentCreateParamsDto>(context) ?? new ReplenishmentDocumentCreateParamsDto();
                 var from = store.Locations.FirstOrDefault(l => l.Id == parameters.FromLocId);
                 var to = store.Locations.FirstOrDefault(l => l.Id == parameters.ToLocId);
                 if (from == null || to == null)

@@ -65,10 +65,10 @@ namespace VelnovioApi.Routes
 
             app.MapGet(Returns + "/{status}", (string status) =>
             {
-                var value = int.TryParse(status, out var number) ? number : (int?)Api.ParseEnum<ReturnStatusEnum>(status);
+                var value = Api.ParseEnum<ReturnStatusEnum>(status);
                 return value == null
                     ? Api.NotFound($"Unknown return status {status}.")
-                    : Api.Json(store.Returns.Where(r => r.StatusId == value).Select(r => ToDto(store, r)).ToList());
+                    : Api.Json(store.Returns.Where(r => r.StatusId == (int)value).Select(r => ToDto(store, r)).ToList());
             });
 
             app.MapPost(Returns, async (HttpContext context) =>
