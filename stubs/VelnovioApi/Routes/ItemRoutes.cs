@@ -5,6 +5,8 @@ using System.Globalization;
 using System.Linq;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
+using velnovio.Domain.Common.Standard.Factories;
+using velnovio.Domain.Common.Standard.ValueObjects;
 using velnovio.Infrastructure.Common.Standard.Constants;
 using velnovio.Infrastructure.Common.Standard.Dtos.Delivery;
 using velnovio.Infrastructure.Common.Standard.Dtos.Items;
@@ -38,14 +40,14 @@ namespace VelnovioApi.Routes
                 var code = Api.Query(context, "barcode");
                 var location = Api.Query(context, "locationId");
                 var item = store.FindItemByCode(code);
-                if (item != null)
+                if (item != null || string.IsNullOrWhiteSpace(code))
                 {
                     return Api.Json(store.ToItemInfo(item, location));
                 }
 
-                var gs1 = Gs1.Parse(code);
-                item = gs1 == null ? null : store.FindItemByCode(gs1.Gtin);
-                return Api.Json(item == null ? null : store.ToItemInfo(item, location, gs1.Serial, gs1.Batch, gs1.BestBefore));
+                var gs1 = BarcodeFactory.Instance.CreateFromString(code.Trim(), gtin14Parsing: true) as BarcodeGs1;
+                item = gs1 == null ? null : store.FindItemByCode(gs1.Value);
+                return Api.Json(item == null ? null : store.ToItemInfo(item, location, null, Store.Blank(gs1.BatchNumber), gs1.BestBefore));
             });
 
             app.MapPut(Root + "/puttostock", async (HttpContext context) =>
@@ -301,87 +303,6 @@ namespace VelnovioApi.Routes
                         LargeImageUrl = i.ImageUrl
                     };
                 }).ToList();
-        }
-
-        /// <summary>
-        /// A GS1-128 / DataMatrix element string: "(01)…(10)…" with brackets, or plain with group
-        /// separators (ASCII 29) after variable-length parts. Reads GTIN (01), batch (10),
-        /// best-before (15, 17) and serial (21).
-        /// </summary>
-        private class Gs1
-        {
-            public string Gtin { get; private set; }
-            public string Batch { get; private set; }
-            public DateTime? BestBefore { get; private set; }
-            public string Serial { get; private set; }
-
-            public static Gs1 Parse(string code)
-            {
-                if (string.IsNullOrWhiteSpace(code))
-                {
-                    return null;
-                }
-
-                code = code.Trim();
-                if (code.StartsWith("]C1") || code.StartsWith("]d2") || code.StartsWith("]Q3"))
-                {
-                    code = code.Substring(3);
-                }
-
-                var parts = new List<KeyValuePair<string, string>>();
-                if (code.StartsWith("("))
-                {
-                    foreach (var piece in code.Split(new[] { '(' }, StringSplitOptions.RemoveEmptyEntries))
-                    {
-                        var close = piece.IndexOf(')');
-                        if (close < 0)
-                        {
-                            return null;
-                        }
-
-                        parts.Add(new KeyValuePair<string, string>(piece.Substring(0, close), piece.Substring(close + 1)));
-                    }
-                }
-                else
-                {
-                    var position = 0;
-                    while (position + 2 <= code.Length)
-                    {
-                        var ai = code.Substring(position, 2);
-                        position += 2;
-                        var fixedLength = ai == "01" ? 14 : ai == "15" || ai == "17" ? 6 : 0;
-                        if (fixedLength == 0 && ai != "10" && ai != "21")
-                        {
-                            return null;
-                        }
-
-                        var end = fixedLength > 0 ? Math.Min(position + fixedLength, code.Length) : code.IndexOf('\u001d', position) is var gs && gs >= 0 ? gs : code.Length;
-                        parts.Add(new KeyValuePair<string, string>(ai, code.Substring(position, end - position)));
-                        position = end < code.Length && code[end] == '\u001d' ? end + 1 : end;
-                    }
-                }
-
-                var result = new Gs1();
-                foreach (var part in parts)
-                {
-                    switch (part.Key)
-                    {
-                        case "01": result.Gtin = part.Value; break;
-                        case "10": result.Batch = part.Value; break;
-                        case "21": result.Serial = part.Value; break;
-                        case "15":
-                        case "17":
-                            if (DateTime.TryParseExact(part.Value.EndsWith("00") ? part.Value.Substring(0, 4) + "01" : part.Value, "yyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out var date))
-                            {
-                                result.BestBefore = part.Value.EndsWith("00") ? date.AddMonths(1).AddDays(-1) : date;
-                            }
-
-                            break;
-                    }
-                }
-
-                return result.Gtin == null ? null : result;
-            }
         }
     }
 }
