@@ -4,11 +4,13 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Newtonsoft.Json;
+using velnovio.Infrastructure.Common.Standard.Dtos;
 using velnovio.Infrastructure.Common.Standard.Dtos.Bins;
 using velnovio.Infrastructure.Common.Standard.Dtos.Core;
 using velnovio.Infrastructure.Common.Standard.Dtos.Items;
 using velnovio.Infrastructure.Common.Standard.Dtos.Returns;
 using velnovio.Infrastructure.Common.Standard.Dtos.ScanIn;
+using velnovio.Infrastructure.Common.Standard.Dtos.Supplier;
 using velnovio.Infrastructure.Common.Standard.Enums;
 using velnovio.Infrastructure.Common.Standard.Enums.Replenishment;
 using velnovio.Infrastructure.Common.Standard.Enums.Return;
@@ -38,13 +40,8 @@ namespace VelnovioApi
         public DateTime Created { get; set; }
     }
 
-    public class Location
+    public class Location : LocationDto
     {
-        public int Id { get; set; }
-        public string Code { get; set; }
-        public string Name { get; set; }
-        public string Company { get; set; }
-        public bool IsDefault { get; set; }
         public bool IsReturnLocation { get; set; }
     }
 
@@ -125,11 +122,8 @@ namespace VelnovioApi
         public DateTime? BestBeforeDate { get; set; }
     }
 
-    public class Supplier
+    public class Supplier : SupplierDto
     {
-        public int Id { get; set; }
-        public string Code { get; set; }
-        public string Name { get; set; }
         public bool Disabled { get; set; }
     }
 

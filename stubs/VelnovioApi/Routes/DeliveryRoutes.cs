@@ -170,7 +170,7 @@ namespace VelnovioApi.Routes
             app.MapGet("/api/v0.2/suppliers", (HttpContext context) =>
             {
                 var showDisabled = Api.QueryBool(context, "showDisabled") == true;
-                return Api.Json(store.Suppliers.Where(s => showDisabled || !s.Disabled).Select(s => new SupplierDto { Id = s.Id, Code = s.Code, Name = s.Name }).ToList());
+                return Api.Json(store.Suppliers.Where(s => showDisabled || !s.Disabled).ToList());
             });
 
             app.MapGet("/api/v0.2/suppliers/{id:int}/openOrders/{locationCode}", (int id, string locationCode) =>

@@ -123,10 +123,7 @@ namespace VelnovioApi.Routes
                 return Api.Ok();
             });
 
-            app.MapGet("/api/v0.2/locations", () => Api.Json(store.Locations.Select(l => new LocationDto
-            {
-                Id = l.Id, Code = l.Code, Name = l.Name, LocationCompany = l.Company, IsDefault = l.IsDefault
-            }).ToList()));
+            app.MapGet("/api/v0.2/locations", () => Api.Json(store.Locations));
 
             app.MapGet("/api/v0.2/StockMovementType", (HttpContext context) =>
             {
