@@ -144,11 +144,6 @@ namespace VelnovioApi
                 return true;
             }
 
-            if (HttpMethods.IsGet(request.Method) && path.StartsWith("/api/v0.2/boxes/", StringComparison.OrdinalIgnoreCase))
-            {
-                return true;
-            }
-
             if (path.StartsWith("/api/v0.2/documentstorage", StringComparison.OrdinalIgnoreCase))
             {
                 return HttpMethods.IsDelete(request.Method)

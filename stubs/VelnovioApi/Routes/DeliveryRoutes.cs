@@ -246,8 +246,7 @@ namespace VelnovioApi.Routes
                 CreatedBy = delivery.CreatedBy,
                 LocationCode = delivery.LocationCode,
                 IsLocked = delivery.LockedBy != null && string.Equals(delivery.LockedBy, user, StringComparison.OrdinalIgnoreCase),
-                IsLockedBy = delivery.LockedBy,
-                WasReopened = false
+                IsLockedBy = delivery.LockedBy
             };
         }
 

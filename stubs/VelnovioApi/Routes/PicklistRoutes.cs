@@ -308,14 +308,11 @@ namespace VelnovioApi.Routes
         private static BoxDto ToBoxDto(Box box) => new BoxDto
         {
             Key = box.Key, Number = box.Number, LocationId = box.LocationCode, IsExpress = box.IsExpress, Color = box.Color, StartDate = box.StartDate,
-            CustRef = box.OrderId ?? 0, Description = box.OrderId == null ? "Free" : box.Full ? "Full" : "In use", IsInternal = "N"
+            CustRef = box.OrderId ?? 0, Description = box.OrderId == null ? "Free" : box.Full ? "Full" : "In use"
         };
 
         private static void MapBoxes(WebApplication app, Store store)
         {
-            app.MapGet("/api/v0.2/boxes/{id:int}", (int id) =>
-                store.Boxes.FirstOrDefault(b => b.Key == id) is { } box ? Api.Json(ToBoxDto(box)) : Api.NotFound($"Box {id} does not exist."));
-
             app.MapPost("/api/v0.2/boxes/boxphysicallyfull", async (HttpContext context) =>
             {
                 var dto = await Api.Body<BoxPhysicallyFullDto>(context);
