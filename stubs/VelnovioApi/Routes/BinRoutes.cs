@@ -176,6 +176,9 @@ namespace VelnovioApi.Routes
             return result;
         }
 
+        private static List<OrderLine> UnpickedLines(Store store, int picklistId, int binId, int itemId) =>
+            store.OrderLines.Where(l => l.PicklistId == picklistId && l.IsOpenOnPicklist && l.PickedTime == null && l.BinId == binId && l.ItemId == itemId).ToList();
+
         /// <summary>
         /// Moves the open, unpicked lines of the item from the shortage bin to the given bins, each
         /// taking what it holds free, in the order given; a line is split where a bin holds less.
@@ -193,7 +196,7 @@ namespace VelnovioApi.Routes
                 return Api.NotFound("A new bin does not exist.");
             }
 
-            var lines = store.OrderLines.Where(l => l.PicklistId == dto.picklistId && l.IsOpenOnPicklist && l.PickedTime == null && l.BinId == dto.oldBinId && l.ItemId == dto.itemId).ToList();
+            var lines = UnpickedLines(store, dto.picklistId, dto.oldBinId, dto.itemId);
             if (!lines.Any())
             {
                 return Api.NotFound($"Picklist {dto.picklistId} has no open line of item {dto.itemId} in bin {dto.oldBinId}.");
@@ -225,7 +228,7 @@ namespace VelnovioApi.Routes
             }
 
             // Later lines split off above still sit in the old bin.
-            foreach (var rest in store.OrderLines.Where(l => l.PicklistId == dto.picklistId && l.IsOpenOnPicklist && l.PickedTime == null && l.BinId == dto.oldBinId && l.ItemId == dto.itemId).ToList())
+            foreach (var rest in UnpickedLines(store, dto.picklistId, dto.oldBinId, dto.itemId))
             {
                 rest.BinId = newBins.Last().Id;
             }
@@ -301,7 +304,7 @@ namespace VelnovioApi.Routes
                     return Api.BadRequest($"Transport bin {transportBin.Name} is not connected to picklist {dto.PicklistId}.");
                 }
 
-                var lines = store.OrderLines.Where(l => l.PicklistId == dto.PicklistId && l.IsOpenOnPicklist && l.PickedTime == null && l.BinId == dto.BinId && l.ItemId == dto.ItemId).ToList();
+                var lines = UnpickedLines(store, dto.PicklistId, dto.BinId, dto.ItemId);
                 if (!lines.Any())
                 {
                     return Api.NotFound($"Picklist {dto.PicklistId} has no open line of item {dto.ItemId} in bin {dto.BinId}.");
