@@ -577,15 +577,11 @@ namespace VelnovioApi
                                       && (bestBefore == null || SameDate(s.BestBeforeDate, bestBefore)))
                 .OrderBy(s => s.BestBeforeDate ?? DateTime.MaxValue).ThenBy(s => s.BatchNumber).ToList();
 
-        /// <summary>Removes the quantity from the bin, or returns why it cannot (nothing changes then).</summary>
-        public string TakeStock(int binId, int itemId, string serial, string batch, DateTime? bestBefore, int quantity, string user, string operation, string reason, int? operationId = null, int? typeId = null)
-        {
-            var moved = new List<StockRow>();
-            return TakeStock(binId, itemId, serial, batch, bestBefore, quantity, user, operation, reason, moved, operationId, typeId);
-        }
-
-        /// <summary>As TakeStock; <paramref name="taken"/> receives the keys and quantities removed.</summary>
-        public string TakeStock(int binId, int itemId, string serial, string batch, DateTime? bestBefore, int quantity, string user, string operation, string reason, List<StockRow> taken, int? operationId = null, int? typeId = null)
+        /// <summary>
+        /// Removes the quantity from the bin, or returns why it cannot (nothing changes then);
+        /// <paramref name="taken"/>, if given, receives the keys and quantities removed.
+        /// </summary>
+        public string TakeStock(int binId, int itemId, string serial, string batch, DateTime? bestBefore, int quantity, string user, string operation, string reason, int? operationId = null, int? typeId = null, List<StockRow> taken = null)
         {
             var bin = FindBin(binId);
             var item = FindItem(itemId);
@@ -611,7 +607,7 @@ namespace VelnovioApi
                 var part = Math.Min(left, row.Quantity);
                 row.Quantity -= part;
                 left -= part;
-                taken.Add(new StockRow { BinId = binId, ItemId = itemId, SerialNumber = row.SerialNumber, BatchNumber = row.BatchNumber, BestBeforeDate = row.BestBeforeDate, Quantity = part });
+                taken?.Add(new StockRow { BinId = binId, ItemId = itemId, SerialNumber = row.SerialNumber, BatchNumber = row.BatchNumber, BestBeforeDate = row.BestBeforeDate, Quantity = part });
                 Log(binId, itemId, row.SerialNumber, row.BatchNumber, row.BestBeforeDate, -part, user, operation, reason, operationId, typeId);
                 if (left == 0)
                 {
@@ -632,7 +628,7 @@ namespace VelnovioApi
             }
 
             var taken = new List<StockRow>();
-            var error = TakeStock(fromBinId, itemId, serial, batch, bestBefore, quantity, user, operation, reason, taken);
+            var error = TakeStock(fromBinId, itemId, serial, batch, bestBefore, quantity, user, operation, reason, taken: taken);
             if (error != null)
             {
                 return error;

@@ -378,7 +378,7 @@ namespace VelnovioApi.Routes
                 var fromBin = dto.TransportBinId != 0 ? dto.TransportBinId : dto.BinId ?? line.BinId ?? 0;
                 var taken = new List<StockRow>();
                 var error = store.TakeStock(fromBin, line.ItemId, dto.SerialNumber, dto.BatchNumber ?? line.BatchNumber, dto.BestBeforeDate ?? line.BestBeforeDate, dto.Quantity,
-                    Api.UserName(context), dto.Operation?.ToString() ?? "PutIntoBox", dto.StockOperationReason, taken);
+                    Api.UserName(context), dto.Operation?.ToString() ?? "PutIntoBox", dto.StockOperationReason, taken: taken);
                 if (error != null)
                 {
                     return Api.BadRequest(error);
