@@ -51,9 +51,9 @@ namespace VelnovioApi
             }
         }
 
-        public static async Task<VelnovioApiServer> StartAsync(string url = "http://127.0.0.1:0", string dataFile = null)
+        public static async Task<VelnovioApiServer> StartAsync(string url = "http://127.0.0.1:0")
         {
-            var store = Store.Load(dataFile ?? DefaultDataFile);
+            var store = Store.Load(DefaultDataFile);
             var app = Build(new[] { "--urls", url }, store, false);
             await app.StartAsync();
             var address = app.Services.GetRequiredService<IServer>().Features.Get<IServerAddressesFeature>().Addresses.First();
