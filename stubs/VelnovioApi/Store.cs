@@ -4,11 +4,13 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Newtonsoft.Json;
+using velnovio.Infrastructure.Common.Standard.Dtos;
 using velnovio.Infrastructure.Common.Standard.Dtos.Bins;
 using velnovio.Infrastructure.Common.Standard.Dtos.Core;
 using velnovio.Infrastructure.Common.Standard.Dtos.Items;
 using velnovio.Infrastructure.Common.Standard.Dtos.Returns;
 using velnovio.Infrastructure.Common.Standard.Dtos.ScanIn;
+using velnovio.Infrastructure.Common.Standard.Dtos.Supplier;
 using velnovio.Infrastructure.Common.Standard.Enums;
 using velnovio.Infrastructure.Common.Standard.Enums.Replenishment;
 using velnovio.Infrastructure.Common.Standard.Enums.Return;
@@ -38,13 +40,8 @@ namespace VelnovioApi
         public DateTime Created { get; set; }
     }
 
-    public class Location
+    public class Location : LocationDto
     {
-        public int Id { get; set; }
-        public string Code { get; set; }
-        public string Name { get; set; }
-        public string Company { get; set; }
-        public bool IsDefault { get; set; }
         public bool IsReturnLocation { get; set; }
     }
 
@@ -125,11 +122,8 @@ namespace VelnovioApi
         public DateTime? BestBeforeDate { get; set; }
     }
 
-    public class Supplier
+    public class Supplier : SupplierDto
     {
-        public int Id { get; set; }
-        public string Code { get; set; }
-        public string Name { get; set; }
         public bool Disabled { get; set; }
     }
 
@@ -583,15 +577,11 @@ namespace VelnovioApi
                                       && (bestBefore == null || SameDate(s.BestBeforeDate, bestBefore)))
                 .OrderBy(s => s.BestBeforeDate ?? DateTime.MaxValue).ThenBy(s => s.BatchNumber).ToList();
 
-        /// <summary>Removes the quantity from the bin, or returns why it cannot (nothing changes then).</summary>
-        public string TakeStock(int binId, int itemId, string serial, string batch, DateTime? bestBefore, int quantity, string user, string operation, string reason, int? operationId = null, int? typeId = null)
-        {
-            var moved = new List<StockRow>();
-            return TakeStock(binId, itemId, serial, batch, bestBefore, quantity, user, operation, reason, moved, operationId, typeId);
-        }
-
-        /// <summary>As TakeStock; <paramref name="taken"/> receives the keys and quantities removed.</summary>
-        public string TakeStock(int binId, int itemId, string serial, string batch, DateTime? bestBefore, int quantity, string user, string operation, string reason, List<StockRow> taken, int? operationId = null, int? typeId = null)
+        /// <summary>
+        /// Removes the quantity from the bin, or returns why it cannot (nothing changes then);
+        /// <paramref name="taken"/>, if given, receives the keys and quantities removed.
+        /// </summary>
+        public string TakeStock(int binId, int itemId, string serial, string batch, DateTime? bestBefore, int quantity, string user, string operation, string reason, int? operationId = null, int? typeId = null, List<StockRow> taken = null)
         {
             var bin = FindBin(binId);
             var item = FindItem(itemId);
@@ -617,7 +607,7 @@ namespace VelnovioApi
                 var part = Math.Min(left, row.Quantity);
                 row.Quantity -= part;
                 left -= part;
-                taken.Add(new StockRow { BinId = binId, ItemId = itemId, SerialNumber = row.SerialNumber, BatchNumber = row.BatchNumber, BestBeforeDate = row.BestBeforeDate, Quantity = part });
+                taken?.Add(new StockRow { BinId = binId, ItemId = itemId, SerialNumber = row.SerialNumber, BatchNumber = row.BatchNumber, BestBeforeDate = row.BestBeforeDate, Quantity = part });
                 Log(binId, itemId, row.SerialNumber, row.BatchNumber, row.BestBeforeDate, -part, user, operation, reason, operationId, typeId);
                 if (left == 0)
                 {
@@ -638,7 +628,7 @@ namespace VelnovioApi
             }
 
             var taken = new List<StockRow>();
-            var error = TakeStock(fromBinId, itemId, serial, batch, bestBefore, quantity, user, operation, reason, taken);
+            var error = TakeStock(fromBinId, itemId, serial, batch, bestBefore, quantity, user, operation, reason, taken: taken);
             if (error != null)
             {
                 return error;

@@ -51,9 +51,9 @@ namespace VelnovioApi
             }
         }
 
-        public static async Task<VelnovioApiServer> StartAsync(string url = "http://127.0.0.1:0", string dataFile = null)
+        public static async Task<VelnovioApiServer> StartAsync(string url = "http://127.0.0.1:0")
         {
-            var store = Store.Load(dataFile ?? DefaultDataFile);
+            var store = Store.Load(DefaultDataFile);
             var app = Build(new[] { "--urls", url }, store, false);
             await app.StartAsync();
             var address = app.Services.GetRequiredService<IServer>().Features.Get<IServerAddressesFeature>().Addresses.First();
@@ -140,11 +140,6 @@ namespace VelnovioApi
         {
             var path = request.Path.Value ?? string.Empty;
             if (PublicPaths.Any(p => path.StartsWith(p, StringComparison.OrdinalIgnoreCase)))
-            {
-                return true;
-            }
-
-            if (HttpMethods.IsGet(request.Method) && path.StartsWith("/api/v0.2/boxes/", StringComparison.OrdinalIgnoreCase))
             {
                 return true;
             }

@@ -7,7 +7,6 @@ using Microsoft.AspNetCore.Http;
 using velnovio.Infrastructure.Common.Standard.Dtos.Bins;
 using velnovio.Infrastructure.Common.Standard.Dtos.Items;
 using velnovio.Infrastructure.Common.Standard.Dtos.Replenishments;
-using velnovio.Infrastructure.Common.Standard.Dtos.Replenishments.Get;
 using velnovio.Infrastructure.Common.Standard.Dtos.Replenishments.OverView;
 using velnovio.Infrastructure.Common.Standard.Dtos.Replenishments.Put.ReleaseTransportBin;
 using velnovio.Infrastructure.Common.Standard.Dtos.Replenishments.SearchLines;
@@ -27,7 +26,7 @@ namespace VelnovioApi.Routes
         {
             app.MapGet(Root + "/search", (HttpContext context) =>
             {
-                var statuses = Api.QueryList(context, "Statuses").Select(s => int.TryParse(s, out var n) ? n : (int?)Api.ParseEnum<ReplenishmentStatusEnum>(s) ?? -1).ToList();
+                var statuses = Api.QueryList(context, "Statuses").Select(s => int.TryParse(s, out var n) ? n : -1).ToList();
                 var first = Api.QueryInt(context, "StartWithDocumentId");
                 var count = Api.QueryInt(context, "RowCount") ?? 1000;
                 return Api.Json(store.Replenishments
@@ -38,17 +37,7 @@ namespace VelnovioApi.Routes
 
             app.MapPost(Root, async (HttpContext context) =>
             {
-                var parameters = await Api.Body<ReplenishmentDocumentCreateParamsDto>(context) ?? new ReplenishmentDocumentCreateParamsDto
-                {
-                    FromLocId = Api.QueryInt(context, "FromLocId") ?? 0,
-                    ToLocId = Api.QueryInt(context, "ToLocId") ?? 0,
-                    TotalReplenishmentQty = Api.QueryInt(context, "TotalReplenishmentQty") ?? 0,
-                    SplitByFromLocationGroup = Api.QueryBool(context, "SplitByFromLocationGroup") == true,
-                    IncludeTargetStock = Api.QueryBool(context, "IncludeTargetStock") == true,
-                    IncludeMinStock = Api.QueryBool(context, "IncludeMinStock") == true,
-                    IncludeOpenOrders = Api.QueryBool(context, "IncludeOpenOrders") == true,
-                    IncludeOldestBBD = Api.QueryBool(context, "IncludeOldestBBD") == true
-                };
+                var parameters = await Api.Body<ReplenishmentDocumentCreateParamsDto>(context) ?? new ReplenishmentDocumentCreateParamsDto();
                 var from = store.Locations.FirstOrDefault(l => l.Id == parameters.FromLocId);
                 var to = store.Locations.FirstOrDefault(l => l.Id == parameters.ToLocId);
                 if (from == null || to == null)
@@ -66,18 +55,6 @@ namespace VelnovioApi.Routes
 
             app.MapGet(Root + "/{id:int}/details", (int id) =>
                 Find(store, id) is { } document ? Api.Json(document.Lines.Select(l => ToDetails(store, document, l)).ToList()) : Api.NotFound($"Replenishment {id} does not exist."));
-
-            app.MapGet(Root + "/transportbin/{binId:int}/details", (int binId) =>
-                Api.Json(store.Replenishments.SelectMany(r => r.Lines.Where(l => l.TransportBinId == binId).Select(l => ToDetails(store, r, l))).ToList()));
-
-            app.MapGet(Root + "/transportbin/{binName}", (string binName) =>
-            {
-                var bin = store.FindBin(binName);
-                var attachment = bin == null ? null : BinRoutes.AttachmentOf(store, bin.Id);
-                return attachment == null || attachment.DocumentType != (int)BinDocumentTypeEnum.Replenishment
-                    ? Api.NotFound($"Transport bin {binName} holds no replenishment.")
-                    : Api.Json(new ReplenishmentIdByTransportBinDto { ReplenishmentId = attachment.DocumentId, TransportBinId = bin.Id });
-            });
 
             app.MapGet(Root + "/{id:int}/overview", (int id) =>
             {
