@@ -196,41 +196,25 @@ namespace VelnovioApi.Routes
                 return Api.NotFound("A new bin does not exist.");
             }
 
-            var lines = UnpickedLines(store, dto.picklistId, dto.oldBinId, dto.itemId);
+            var lines = new Queue<OrderLine>(UnpickedLines(store, dto.picklistId, dto.oldBinId, dto.itemId));
             if (!lines.Any())
             {
                 return Api.NotFound($"Picklist {dto.picklistId} has no open line of item {dto.itemId} in bin {dto.oldBinId}.");
             }
 
+            // Each line goes to the first new bin with free stock; the part that bin cannot hold is split
+            // off for the next one, and what no bin holds goes to the last bin given.
             var free = newBins.ToDictionary(b => b.Id, b => Math.Max(0, store.QuantityInBin(b.Id, dto.itemId) - store.ReservedInBin(b.Id, dto.itemId)));
-            foreach (var line in lines)
+            while (lines.TryDequeue(out var line))
             {
-                foreach (var bin in newBins)
+                var bin = newBins.FirstOrDefault(b => free[b.Id] > 0) ?? newBins.Last();
+                if (free[bin.Id] > 0 && free[bin.Id] < line.Quantity)
                 {
-                    if (line.BinId != dto.oldBinId || free[bin.Id] <= 0)
-                    {
-                        continue;
-                    }
-
-                    if (free[bin.Id] < line.Quantity)
-                    {
-                        PicklistRoutes.SplitLine(store, line, free[bin.Id], line.BinId);
-                    }
-
-                    free[bin.Id] -= line.Quantity;
-                    line.BinId = bin.Id;
+                    lines.Enqueue(PicklistRoutes.SplitLine(store, line, free[bin.Id], line.BinId));
                 }
 
-                if (line.BinId == dto.oldBinId)
-                {
-                    line.BinId = newBins.Last().Id;
-                }
-            }
-
-            // Later lines split off above still sit in the old bin.
-            foreach (var rest in UnpickedLines(store, dto.picklistId, dto.oldBinId, dto.itemId))
-            {
-                rest.BinId = newBins.Last().Id;
+                free[bin.Id] -= line.Quantity;
+                line.BinId = bin.Id;
             }
 
             return Api.Ok();
