@@ -10,7 +10,6 @@ using System.Threading;
 using Android.App;
 using Android.Content;
 using Android.OS;
-using Xamarin.Forms.Platform.Android;
 using AApplication = Android.App.Application;
 
 namespace AndroidDevice

@@ -7,7 +7,6 @@ using Android.App;
 using Android.Widget;
 using Button = Xamarin.Forms.Button;
 using Xamarin.Forms;
-using Xamarin.Forms.Internals;
 using Xamarin.Forms.Platform.Android;
 using AApplication = Android.App.Application;
 using AView = Android.Views.View;

@@ -80,7 +80,7 @@ namespace Android.App
             }
         }
 
-        internal void StartActivity(Context from, Intent intent)
+        internal void StartActivity(Intent intent)
         {
             if (intent.Component == null)
             {
@@ -307,11 +307,8 @@ namespace Android.App
 
     public class Dialog : Java.Lang.Object
     {
-        private readonly Context _context;
-
-        internal Dialog(Context context)
+        internal Dialog()
         {
-            _context = context;
             Window = new Window();
         }
 
@@ -365,7 +362,7 @@ namespace Android.App
     {
         private readonly Dictionary<int, Button> _buttons = new Dictionary<int, Button>();
 
-        private AlertDialog(Builder builder) : base(builder.Context)
+        private AlertDialog(Builder builder)
         {
             Title = builder.Title;
             Message = builder.Message;

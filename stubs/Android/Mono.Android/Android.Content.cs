@@ -40,7 +40,7 @@ namespace Android.Content
 
         public virtual void StartActivity(Intent intent)
         {
-            Host.StartActivity(this, intent);
+            Host.StartActivity(intent);
         }
 
         public virtual Intent RegisterReceiver(BroadcastReceiver receiver, IntentFilter filter)

@@ -178,8 +178,6 @@ namespace Android.Graphics.Drawables
 
 namespace AndroidX.Core.Content.Resources
 {
-    using Android.Content.Res;
-
     public static class ResourcesCompat
     {
         public static Android.Graphics.Drawables.Drawable GetDrawable(Android.Content.Res.Resources res, int id, Android.Content.Res.Resources.Theme theme)

@@ -442,7 +442,7 @@ namespace Google.Android.Material.Snackbar
         public const int LengthShort = -1;
         public const int LengthLong = 0;
 
-        private Snackbar(View view, string text, int duration)
+        private Snackbar(string text, int duration)
         {
             Text = text;
             Duration = duration;
@@ -465,7 +465,7 @@ namespace Google.Android.Material.Snackbar
             {
                 throw new Java.Lang.IllegalArgumentException("No suitable parent found from the given view. Please provide a valid view.");
             }
-            return new Snackbar(view, text, duration);
+            return new Snackbar(text, duration);
         }
 
         /// <summary>Shows it in place of the current one; a timed one goes away after its time.</summary>

@@ -6,7 +6,6 @@ using System.Linq;
 using Android.App;
 using Android.OS;
 using Xamarin.Forms.Internals;
-using AApplication = Android.App.Application;
 
 namespace Xamarin.Forms.Platform.Android
 {
