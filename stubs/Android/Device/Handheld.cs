@@ -102,11 +102,6 @@ namespace AndroidDevice
             }
         }
 
-        public bool KeyboardShown => _app.InputMethodManager.KeyboardShown;
-
-        /// <summary>The activity on top, or null once the app has closed.</summary>
-        public Android.App.Activity TopActivity => _app.TopActivity;
-
         /// <summary>
         /// Starts the app in appAssembly: its MainLauncher activity is created and resumed, then
         /// the call waits until the app is idle. dataDir (default: a new temporary folder) keeps
@@ -254,8 +249,6 @@ namespace AndroidDevice
                 _app.BroadcastSent -= OnBroadcastSent;
             }
         }
-
-        internal AApplication App => _app;
 
         private void OnUnhandledException(Exception ex)
         {

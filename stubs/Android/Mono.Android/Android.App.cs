@@ -62,8 +62,6 @@ namespace Android.App
 
         internal Android.Views.InputMethods.InputMethodManager InputMethodManager => _inputMethodManager;
 
-        internal Android.Telephony.TelephonyManager TelephonyManager => _telephonyManager;
-
         /// <summary>Raised for each broadcast the app sends, so a host can play the receiving app.</summary>
         internal event Action<Intent> BroadcastSent;
 

@@ -112,8 +112,6 @@ namespace Android.Content
 
         public ActivityFlags Flags { get; private set; }
 
-        public Bundle Extras => _extras;
-
         /// <summary>The activity class an explicit intent starts.</summary>
         internal Type Component { get; }
 
@@ -216,16 +214,13 @@ namespace Android.Content.PM
 
     public class PackageManager : Java.Lang.Object
     {
-        internal string VersionName { get; set; } = "1.0";
-
         public PackageInfo GetPackageInfo(string packageName, PackageInfoFlags flags)
         {
-            var app = (Android.App.Application)Android.App.Application.Context;
-            if (app == null || packageName != app.PackageName)
+            if (packageName != Android.App.Application.Context.PackageName)
             {
                 throw new NameNotFoundException(packageName);
             }
-            return new PackageInfo { VersionName = VersionName };
+            return new PackageInfo { VersionName = "1.0" };
         }
 
         public class NameNotFoundException : Java.Lang.Exception

@@ -58,20 +58,11 @@ namespace Android.Media
 
         public class Builder : Java.Lang.Object
         {
-            private int _maxStreams = 1;
+            public Builder SetMaxStreams(int maxStreams) => this;
 
-            public Builder SetMaxStreams(int maxStreams)
-            {
-                _maxStreams = maxStreams;
-                return this;
-            }
+            public Builder SetAudioAttributes(AudioAttributes attributes) => this;
 
-            public Builder SetAudioAttributes(AudioAttributes attributes)
-            {
-                return this;
-            }
-
-            public SoundPool Build() => new SoundPool(_maxStreams, Stream.Music, 0);
+            public SoundPool Build() => new SoundPool(0, Stream.Music, 0);
         }
     }
 
@@ -135,7 +126,7 @@ namespace Android.Telephony
 {
     public class TelephonyManager : Java.Lang.Object
     {
-        public string Imei { get; internal set; } = "352099001761481";
+        public string Imei { get; } = "352099001761481";
 
         public string DeviceId => Imei;
     }

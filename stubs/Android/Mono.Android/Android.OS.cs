@@ -281,20 +281,19 @@ namespace Android.OS
         N = 24,
         O = 26,
         Q = 29,
-        Tiramisu = 33,
-        UpsideDownCake = 34
+        Tiramisu = 33
     }
 
-    /// <summary>The device's make and Android version; the host may change them before the app starts.</summary>
+    /// <summary>The device's make and Android version.</summary>
     public static class Build
     {
-        public static string Brand { get; internal set; } = "Zebra";
+        public static string Brand { get; } = "Zebra";
 
-        public static string Model { get; internal set; } = "TC21";
+        public static string Model { get; } = "TC21";
 
         public static class VERSION
         {
-            public static BuildVersionCodes SdkInt { get; internal set; } = BuildVersionCodes.Tiramisu;
+            public static BuildVersionCodes SdkInt { get; } = BuildVersionCodes.Tiramisu;
         }
     }
 
@@ -314,8 +313,6 @@ namespace Android.OS
         public int GetInt(string key) => _values.TryGetValue(key, out var v) && v is int i ? i : 0;
 
         public Bundle GetBundle(string key) => _values.TryGetValue(key, out var v) ? v as Bundle : null;
-
-        public ICollection<string> KeySet() => _values.Keys;
 
         public override string ToString()
         {

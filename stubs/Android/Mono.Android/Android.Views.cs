@@ -26,7 +26,7 @@ namespace Android.Views
         public ViewGroup Parent { get; internal set; }
 
         /// <summary>The laid-out width in pixels; there is no layout pass, so views have a fixed width.</summary>
-        public int Width { get; internal set; } = 600;
+        public int Width { get; } = 600;
 
         public TouchDelegate TouchDelegate { get; set; }
 
@@ -332,15 +332,11 @@ namespace Android.Views
     public enum ViewStates
     {
         Visible = 0,
-        Invisible = 4,
         Gone = 8
     }
 
     public enum MeasureSpecMode
     {
-        Unspecified = 0,
-        Exactly = 1073741824,
-        AtMost = -2147483648
     }
 
     [Flags]

@@ -50,8 +50,6 @@ namespace Android.Widget
         /// <summary>The right padding holds the right drawable, 24dp plus padding at density 2.</summary>
         public int CompoundPaddingRight => _right == null ? 0 : 64;
 
-        internal Drawable RightDrawable => _right;
-
         internal int SelectionStart { get; private set; }
 
         internal int SelectionEnd { get; private set; }
@@ -111,8 +109,6 @@ namespace Android.Widget
 
         public enum BufferType
         {
-            Normal = 0,
-            Spannable = 1,
             Editable = 2
         }
     }
@@ -158,7 +154,6 @@ namespace Android.Text
     [Flags]
     public enum InputTypes
     {
-        ClassText = 1,
         ClassNumber = 2
     }
 }
@@ -167,12 +162,9 @@ namespace Android.Graphics.Drawables
 {
     public class Drawable : Java.Lang.Object
     {
-        internal Drawable(string name)
+        internal Drawable()
         {
-            Name = name;
         }
-
-        internal string Name { get; }
     }
 }
 
@@ -182,10 +174,9 @@ namespace AndroidX.Core.Content.Resources
     {
         public static Android.Graphics.Drawables.Drawable GetDrawable(Android.Content.Res.Resources res, int id, Android.Content.Res.Resources.Theme theme)
         {
-            var entry = res.GetEntry(id);
             using (res.Open(id))
             {
-                return new Android.Graphics.Drawables.Drawable(entry.Type + "/" + entry.Name);
+                return new Android.Graphics.Drawables.Drawable();
             }
         }
     }

@@ -358,8 +358,6 @@ namespace AndroidX.Camera.Lifecycle
         /// <summary>The use cases bound now; the host shows frames to their analysis.</summary>
         internal static IReadOnlyList<UseCase> Bound => Instance._bound;
 
-        internal static CameraSelector BoundSelector { get; private set; }
-
         public bool HasCamera(CameraSelector cameraSelector) => true;
 
         public ICamera BindToLifecycle(ILifecycleOwner lifecycleOwner, CameraSelector cameraSelector, UseCaseGroup useCaseGroup)
@@ -371,7 +369,6 @@ namespace AndroidX.Camera.Lifecycle
                     SetBound(useCase, true);
                     _bound.Add(useCase);
                 }
-                BoundSelector = cameraSelector;
             }
             return new BoundCamera(cameraSelector == CameraSelector.DefaultBackCamera);
         }
@@ -385,7 +382,6 @@ namespace AndroidX.Camera.Lifecycle
                     SetBound(useCase, false);
                 }
                 _bound.Clear();
-                BoundSelector = null;
             }
         }
 
@@ -414,16 +410,9 @@ namespace AndroidX.Camera.Lifecycle
 
             public bool HasFlashUnit { get; }
 
-            internal bool Torch { get; private set; }
-
             public IListenableFuture EnableTorch(bool torch)
             {
                 var future = new SettableFuture();
-                if (!HasFlashUnit)
-                {
-                    throw new InvalidOperationException("No flash unit");
-                }
-                Torch = torch;
                 future.Set(null);
                 return future;
             }

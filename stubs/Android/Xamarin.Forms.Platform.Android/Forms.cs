@@ -18,8 +18,6 @@ namespace Xamarin.Forms
 {
     public static class Forms
     {
-        public static bool IsInitialized { get; private set; }
-
         /// <summary>
         /// Points Forms at the main thread and this platform, and registers the renderers and
         /// services the loaded assemblies export.
@@ -35,7 +33,6 @@ namespace Xamarin.Forms
             Registrar.Registered.Register(typeof(Entry), typeof(EntryRenderer));
             Registrar.Registered.Register(typeof(Label), typeof(LabelRenderer));
             Registrar.RegisterAll(new[] { typeof(ExportRendererAttribute) });
-            IsInitialized = true;
         }
 
         private sealed class AndroidPlatformServices : IPlatformServices

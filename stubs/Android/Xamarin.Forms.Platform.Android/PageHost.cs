@@ -34,8 +34,6 @@ namespace Xamarin.Forms.Platform.Android
 
         public static PageHost Current { get; private set; }
 
-        public Activity Activity => _activity;
-
         /// <summary>The shown pages, outermost first: the root (or the top modal page) down to the content page.</summary>
         public IReadOnlyList<Page> ShownPages => _shown;
 
