@@ -1,6 +1,5 @@
 // Stands in for Mono.Android's Android.Content types: Context, Intent, IntentFilter, BroadcastReceiver, the package manager and resources.
 using System;
-using System.Collections.Generic;
 using Android.OS;
 
 namespace Android.Content
@@ -73,14 +72,14 @@ namespace Android.Content
 
     public class IntentFilter : Java.Lang.Object
     {
-        private readonly List<string> _actions = new List<string>();
+        private readonly string _action;
 
         public IntentFilter(string action)
         {
-            _actions.Add(action);
+            _action = action;
         }
 
-        public bool HasAction(string action) => _actions.Contains(action);
+        public bool HasAction(string action) => _action == action;
     }
 
     public class Intent : Java.Lang.Object
@@ -107,10 +106,6 @@ namespace Android.Content
         public string Action { get; set; }
 
         public Android.Net.Uri Data { get; private set; }
-
-        public string Type { get; private set; }
-
-        public ActivityFlags Flags { get; private set; }
 
         /// <summary>The activity class an explicit intent starts.</summary>
         internal Type Component { get; }
@@ -146,27 +141,12 @@ namespace Android.Content
         public Intent SetDataAndType(Android.Net.Uri data, string type)
         {
             Data = data;
-            Type = type;
             return this;
         }
 
-        public Intent SetFlags(ActivityFlags flags)
-        {
-            Flags = flags;
-            return this;
-        }
+        public Intent SetFlags(ActivityFlags flags) => this;
 
-        public Intent AddFlags(ActivityFlags flags)
-        {
-            Flags |= flags;
-            return this;
-        }
-
-        public override string ToString()
-        {
-            return "Intent { act=" + Action + (Data != null ? " dat=" + Data : "") + (Type != null ? " typ=" + Type : "")
-                + (Component != null ? " cmp=" + Component.FullName : "") + " " + _extras + " }";
-        }
+        public Intent AddFlags(ActivityFlags flags) => this;
     }
 
     [Flags]

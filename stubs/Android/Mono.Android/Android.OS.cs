@@ -313,16 +313,6 @@ namespace Android.OS
         public int GetInt(string key) => _values.TryGetValue(key, out var v) && v is int i ? i : 0;
 
         public Bundle GetBundle(string key) => _values.TryGetValue(key, out var v) ? v as Bundle : null;
-
-        public override string ToString()
-        {
-            var parts = new List<string>();
-            foreach (var pair in _values)
-            {
-                parts.Add(pair.Key + "=" + pair.Value);
-            }
-            return "Bundle[{" + string.Join(", ", parts) + "}]";
-        }
     }
 
     public static class SystemClock
