@@ -185,18 +185,9 @@ namespace AndroidDevice
         /// The camera sees a grey image (one byte a pixel, rows of width bytes): the bound image
         /// analysis gets it as a frame. False when no analysis is bound or the last frame is still open.
         /// </summary>
-        public bool ShowToCamera(byte[] pixels, int width, int height, int rotationDegrees = 0)
+        public bool ShowToCamera(byte[] pixels, int width, int height)
         {
-            var frame = new AndroidX.Camera.Core.Frame
-            {
-                Data = pixels,
-                Width = width,
-                Height = height,
-                RowStride = width,
-                Rotation = rotationDegrees,
-                Format = (int)Android.Graphics.ImageFormatType.Yuv420888
-            };
-            return AndroidX.Camera.Lifecycle.ProcessCameraProvider.Bound.OfType<AndroidX.Camera.Core.ImageAnalysis>().Any(a => a.Deliver(frame));
+            return AndroidX.Camera.Lifecycle.ProcessCameraProvider.Bound.OfType<AndroidX.Camera.Core.ImageAnalysis>().Any(a => a.Deliver(pixels, width, height));
         }
 
         /// <summary>What the screen shows now.</summary>

@@ -29,8 +29,7 @@ namespace Android.Graphics
     public enum ImageFormatType
     {
         Nv21 = 17,
-        Yuv420888 = 35,
-        Jpeg = 256
+        Yuv420888 = 35
     }
 
     public class YuvImage : Java.Lang.Object

@@ -172,23 +172,10 @@ namespace AndroidX.Camera.Core
 
         public int FlashMode { get; set; } = FlashModeOff;
 
-        internal bool Bound { get; set; }
-
-        /// <summary>Takes the camera's current picture; without one, or when unbound, the callback gets an error.</summary>
+        /// <summary>The device's camera is shown frames to analyse, never a picture: the callback gets an error.</summary>
         public void TakePicture(IExecutor executor, OnImageCapturedCallback callback)
         {
-            var picture = Camera.Picture;
-            executor.Execute(new Java.Lang.Runnable(() =>
-            {
-                if (!Bound || picture == null)
-                {
-                    callback.OnError(new ImageCaptureException(Bound ? "No picture" : "Not bound to a valid Camera"));
-                }
-                else
-                {
-                    callback.OnCaptureSuccess(picture.ToProxy(null));
-                }
-            }));
+            executor.Execute(new Java.Lang.Runnable(() => callback.OnError(new ImageCaptureException("No picture"))));
         }
 
         public abstract class OnImageCapturedCallback : Java.Lang.Object
@@ -225,8 +212,8 @@ namespace AndroidX.Camera.Core
             _analyzer = analyzer;
         }
 
-        /// <summary>Keep-only-latest: a frame is dropped while the previous image is still open.</summary>
-        internal bool Deliver(Frame frame)
+        /// <summary>Keep-only-latest: a frame (grey pixels, rows of width bytes) is dropped while the previous image is still open.</summary>
+        internal bool Deliver(byte[] pixels, int width, int height)
         {
             var executor = _executor;
             var analyzer = _analyzer;
@@ -235,7 +222,7 @@ namespace AndroidX.Camera.Core
                 return false;
             }
             _imageOpen = true;
-            executor.Execute(new Java.Lang.Runnable(() => analyzer.Analyze(frame.ToProxy(() => _imageOpen = false))));
+            executor.Execute(new Java.Lang.Runnable(() => analyzer.Analyze(new ImageProxy(pixels, width, height, () => _imageOpen = false))));
             return true;
         }
 
@@ -254,62 +241,43 @@ namespace AndroidX.Camera.Core
         }
     }
 
-    /// <summary>What the camera sees: pixel bytes of one plane, with the frame's geometry.</summary>
-    internal sealed class Frame
+    /// <summary>A frame of the camera: one plane of grey (Y) pixels, upright and uncropped.</summary>
+    internal sealed class ImageProxy : Java.Lang.Object, IImageProxy, IImageInfo, IImageProxyPlaneProxy
     {
-        public byte[] Data;
-        public int Width;
-        public int Height;
-        public int RowStride;
-        public int Rotation;
-        public int Format;
-        public Rect CropRect;
+        private Action _closed;
 
-        public IImageProxy ToProxy(Action closed) => new ImageProxy(this, closed);
-
-        private sealed class ImageProxy : Java.Lang.Object, IImageProxy, IImageInfo, IImageProxyPlaneProxy
+        public ImageProxy(byte[] pixels, int width, int height, Action closed)
         {
-            private readonly Frame _frame;
-            private Action _closed;
-
-            public ImageProxy(Frame frame, Action closed)
-            {
-                _frame = frame;
-                _closed = closed;
-                Buffer = ByteBuffer.Wrap((byte[])frame.Data.Clone());
-            }
-
-            public int Width => _frame.Width;
-
-            public int Height => _frame.Height;
-
-            public int Format => _frame.Format;
-
-            public Rect CropRect => _frame.CropRect ?? new Rect(0, 0, _frame.Width, _frame.Height);
-
-            public IImageInfo ImageInfo => this;
-
-            public int RotationDegrees => _frame.Rotation;
-
-            public ByteBuffer Buffer { get; }
-
-            public int RowStride => _frame.RowStride;
-
-            public IImageProxyPlaneProxy[] GetPlanes() => new IImageProxyPlaneProxy[] { this };
-
-            public void Close()
-            {
-                var closed = _closed;
-                _closed = null;
-                closed?.Invoke();
-            }
+            Width = width;
+            Height = height;
+            _closed = closed;
+            Buffer = ByteBuffer.Wrap(pixels);
         }
-    }
 
-    /// <summary>The device's camera: the host shows it frames; a picture is the last frame of JPEG format.</summary>
-    internal static class Camera
-    {
-        public static Frame Picture { get; set; }
+        public int Width { get; }
+
+        public int Height { get; }
+
+        public int Format => (int)ImageFormatType.Yuv420888;
+
+        public Rect CropRect => new Rect(0, 0, Width, Height);
+
+        public IImageInfo ImageInfo => this;
+
+        public int RotationDegrees => 0;
+
+        public ByteBuffer Buffer { get; }
+
+        public int RowStride => Width;
+
+        public IImageProxyPlaneProxy[] GetPlanes() => new IImageProxyPlaneProxy[] { this };
+
+        public void Close()
+        {
+            var closed = _closed;
+            _closed = null;
+            closed?.Invoke();
+        }
     }
 }
 
@@ -390,10 +358,6 @@ namespace AndroidX.Camera.Lifecycle
             if (useCase is ImageAnalysis analysis)
             {
                 analysis.Bound = bound;
-            }
-            else if (useCase is ImageCapture capture)
-            {
-                capture.Bound = bound;
             }
         }
 
