@@ -53,7 +53,7 @@ namespace Android.App
         internal Activity TopActivity => Activities.LastOrDefault();
 
         /// <summary>Shown dialogs, the one on top last.</summary>
-        internal List<Dialog> Dialogs { get; } = new List<Dialog>();
+        internal List<AlertDialog> Dialogs { get; } = new List<AlertDialog>();
 
         internal List<Intent> SentBroadcasts { get; } = new List<Intent>();
 
@@ -303,60 +303,7 @@ namespace Android.App
         public string Icon { get; set; }
     }
 
-    public class Dialog : Java.Lang.Object
-    {
-        internal Dialog()
-        {
-            Window = new Window();
-        }
-
-        internal Window Window { get; }
-
-        public bool IsShowing { get; private set; }
-
-        public void Show()
-        {
-            if (IsShowing)
-            {
-                return;
-            }
-            IsShowing = true;
-            ((Application)Application.Context).Dialogs.Add(this);
-            OnShow();
-        }
-
-        public void Dismiss()
-        {
-            if (!IsShowing)
-            {
-                return;
-            }
-            IsShowing = false;
-            ((Application)Application.Context).Dialogs.Remove(this);
-            Window.SetFocus(null);
-        }
-
-        internal virtual void OnShow()
-        {
-        }
-
-        /// <summary>What Back does to a cancelable dialog; set by the platform that showed it.</summary>
-        internal Action CancelAction { get; set; }
-
-        /// <summary>Back: a cancelable dialog is cancelled and closes; another stays.</summary>
-        internal bool Cancel()
-        {
-            if (this is AlertDialog alert && !alert.Cancelable)
-            {
-                return false;
-            }
-            CancelAction?.Invoke();
-            Dismiss();
-            return true;
-        }
-    }
-
-    public class AlertDialog : Dialog
+    public class AlertDialog : Java.Lang.Object
     {
         private readonly Dictionary<int, Button> _buttons = new Dictionary<int, Button>();
 
@@ -392,6 +339,10 @@ namespace Android.App
 
         private readonly EventHandler<DialogClickEventArgs> _itemsHandler;
 
+        internal Window Window { get; } = new Window();
+
+        public bool IsShowing { get; private set; }
+
         public string Title { get; }
 
         public string Message { get; }
@@ -414,9 +365,39 @@ namespace Android.App
         public Button GetButton(int whichButton) => IsShowing && _buttons.TryGetValue(whichButton, out var b) ? b : null;
 
         /// <summary>The first text field of a shown dialog takes the focus.</summary>
-        internal override void OnShow()
+        public void Show()
         {
+            if (IsShowing)
+            {
+                return;
+            }
+            IsShowing = true;
+            ((Application)Application.Context).Dialogs.Add(this);
             FirstEditText(Window.Root)?.RequestFocus();
+        }
+
+        public void Dismiss()
+        {
+            if (!IsShowing)
+            {
+                return;
+            }
+            IsShowing = false;
+            ((Application)Application.Context).Dialogs.Remove(this);
+            Window.SetFocus(null);
+        }
+
+        /// <summary>What Back does to a cancelable dialog; set by the platform that showed it.</summary>
+        internal Action CancelAction { get; set; }
+
+        /// <summary>Back: a cancelable dialog is cancelled and closes; another stays.</summary>
+        internal void Cancel()
+        {
+            if (Cancelable)
+            {
+                CancelAction?.Invoke();
+                Dismiss();
+            }
         }
 
         private static EditText FirstEditText(View view)
