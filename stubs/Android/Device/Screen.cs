@@ -89,7 +89,7 @@ namespace AndroidDevice
                 {
                     text.AppendLine("| " + alert.Message);
                 }
-                foreach (var edit in Views(alert.ContentView).OfType<EditText>())
+                foreach (var edit in alert.ContentView.Tree().OfType<EditText>())
                 {
                     Add('d', edit, "| " + (edit.Hint ?? "field") + ": " + edit.Text + (edit.IsFocused ? " *" : "") + (edit.Error != null ? " ! " + edit.Error : ""));
                 }
@@ -134,18 +134,6 @@ namespace AndroidDevice
             var app = (AApplication)AApplication.Context;
             var dialog = app.Dialogs.LastOrDefault();
             return dialog != null ? dialog.Window.Focused : app.TopActivity?.CurrentFocus;
-        }
-
-        private static IEnumerable<AView> Views(AView view)
-        {
-            yield return view;
-            if (view is Android.Views.ViewGroup group)
-            {
-                foreach (var child in group.Children.SelectMany(Views))
-                {
-                    yield return child;
-                }
-            }
         }
 
         private delegate void AddTarget(char kind, object item, string line, ListView list = null, int group = -1, int index = 0);

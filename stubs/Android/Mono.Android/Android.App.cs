@@ -373,7 +373,7 @@ namespace Android.App
             }
             IsShowing = true;
             ((Application)Application.Context).Dialogs.Add(this);
-            FirstEditText(Window.Root)?.RequestFocus();
+            Window.Root.Tree().OfType<EditText>().FirstOrDefault()?.RequestFocus();
         }
 
         public void Dismiss()
@@ -398,26 +398,6 @@ namespace Android.App
                 CancelAction?.Invoke();
                 Dismiss();
             }
-        }
-
-        private static EditText FirstEditText(View view)
-        {
-            if (view is EditText edit)
-            {
-                return edit;
-            }
-            if (view is ViewGroup group)
-            {
-                foreach (var child in group.Children)
-                {
-                    var found = FirstEditText(child);
-                    if (found != null)
-                    {
-                        return found;
-                    }
-                }
-            }
-            return null;
         }
 
         private sealed class DialogPanel : ViewGroup

@@ -153,11 +153,22 @@ namespace Android.Views
             DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Up, Width / 2f, 0, MetaKeyStates.None));
         }
 
-        public View FindViewById(int id) => FindViewTraversal(id);
+        public View FindViewById(int id) => Tree().FirstOrDefault(v => v.Id == id);
 
-        public T FindViewById<T>(int id) where T : View => FindViewTraversal(id) as T;
+        public T FindViewById<T>(int id) where T : View => FindViewById(id) as T;
 
-        internal virtual View FindViewTraversal(int id) => Id == id ? this : null;
+        /// <summary>This view and the views inside it, depth first.</summary>
+        internal IEnumerable<View> Tree()
+        {
+            yield return this;
+            if (this is ViewGroup group)
+            {
+                foreach (var view in group.Children.SelectMany(child => child.Tree()))
+                {
+                    yield return view;
+                }
+            }
+        }
 
         protected virtual void OnVisibilityChanged(View changedView, ViewStates visibility)
         {
@@ -231,23 +242,6 @@ namespace Android.Views
             {
                 child.Parent = null;
             }
-        }
-
-        internal override View FindViewTraversal(int id)
-        {
-            if (Id == id)
-            {
-                return this;
-            }
-            foreach (var child in _children)
-            {
-                var found = child.FindViewTraversal(id);
-                if (found != null)
-                {
-                    return found;
-                }
-            }
-            return null;
         }
 
         internal override void DispatchVisibilityChanged(View changedView, ViewStates visibility)
