@@ -108,7 +108,6 @@ namespace AndroidDevice
                         _handheld.RunOnUiThread(() =>
                         {
                             var top = ((AApplication)AApplication.Context).TopActivity;
-                            top?.PerformRestart();
                             top?.PerformStart();
                             top?.PerformResume();
                         });

@@ -205,7 +205,6 @@ namespace Android.App
             var next = app.TopActivity;
             if (wasTop && next != null)
             {
-                next.PerformRestart();
                 next.PerformStart();
                 next.PerformResume();
             }
@@ -233,10 +232,6 @@ namespace Android.App
         {
         }
 
-        protected virtual void OnRestart()
-        {
-        }
-
         protected virtual void OnResume()
         {
         }
@@ -254,8 +249,6 @@ namespace Android.App
         }
 
         internal void PerformCreate(Bundle state) => OnCreate(state);
-
-        internal void PerformRestart() => OnRestart();
 
         internal void PerformStart()
         {
