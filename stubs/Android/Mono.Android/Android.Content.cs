@@ -226,20 +226,18 @@ namespace Android.Content.Res
     {
         internal Assembly AppAssembly { get; set; }
 
+        private Type ResourceClass => AppAssembly?.GetTypes().FirstOrDefault(t => t.Name == "Resource" && !t.IsNested);
+
         /// <summary>The type ("layout", "id", ...) and name the app's Resource class gives an id.</summary>
         internal (string Type, string Name) GetEntry(int id)
         {
-            var resource = AppAssembly?.GetTypes().FirstOrDefault(t => t.Name == "Resource" && !t.IsNested);
-            if (resource != null)
+            foreach (var nested in ResourceClass?.GetNestedTypes() ?? Type.EmptyTypes)
             {
-                foreach (var nested in resource.GetNestedTypes())
+                foreach (var field in nested.GetFields(BindingFlags.Public | BindingFlags.Static))
                 {
-                    foreach (var field in nested.GetFields(BindingFlags.Public | BindingFlags.Static))
+                    if (field.IsLiteral && field.FieldType == typeof(int) && (int)field.GetRawConstantValue() == id)
                     {
-                        if (field.IsLiteral && field.FieldType == typeof(int) && (int)field.GetRawConstantValue() == id)
-                        {
-                            return (nested.Name.ToLowerInvariant(), field.Name);
-                        }
+                        return (nested.Name.ToLowerInvariant(), field.Name);
                     }
                 }
             }
@@ -248,8 +246,7 @@ namespace Android.Content.Res
 
         internal int GetIdentifier(string name, string type)
         {
-            var resource = AppAssembly?.GetTypes().FirstOrDefault(t => t.Name == "Resource" && !t.IsNested);
-            var nested = resource?.GetNestedTypes().FirstOrDefault(t => t.Name.ToLowerInvariant() == type);
+            var nested = ResourceClass?.GetNestedTypes().FirstOrDefault(t => t.Name.ToLowerInvariant() == type);
             var field = nested?.GetField(name, BindingFlags.Public | BindingFlags.Static);
             return field == null ? 0 : (int)field.GetRawConstantValue();
         }
