@@ -87,22 +87,12 @@ namespace Java.Net
 namespace Java.Interop
 {
     using System;
-    using System.Collections.Generic;
 
-    /// <summary>Keeps the Java-to-managed type lookups that generated registrations hand in.</summary>
     public static class TypeManager
     {
-        private static readonly Dictionary<string, Converter<string, Type>> Lookups = new Dictionary<string, Converter<string, Type>>();
-
+        /// <summary>There is no Java side here to look Java types up, so the lookups are not kept.</summary>
         public static void RegisterPackages(string[] packages, Converter<string, Type>[] lookups)
         {
-            lock (Lookups)
-            {
-                for (int i = 0; i < packages.Length; i++)
-                {
-                    Lookups[packages[i]] = lookups[i];
-                }
-            }
         }
 
         /// <summary>Mappings are "java/Name:Managed.Type" pairs; returns the managed name for the Java name.</summary>
