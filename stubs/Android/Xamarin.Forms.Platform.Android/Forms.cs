@@ -63,19 +63,7 @@ namespace Xamarin.Forms
 
             public string GetHash(string input) => GetMD5Hash(input);
 
-            public string GetMD5Hash(string input)
-            {
-                using (var md5 = MD5.Create())
-                {
-                    var hash = md5.ComputeHash(Encoding.UTF8.GetBytes(input));
-                    var hex = new StringBuilder();
-                    foreach (var b in hash)
-                    {
-                        hex.Append(b.ToString("x2"));
-                    }
-                    return hex.ToString();
-                }
-            }
+            public string GetMD5Hash(string input) => Convert.ToHexString(MD5.HashData(Encoding.UTF8.GetBytes(input))).ToLowerInvariant();
 
             public Color GetNamedColor(string name) => Color.Default;
 
