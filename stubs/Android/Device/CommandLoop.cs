@@ -241,12 +241,6 @@ namespace AndroidDevice
                             .Create().Show();
                     }
                     break;
-                case CheckBox check:
-                    if (check.IsEnabled)
-                    {
-                        check.IsChecked = !check.IsChecked;
-                    }
-                    break;
                 case Cell cell:
                     if (target.Group >= 0)
                     {

@@ -171,9 +171,6 @@ namespace AndroidDevice
                 case SearchBar search:
                     add('e', search, (search.Placeholder ?? "search") + ": " + search.Text + State(search));
                     return;
-                case Editor editor:
-                    add('e', editor, (editor.Placeholder ?? "editor") + ": " + editor.Text + State(editor) + (editor.IsFocused ? " *" : ""));
-                    return;
                 case Button button:
                     add('b', button, "(" + button.Text + ")" + State(button));
                     return;
@@ -182,9 +179,6 @@ namespace AndroidDevice
                     return;
                 case Switch toggle:
                     add('s', toggle, "switch: " + (toggle.IsToggled ? "on" : "off") + State(toggle));
-                    return;
-                case CheckBox check:
-                    add('s', check, "check: " + (check.IsChecked ? "[x]" : "[ ]") + State(check));
                     return;
                 case Picker picker:
                     add('p', picker, (picker.Title ?? "picker") + ": " + (picker.SelectedIndex >= 0 ? picker.Items[picker.SelectedIndex] : "") + State(picker));
@@ -250,10 +244,6 @@ namespace AndroidDevice
                     add('r', items[i], string.Join(" | ", CellTexts(items[i])), list, -1, i);
                     CellButtons((items[i] as ViewCell)?.View, add);
                 }
-            }
-            if (controller.FooterElement != null)
-            {
-                Walk(controller.FooterElement, add, text);
             }
         }
 
