@@ -159,8 +159,7 @@ namespace AndroidDevice
 
         /// <summary>
         /// A scan: sent the way the app configured DataWedge, as a broadcast of its intent action
-        /// with the data and source extras; without that configuration DataWedge types the data
-        /// into the focused field.
+        /// with the data and source extras (MainActivity configures it as it starts).
         /// </summary>
         public void Scan(string barcode)
         {
@@ -168,15 +167,9 @@ namespace AndroidDevice
             {
                 if (_scanAction != null)
                 {
-                    var intent = new Intent(_scanAction);
-                    intent.PutExtra("com.symbol.datawedge.source", "scanner");
-                    intent.PutExtra("com.symbol.datawedge.data_string", barcode);
-                    intent.PutExtra("com.symbol.datawedge.label_type", "LABEL-TYPE-CODE128");
-                    _app.SendBroadcast(intent);
-                }
-                else
-                {
-                    (Screen.FocusedView() as Android.Widget.TextView)?.Type(barcode);
+                    _app.SendBroadcast(new Intent(_scanAction)
+                        .PutExtra("com.symbol.datawedge.source", "scanner")
+                        .PutExtra("com.symbol.datawedge.data_string", barcode));
                 }
             });
         }
