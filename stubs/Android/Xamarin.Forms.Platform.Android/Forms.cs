@@ -31,7 +31,6 @@ namespace Xamarin.Forms
             DependencyService.Register<ISystemResourcesProvider, ResourcesProvider>();
             DependencyService.Register<IDeserializer, Deserializer>();
             Registrar.Registered.Register(typeof(Entry), typeof(EntryRenderer));
-            Registrar.Registered.Register(typeof(Label), typeof(LabelRenderer));
             Registrar.RegisterAll(new[] { typeof(ExportRendererAttribute) });
         }
 

@@ -192,7 +192,6 @@ namespace Xamarin.Forms.Platform.Android
                 editText.EditorAction += OnEditorAction;
                 editText.FocusChange += OnFocusShowKeyboard;
             }
-            Control.Hint = Element.Placeholder;
             Control.Text = Element.Text;
         }
 
@@ -202,10 +201,6 @@ namespace Xamarin.Forms.Platform.Android
             if (e.PropertyName == Entry.TextProperty.PropertyName && Control.Text != (Element.Text ?? ""))
             {
                 Control.Text = Element.Text;
-            }
-            else if (e.PropertyName == Entry.PlaceholderProperty.PropertyName)
-            {
-                Control.Hint = Element.Placeholder;
             }
         }
 
@@ -242,34 +237,11 @@ namespace Xamarin.Forms.Platform.Android
         }
     }
 
-    /// <summary>Shows a Label's text in a TextView.</summary>
-    public class LabelRenderer : ViewRenderer<Label, TextView>
+    /// <summary>The base of a Label's renderer; nothing reads a label's native view, so it has none.</summary>
+    public class LabelRenderer : VisualElementRenderer<Label>
     {
         public LabelRenderer(Context context) : base(context)
         {
-        }
-
-        protected override void OnElementChanged(ElementChangedEventArgs<Label> e)
-        {
-            base.OnElementChanged(e);
-            if (e.NewElement == null)
-            {
-                return;
-            }
-            if (Control == null)
-            {
-                SetNativeControl(new TextView(Context));
-            }
-            Control.Text = Element.Text;
-        }
-
-        protected override void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e)
-        {
-            base.OnElementPropertyChanged(sender, e);
-            if (e.PropertyName == Label.TextProperty.PropertyName || e.PropertyName == Label.FormattedTextProperty.PropertyName)
-            {
-                Control.Text = Element.Text;
-            }
         }
     }
 
