@@ -185,7 +185,7 @@ namespace Android.Views
 
         internal virtual void OnFocusChanged(bool gainFocus)
         {
-            FocusChange?.Invoke(this, new FocusChangeEventArgs(true, gainFocus));
+            FocusChange?.Invoke(this, new FocusChangeEventArgs(gainFocus));
         }
 
         public class TouchEventArgs : EventArgs
@@ -203,13 +203,10 @@ namespace Android.Views
 
         public class FocusChangeEventArgs : EventArgs
         {
-            public FocusChangeEventArgs(bool handled, bool hasFocus)
+            public FocusChangeEventArgs(bool hasFocus)
             {
-                Handled = handled;
                 HasFocus = hasFocus;
             }
-
-            public bool Handled { get; set; }
 
             public bool HasFocus { get; }
         }
@@ -339,7 +336,7 @@ namespace Android.Views
         AdjustResize = 16
     }
 
-    /// <summary>Builds views from the layout files of the app's resources (res/layout/*.xml).</summary>
+    /// <summary>Builds views from the layout files of the app's resources (res/layout/*.xml): their classes and ids.</summary>
     public class LayoutInflater : Java.Lang.Object
     {
         private const string AndroidNs = "http://schemas.android.com/apk/res/android";
@@ -352,20 +349,13 @@ namespace Android.Views
 
         public static LayoutInflater FromContext(Context context) => new LayoutInflater(context);
 
+        /// <summary>The app inflates without attaching to root, so the layout's view is returned.</summary>
         public View Inflate(int resource, ViewGroup root, bool attachToRoot)
         {
-            XDocument layout;
             using (var stream = _context.Resources.Open(resource))
             {
-                layout = XDocument.Load(stream);
+                return Create(XDocument.Load(stream).Root);
             }
-            var view = Create(layout.Root);
-            if (root != null && attachToRoot)
-            {
-                root.AddView(view);
-                return root;
-            }
-            return view;
         }
 
         private View Create(XElement element)
@@ -381,11 +371,6 @@ namespace Android.Views
             if (id != null)
             {
                 view.Id = _context.Resources.GetIdentifier(id.Substring(id.IndexOf('/') + 1), "id");
-            }
-            if (view is Android.Widget.TextView text)
-            {
-                text.Text = (string)element.Attribute(XName.Get("text", AndroidNs)) ?? "";
-                text.Hint = (string)element.Attribute(XName.Get("hint", AndroidNs));
             }
             foreach (var child in element.Elements())
             {
