@@ -99,7 +99,7 @@ namespace AndroidDevice
                     case "home":
                         _handheld.RunOnUiThread(() =>
                         {
-                            var top = ((AApplication)AApplication.Context).TopActivity;
+                            var top = AApplication.Current.TopActivity;
                             top?.PerformPause();
                             top?.PerformStop();
                         });
@@ -107,7 +107,7 @@ namespace AndroidDevice
                     case "open":
                         _handheld.RunOnUiThread(() =>
                         {
-                            var top = ((AApplication)AApplication.Context).TopActivity;
+                            var top = AApplication.Current.TopActivity;
                             top?.PerformStart();
                             top?.PerformResume();
                         });
@@ -147,7 +147,7 @@ namespace AndroidDevice
         /// <summary>A target of the screen as it is now: by reference, by x:Name, then by the text it shows.</summary>
         private static Screen.Target Find(string name, bool dialogOnly = false)
         {
-            Screen.Render((AApplication)AApplication.Context);
+            Screen.Render();
             var targets = Screen.Targets.Where(t => !dialogOnly || t.Ref.StartsWith("d")).ToList();
             var found = targets.FirstOrDefault(t => t.Ref == name);
             if (found == null && !dialogOnly && FindByName(Screen.ContentPage(), name) is Element named)
@@ -235,7 +235,7 @@ namespace AndroidDevice
                     {
                         // The picker's list opens as a dialog; answering with an item selects it.
                         var items = picker.Items.ToArray();
-                        new AlertDialog.Builder(((AApplication)AApplication.Context).TopActivity)
+                        new AlertDialog.Builder(AApplication.Current.TopActivity)
                             .SetTitle(picker.Title)
                             .SetItems(items, (o, e) => picker.SelectedIndex = e.Which)
                             .Create().Show();
@@ -328,7 +328,7 @@ namespace AndroidDevice
         /// <summary>Back closes a cancelable dialog, then a light-dismiss popup; else it goes to the activity.</summary>
         private static void Back()
         {
-            var app = (AApplication)AApplication.Context;
+            var app = AApplication.Current;
             var dialog = app.Dialogs.LastOrDefault();
             if (dialog != null)
             {

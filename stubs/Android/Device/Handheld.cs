@@ -184,7 +184,7 @@ namespace AndroidDevice
         }
 
         /// <summary>What the screen shows now.</summary>
-        public string Show() => RunOnUiThread(() => Screen.Render(_app));
+        public string Show() => RunOnUiThread(Screen.Render);
 
         /// <summary>The page the user looks at: the open flyout menu, else the innermost shown page; null before one is shown.</summary>
         public Xamarin.Forms.Page CurrentPage => RunOnUiThread(Screen.ContentPage);

@@ -30,8 +30,9 @@ namespace AndroidDevice
 
         internal static IReadOnlyList<Target> Targets => _targets;
 
-        internal static string Render(AApplication app)
+        internal static string Render()
         {
+            var app = AApplication.Current;
             var text = new StringBuilder();
             var targets = new List<Target>();
             var counters = new Dictionary<char, int>();
@@ -131,7 +132,7 @@ namespace AndroidDevice
         /// <summary>The native view with the focus: in the top dialog if one is open, else in the activity.</summary>
         internal static AView FocusedView()
         {
-            var app = (AApplication)AApplication.Context;
+            var app = AApplication.Current;
             var dialog = app.Dialogs.LastOrDefault();
             return dialog != null ? dialog.Window.Focused : app.TopActivity?.CurrentFocus;
         }

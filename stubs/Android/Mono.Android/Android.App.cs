@@ -35,6 +35,9 @@ namespace Android.App
 
         public static Context Context { get; internal set; }
 
+        /// <summary>Context as the application it is.</summary>
+        internal static Application Current => (Application)Context;
+
         public override Context ApplicationContext => this;
 
         public override string PackageName => _packageName;
@@ -365,7 +368,7 @@ namespace Android.App
                 return;
             }
             IsShowing = true;
-            ((Application)Application.Context).Dialogs.Add(this);
+            Application.Current.Dialogs.Add(this);
             Window.Root.Tree().OfType<EditText>().FirstOrDefault()?.RequestFocus();
         }
 
@@ -376,7 +379,7 @@ namespace Android.App
                 return;
             }
             IsShowing = false;
-            ((Application)Application.Context).Dialogs.Remove(this);
+            Application.Current.Dialogs.Remove(this);
             Window.SetFocus(null);
         }
 

@@ -21,7 +21,7 @@ namespace Android.Content
 
         public virtual Res.Resources Resources => Host.Resources;
 
-        internal Android.App.Application Host => (Android.App.Application)Android.App.Application.Context
+        internal Android.App.Application Host => Android.App.Application.Current
             ?? throw new InvalidOperationException("Android.App.Application.Context is not set");
 
         public virtual Java.Lang.Object GetSystemService(string name) => Host.GetService(name);

@@ -104,7 +104,7 @@ namespace Xamarin.Forms
 
             public void QuitApplication()
             {
-                ((global::Android.App.Application)global::Android.App.Application.Context).TopActivity?.FinishAffinity();
+                global::Android.App.Application.Current.TopActivity?.FinishAffinity();
             }
         }
 
@@ -173,7 +173,7 @@ namespace Xamarin.Forms
         private sealed class AppFilesStorage : IIsolatedStorageFile
         {
             private static string Full(string path) =>
-                Path.Combine(((global::Android.App.Application)global::Android.App.Application.Context).FilesDir, "IsolatedStorage", path);
+                Path.Combine(global::Android.App.Application.Current.FilesDir, "IsolatedStorage", path);
 
             public Task CreateDirectoryAsync(string path)
             {
@@ -196,7 +196,7 @@ namespace Xamarin.Forms
         /// <summary>Application.Properties, saved in the app's files folder.</summary>
         private sealed class Deserializer : IDeserializer
         {
-            private static string FilePath => Path.Combine(((global::Android.App.Application)global::Android.App.Application.Context).FilesDir, "PropertyStore.forms");
+            private static string FilePath => Path.Combine(global::Android.App.Application.Current.FilesDir, "PropertyStore.forms");
 
             public Task<IDictionary<string, object>> DeserializePropertiesAsync()
             {

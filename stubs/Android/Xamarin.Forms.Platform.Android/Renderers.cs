@@ -221,7 +221,7 @@ namespace Xamarin.Forms.Platform.Android
         {
             if (e.HasFocus && HandleKeyboardOnFocus)
             {
-                ((global::Android.App.Application)global::Android.App.Application.Context).InputMethodManager.ShowSoftInput();
+                global::Android.App.Application.Current.InputMethodManager.ShowSoftInput();
             }
         }
 
@@ -250,7 +250,7 @@ namespace Xamarin.Forms.Platform.Android
         /// <summary>The activity a view's context is, or the one on top when it is the application.</summary>
         public static global::Android.App.Activity GetActivity(this Context self)
         {
-            return self as global::Android.App.Activity ?? ((global::Android.App.Application)global::Android.App.Application.Context).TopActivity;
+            return self as global::Android.App.Activity ?? global::Android.App.Application.Current.TopActivity;
         }
     }
 }
