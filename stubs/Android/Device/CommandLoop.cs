@@ -252,7 +252,8 @@ namespace AndroidDevice
                     }
                     break;
                 case InputView input:
-                    if (NativeOf(input) is EditText edit)
+                    var edit = NativeOf(input);
+                    if (edit != null)
                     {
                         edit.Tap();
                     }
@@ -287,7 +288,7 @@ namespace AndroidDevice
                 {
                 }
             }
-            var edit = target?.Item as EditText ?? (target?.Item is InputView input ? NativeOf(input) as EditText : null);
+            var edit = target?.Item as EditText ?? (target?.Item is InputView input ? NativeOf(input) : null);
             if (edit != null)
             {
                 if (!edit.IsFocused)
@@ -351,10 +352,7 @@ namespace AndroidDevice
             flyout.IsPresented = !flyout.IsPresented;
         }
 
-        private static Android.Views.View NativeOf(VisualElement element)
-        {
-            var renderer = PageHost.Current?.GetRenderer(element);
-            return renderer == null ? null : ((Android.Views.ViewGroup)renderer.View).Children.FirstOrDefault();
-        }
+        /// <summary>The EditText an entry is shown in (a search bar has none).</summary>
+        private static EditText NativeOf(InputView input) => (PageHost.Current?.GetRenderer(input) as EntryRenderer)?.Control;
     }
 }

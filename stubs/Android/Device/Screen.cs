@@ -82,8 +82,8 @@ namespace AndroidDevice
                 text.AppendLine("+--");
             }
 
-            var dialog = app.Dialogs.LastOrDefault();
-            if (dialog is AlertDialog alert)
+            var alert = app.Dialogs.LastOrDefault();
+            if (alert != null)
             {
                 text.AppendLine("+-- dialog: " + alert.Title);
                 if (!string.IsNullOrEmpty(alert.Message))
