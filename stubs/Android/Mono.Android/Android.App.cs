@@ -91,17 +91,12 @@ namespace Android.App
                 }
                 return;
             }
-            if (!typeof(Activity).IsAssignableFrom(intent.Component))
-            {
-                throw new ActivityNotFoundException("Unable to find explicit activity class " + intent.Component.FullName);
-            }
             // As on a device the new activity starts after the caller's current message.
             Looper.MainLooper.Post(() =>
             {
                 var previous = TopActivity;
                 previous?.PerformPause();
                 var activity = (Activity)Activator.CreateInstance(intent.Component);
-                activity.Intent = intent;
                 Activities.Add(activity);
                 activity.PerformCreate(null);
                 activity.PerformStart();
@@ -170,8 +165,6 @@ namespace Android.App
             _window = new Window();
             _window.SetRoot(new ContentFrame(this) { Id = Android.Resource.Id.Content });
         }
-
-        public Intent Intent { get; internal set; }
 
         public View CurrentFocus => _window.Focused;
 

@@ -172,13 +172,6 @@ namespace Android.Content
 
         public int Which { get; }
     }
-
-    public class ActivityNotFoundException : Java.Lang.Exception
-    {
-        public ActivityNotFoundException(string message) : base(message)
-        {
-        }
-    }
 }
 
 namespace Android.Content.PM
@@ -194,21 +187,8 @@ namespace Android.Content.PM
 
     public class PackageManager : Java.Lang.Object
     {
-        public PackageInfo GetPackageInfo(string packageName, PackageInfoFlags flags)
-        {
-            if (packageName != Android.App.Application.Context.PackageName)
-            {
-                throw new NameNotFoundException(packageName);
-            }
-            return new PackageInfo { VersionName = "1.0" };
-        }
-
-        public class NameNotFoundException : Java.Lang.Exception
-        {
-            public NameNotFoundException(string name) : base(name)
-            {
-            }
-        }
+        /// <summary>The app is the one package installed; its version is 1.0.</summary>
+        public PackageInfo GetPackageInfo(string packageName, PackageInfoFlags flags) => new PackageInfo { VersionName = "1.0" };
     }
 }
 

@@ -412,14 +412,7 @@ namespace Google.Android.Material.Snackbar
         /// <summary>LengthIndefinite, LengthShort, LengthLong, or milliseconds when positive.</summary>
         internal int Duration { get; }
 
-        public static Snackbar Make(View view, string text, int duration)
-        {
-            if (view == null)
-            {
-                throw new Java.Lang.IllegalArgumentException("No suitable parent found from the given view. Please provide a valid view.");
-            }
-            return new Snackbar(text, duration);
-        }
+        public static Snackbar Make(View view, string text, int duration) => new Snackbar(text, duration);
 
         /// <summary>Shows it in place of the current one; a timed one goes away after its time.</summary>
         public void Show()

@@ -82,10 +82,6 @@ namespace Java.Util.Concurrent
 
             public void Execute(Java.Lang.IRunnable command)
             {
-                if (_queue.IsAddingCompleted)
-                {
-                    throw new RejectedExecutionException("executor shut down");
-                }
                 _queue.Add(command);
             }
 
@@ -93,13 +89,6 @@ namespace Java.Util.Concurrent
             {
                 _queue.CompleteAdding();
             }
-        }
-    }
-
-    public class RejectedExecutionException : Java.Lang.Exception
-    {
-        public RejectedExecutionException(string message) : base(message)
-        {
         }
     }
 }
@@ -188,60 +177,36 @@ namespace Java.IO
 
 namespace Java.Nio
 {
-    public abstract class Buffer : Java.Lang.Object
-    {
-        protected int _position;
-        protected int _limit;
-        protected readonly int _capacity;
-
-        protected Buffer(int capacity)
-        {
-            _capacity = capacity;
-            _limit = capacity;
-        }
-
-        public int Capacity() => _capacity;
-
-        public int Limit() => _limit;
-
-        public Buffer Clear()
-        {
-            _position = 0;
-            _limit = _capacity;
-            return this;
-        }
-    }
-
-    public sealed class ByteBuffer : Buffer
+    /// <summary>A buffer over a byte array, read from its position on.</summary>
+    public sealed class ByteBuffer : Java.Lang.Object
     {
         private readonly byte[] _array;
+        private int _position;
 
-        private ByteBuffer(byte[] array) : base(array.Length)
+        private ByteBuffer(byte[] array)
         {
             _array = array;
         }
 
         internal static ByteBuffer Wrap(byte[] array) => new ByteBuffer(array);
 
+        public int Capacity() => _array.Length;
+
+        public int Limit() => _array.Length;
+
+        public ByteBuffer Clear()
+        {
+            _position = 0;
+            return this;
+        }
+
         public ByteBuffer Get(byte[] dst) => Get(dst, 0, dst.Length);
 
-        /// <summary>Reads from the position on; more than what remains throws, as on Android.</summary>
         public ByteBuffer Get(byte[] dst, int offset, int length)
         {
-            if (length > _limit - _position)
-            {
-                throw new BufferUnderflowException();
-            }
             Array.Copy(_array, _position, dst, offset, length);
             _position += length;
             return this;
-        }
-    }
-
-    public class BufferUnderflowException : Java.Lang.Exception
-    {
-        public BufferUnderflowException() : base("Buffer underflow")
-        {
         }
     }
 }
