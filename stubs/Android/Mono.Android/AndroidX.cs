@@ -316,12 +316,7 @@ namespace AndroidX.Camera.Lifecycle
         {
         }
 
-        public static IListenableFuture GetInstance(Context context)
-        {
-            var future = new SettableFuture();
-            future.Set(Instance);
-            return future;
-        }
+        public static IListenableFuture GetInstance(Context context) => new CompletedFuture(Instance);
 
         /// <summary>The use cases bound now; the host shows frames to their analysis.</summary>
         internal static IReadOnlyList<UseCase> Bound => Instance._bound;
@@ -374,12 +369,7 @@ namespace AndroidX.Camera.Lifecycle
 
             public bool HasFlashUnit { get; }
 
-            public IListenableFuture EnableTorch(bool torch)
-            {
-                var future = new SettableFuture();
-                future.Set(null);
-                return future;
-            }
+            public IListenableFuture EnableTorch(bool torch) => new CompletedFuture(null);
         }
     }
 }

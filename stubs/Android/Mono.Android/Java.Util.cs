@@ -102,47 +102,19 @@ namespace Google.Common.Util.Concurrent
         void AddListener(Java.Lang.IRunnable listener, IExecutor executor);
     }
 
-    /// <summary>A future completed once; listeners run on their executors after it completes.</summary>
-    internal sealed class SettableFuture : Java.Lang.Object, IListenableFuture
+    /// <summary>A future the stand-in completes at once: a listener runs on its executor straight away.</summary>
+    internal sealed class CompletedFuture : Java.Lang.Object, IListenableFuture
     {
-        private readonly ManualResetEventSlim _done = new ManualResetEventSlim();
-        private readonly System.Collections.Generic.List<(Java.Lang.IRunnable, IExecutor)> _listeners = new System.Collections.Generic.List<(Java.Lang.IRunnable, IExecutor)>();
-        private Java.Lang.Object _value;
+        private readonly Java.Lang.Object _value;
 
-        public void Set(Java.Lang.Object value)
+        public CompletedFuture(Java.Lang.Object value)
         {
-            (Java.Lang.IRunnable, IExecutor)[] listeners;
-            lock (_listeners)
-            {
-                _value = value;
-                _done.Set();
-                listeners = _listeners.ToArray();
-                _listeners.Clear();
-            }
-            foreach (var (listener, executor) in listeners)
-            {
-                executor.Execute(listener);
-            }
+            _value = value;
         }
 
-        public Java.Lang.Object Get()
-        {
-            _done.Wait();
-            return _value;
-        }
+        public Java.Lang.Object Get() => _value;
 
-        public void AddListener(Java.Lang.IRunnable listener, IExecutor executor)
-        {
-            lock (_listeners)
-            {
-                if (!_done.IsSet)
-                {
-                    _listeners.Add((listener, executor));
-                    return;
-                }
-            }
-            executor.Execute(listener);
-        }
+        public void AddListener(Java.Lang.IRunnable listener, IExecutor executor) => executor.Execute(listener);
     }
 }
 
