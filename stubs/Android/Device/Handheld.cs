@@ -180,7 +180,7 @@ namespace AndroidDevice
         /// </summary>
         public bool ShowToCamera(byte[] pixels, int width, int height)
         {
-            return AndroidX.Camera.Lifecycle.ProcessCameraProvider.Bound.OfType<AndroidX.Camera.Core.ImageAnalysis>().Any(a => a.Deliver(pixels, width, height));
+            return AndroidX.Camera.Lifecycle.ProcessCameraProvider.BoundAnalyses.Any(a => a.Deliver(pixels, width, height));
         }
 
         /// <summary>What the screen shows now.</summary>

@@ -1,6 +1,7 @@
 // Stands in for the AndroidX (Core, Lifecycle, Camera) and Google Material bindings the code calls.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Android.Content;
 using Android.OS;
 using Google.Common.Util.Concurrent;
@@ -204,8 +205,6 @@ namespace AndroidX.Camera.Core
         private IAnalyzer _analyzer;
         private bool _imageOpen;
 
-        internal bool Bound { get; set; }
-
         public void SetAnalyzer(IExecutor executor, IAnalyzer analyzer)
         {
             _executor = executor;
@@ -217,7 +216,7 @@ namespace AndroidX.Camera.Core
         {
             var executor = _executor;
             var analyzer = _analyzer;
-            if (!Bound || analyzer == null || _imageOpen)
+            if (analyzer == null || _imageOpen)
             {
                 return false;
             }
@@ -318,8 +317,17 @@ namespace AndroidX.Camera.Lifecycle
 
         public static IListenableFuture GetInstance(Context context) => new CompletedFuture(Instance);
 
-        /// <summary>The use cases bound now; the host shows frames to their analysis.</summary>
-        internal static IReadOnlyList<UseCase> Bound => Instance._bound;
+        /// <summary>The image analyses bound now; the host shows frames to them.</summary>
+        internal static ImageAnalysis[] BoundAnalyses
+        {
+            get
+            {
+                lock (Instance._bound)
+                {
+                    return Instance._bound.OfType<ImageAnalysis>().ToArray();
+                }
+            }
+        }
 
         public bool HasCamera(CameraSelector cameraSelector) => true;
 
@@ -327,11 +335,7 @@ namespace AndroidX.Camera.Lifecycle
         {
             lock (_bound)
             {
-                foreach (var useCase in useCaseGroup.UseCases)
-                {
-                    SetBound(useCase, true);
-                    _bound.Add(useCase);
-                }
+                _bound.AddRange(useCaseGroup.UseCases);
             }
             return new BoundCamera(cameraSelector == CameraSelector.DefaultBackCamera);
         }
@@ -340,19 +344,7 @@ namespace AndroidX.Camera.Lifecycle
         {
             lock (_bound)
             {
-                foreach (var useCase in _bound)
-                {
-                    SetBound(useCase, false);
-                }
                 _bound.Clear();
-            }
-        }
-
-        private static void SetBound(UseCase useCase, bool bound)
-        {
-            if (useCase is ImageAnalysis analysis)
-            {
-                analysis.Bound = bound;
             }
         }
 
