@@ -3,7 +3,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using Android.App;
 using Android.Widget;
 using Button = Xamarin.Forms.Button;
 using Xamarin.Forms;
