@@ -99,7 +99,7 @@ namespace AndroidDevice
                     case "home":
                         _handheld.RunOnUiThread(() =>
                         {
-                            var top = ((AApplication)AApplication.Context).TopActivity;
+                            var top = AApplication.Current.TopActivity;
                             top?.PerformPause();
                             top?.PerformStop();
                         });
@@ -107,8 +107,7 @@ namespace AndroidDevice
                     case "open":
                         _handheld.RunOnUiThread(() =>
                         {
-                            var top = ((AApplication)AApplication.Context).TopActivity;
-                            top?.PerformRestart();
+                            var top = AApplication.Current.TopActivity;
                             top?.PerformStart();
                             top?.PerformResume();
                         });
@@ -148,7 +147,7 @@ namespace AndroidDevice
         /// <summary>A target of the screen as it is now: by reference, by x:Name, then by the text it shows.</summary>
         private static Screen.Target Find(string name, bool dialogOnly = false)
         {
-            Screen.Render((AApplication)AApplication.Context);
+            Screen.Render();
             var targets = Screen.Targets.Where(t => !dialogOnly || t.Ref.StartsWith("d")).ToList();
             var found = targets.FirstOrDefault(t => t.Ref == name);
             if (found == null && !dialogOnly && FindByName(Screen.ContentPage(), name) is Element named)
@@ -236,16 +235,10 @@ namespace AndroidDevice
                     {
                         // The picker's list opens as a dialog; answering with an item selects it.
                         var items = picker.Items.ToArray();
-                        new AlertDialog.Builder(((AApplication)AApplication.Context).TopActivity)
+                        new AlertDialog.Builder(AApplication.Current.TopActivity)
                             .SetTitle(picker.Title)
                             .SetItems(items, (o, e) => picker.SelectedIndex = e.Which)
                             .Create().Show();
-                    }
-                    break;
-                case CheckBox check:
-                    if (check.IsEnabled)
-                    {
-                        check.IsChecked = !check.IsChecked;
                     }
                     break;
                 case Cell cell:
@@ -259,7 +252,8 @@ namespace AndroidDevice
                     }
                     break;
                 case InputView input:
-                    if (NativeOf(input) is EditText edit)
+                    var edit = NativeOf(input);
+                    if (edit != null)
                     {
                         edit.Tap();
                     }
@@ -294,7 +288,7 @@ namespace AndroidDevice
                 {
                 }
             }
-            var edit = target?.Item as EditText ?? (target?.Item is InputView input ? NativeOf(input) as EditText : null);
+            var edit = target?.Item as EditText ?? (target?.Item is InputView input ? NativeOf(input) : null);
             if (edit != null)
             {
                 if (!edit.IsFocused)
@@ -335,7 +329,7 @@ namespace AndroidDevice
         /// <summary>Back closes a cancelable dialog, then a light-dismiss popup; else it goes to the activity.</summary>
         private static void Back()
         {
-            var app = (AApplication)AApplication.Context;
+            var app = AApplication.Current;
             var dialog = app.Dialogs.LastOrDefault();
             if (dialog != null)
             {
@@ -358,10 +352,7 @@ namespace AndroidDevice
             flyout.IsPresented = !flyout.IsPresented;
         }
 
-        private static Android.Views.View NativeOf(VisualElement element)
-        {
-            var renderer = PageHost.Current?.GetRenderer(element);
-            return renderer == null ? null : ((Android.Views.ViewGroup)renderer.View).Children.FirstOrDefault();
-        }
+        /// <summary>The EditText an entry is shown in (a search bar has none).</summary>
+        private static EditText NativeOf(InputView input) => (PageHost.Current?.GetRenderer(input) as EntryRenderer)?.Control;
     }
 }

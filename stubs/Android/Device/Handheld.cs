@@ -10,7 +10,6 @@ using System.Threading;
 using Android.App;
 using Android.Content;
 using Android.OS;
-using Xamarin.Forms.Platform.Android;
 using AApplication = Android.App.Application;
 
 namespace AndroidDevice
@@ -103,11 +102,6 @@ namespace AndroidDevice
             }
         }
 
-        public bool KeyboardShown => _app.InputMethodManager.KeyboardShown;
-
-        /// <summary>The activity on top, or null once the app has closed.</summary>
-        public Android.App.Activity TopActivity => _app.TopActivity;
-
         /// <summary>
         /// Starts the app in appAssembly: its MainLauncher activity is created and resumed, then
         /// the call waits until the app is idle. dataDir (default: a new temporary folder) keeps
@@ -165,8 +159,7 @@ namespace AndroidDevice
 
         /// <summary>
         /// A scan: sent the way the app configured DataWedge, as a broadcast of its intent action
-        /// with the data and source extras; without that configuration DataWedge types the data
-        /// into the focused field.
+        /// with the data and source extras (MainActivity configures it as it starts).
         /// </summary>
         public void Scan(string barcode)
         {
@@ -174,15 +167,9 @@ namespace AndroidDevice
             {
                 if (_scanAction != null)
                 {
-                    var intent = new Intent(_scanAction);
-                    intent.PutExtra("com.symbol.datawedge.source", "scanner");
-                    intent.PutExtra("com.symbol.datawedge.data_string", barcode);
-                    intent.PutExtra("com.symbol.datawedge.label_type", "LABEL-TYPE-CODE128");
-                    _app.SendBroadcast(intent);
-                }
-                else
-                {
-                    (Screen.FocusedView() as Android.Widget.TextView)?.Type(barcode);
+                    _app.SendBroadcast(new Intent(_scanAction)
+                        .PutExtra("com.symbol.datawedge.source", "scanner")
+                        .PutExtra("com.symbol.datawedge.data_string", barcode));
                 }
             });
         }
@@ -191,22 +178,13 @@ namespace AndroidDevice
         /// The camera sees a grey image (one byte a pixel, rows of width bytes): the bound image
         /// analysis gets it as a frame. False when no analysis is bound or the last frame is still open.
         /// </summary>
-        public bool ShowToCamera(byte[] pixels, int width, int height, int rotationDegrees = 0)
+        public bool ShowToCamera(byte[] pixels, int width, int height)
         {
-            var frame = new AndroidX.Camera.Core.Frame
-            {
-                Data = pixels,
-                Width = width,
-                Height = height,
-                RowStride = width,
-                Rotation = rotationDegrees,
-                Format = (int)Android.Graphics.ImageFormatType.Yuv420888
-            };
-            return AndroidX.Camera.Lifecycle.ProcessCameraProvider.Bound.OfType<AndroidX.Camera.Core.ImageAnalysis>().Any(a => a.Deliver(frame));
+            return AndroidX.Camera.Lifecycle.ProcessCameraProvider.BoundAnalyses.Any(a => a.Deliver(pixels, width, height));
         }
 
         /// <summary>What the screen shows now.</summary>
-        public string Show() => RunOnUiThread(() => Screen.Render(_app));
+        public string Show() => RunOnUiThread(Screen.Render);
 
         /// <summary>The page the user looks at: the open flyout menu, else the innermost shown page; null before one is shown.</summary>
         public Xamarin.Forms.Page CurrentPage => RunOnUiThread(Screen.ContentPage);
@@ -255,8 +233,6 @@ namespace AndroidDevice
                 _app.BroadcastSent -= OnBroadcastSent;
             }
         }
-
-        internal AApplication App => _app;
 
         private void OnUnhandledException(Exception ex)
         {

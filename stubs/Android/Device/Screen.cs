@@ -3,11 +3,9 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using Android.App;
 using Android.Widget;
 using Button = Xamarin.Forms.Button;
 using Xamarin.Forms;
-using Xamarin.Forms.Internals;
 using Xamarin.Forms.Platform.Android;
 using AApplication = Android.App.Application;
 using AView = Android.Views.View;
@@ -31,8 +29,9 @@ namespace AndroidDevice
 
         internal static IReadOnlyList<Target> Targets => _targets;
 
-        internal static string Render(AApplication app)
+        internal static string Render()
         {
+            var app = AApplication.Current;
             var text = new StringBuilder();
             var targets = new List<Target>();
             var counters = new Dictionary<char, int>();
@@ -82,15 +81,15 @@ namespace AndroidDevice
                 text.AppendLine("+--");
             }
 
-            var dialog = app.Dialogs.LastOrDefault();
-            if (dialog is AlertDialog alert)
+            var alert = app.Dialogs.LastOrDefault();
+            if (alert != null)
             {
                 text.AppendLine("+-- dialog: " + alert.Title);
                 if (!string.IsNullOrEmpty(alert.Message))
                 {
                     text.AppendLine("| " + alert.Message);
                 }
-                foreach (var edit in Views(alert.ContentView).OfType<EditText>())
+                foreach (var edit in alert.ContentView.Tree().OfType<EditText>())
                 {
                     Add('d', edit, "| " + (edit.Hint ?? "field") + ": " + edit.Text + (edit.IsFocused ? " *" : "") + (edit.Error != null ? " ! " + edit.Error : ""));
                 }
@@ -132,21 +131,9 @@ namespace AndroidDevice
         /// <summary>The native view with the focus: in the top dialog if one is open, else in the activity.</summary>
         internal static AView FocusedView()
         {
-            var app = (AApplication)AApplication.Context;
+            var app = AApplication.Current;
             var dialog = app.Dialogs.LastOrDefault();
             return dialog != null ? dialog.Window.Focused : app.TopActivity?.CurrentFocus;
-        }
-
-        private static IEnumerable<AView> Views(AView view)
-        {
-            yield return view;
-            if (view is Android.Views.ViewGroup group)
-            {
-                foreach (var child in group.Children.SelectMany(Views))
-                {
-                    yield return child;
-                }
-            }
         }
 
         private delegate void AddTarget(char kind, object item, string line, ListView list = null, int group = -1, int index = 0);
@@ -184,9 +171,6 @@ namespace AndroidDevice
                 case SearchBar search:
                     add('e', search, (search.Placeholder ?? "search") + ": " + search.Text + State(search));
                     return;
-                case Editor editor:
-                    add('e', editor, (editor.Placeholder ?? "editor") + ": " + editor.Text + State(editor) + (editor.IsFocused ? " *" : ""));
-                    return;
                 case Button button:
                     add('b', button, "(" + button.Text + ")" + State(button));
                     return;
@@ -195,9 +179,6 @@ namespace AndroidDevice
                     return;
                 case Switch toggle:
                     add('s', toggle, "switch: " + (toggle.IsToggled ? "on" : "off") + State(toggle));
-                    return;
-                case CheckBox check:
-                    add('s', check, "check: " + (check.IsChecked ? "[x]" : "[ ]") + State(check));
                     return;
                 case Picker picker:
                     add('p', picker, (picker.Title ?? "picker") + ": " + (picker.SelectedIndex >= 0 ? picker.Items[picker.SelectedIndex] : "") + State(picker));
@@ -263,10 +244,6 @@ namespace AndroidDevice
                     add('r', items[i], string.Join(" | ", CellTexts(items[i])), list, -1, i);
                     CellButtons((items[i] as ViewCell)?.View, add);
                 }
-            }
-            if (controller.FooterElement != null)
-            {
-                Walk(controller.FooterElement, add, text);
             }
         }
 

@@ -35,6 +35,9 @@ namespace Android.App
 
         public static Context Context { get; internal set; }
 
+        /// <summary>Context as the application it is.</summary>
+        internal static Application Current => (Application)Context;
+
         public override Context ApplicationContext => this;
 
         public override string PackageName => _packageName;
@@ -53,7 +56,7 @@ namespace Android.App
         internal Activity TopActivity => Activities.LastOrDefault();
 
         /// <summary>Shown dialogs, the one on top last.</summary>
-        internal List<Dialog> Dialogs { get; } = new List<Dialog>();
+        internal List<AlertDialog> Dialogs { get; } = new List<AlertDialog>();
 
         internal List<Intent> SentBroadcasts { get; } = new List<Intent>();
 
@@ -61,8 +64,6 @@ namespace Android.App
         internal List<Intent> StartedIntents { get; } = new List<Intent>();
 
         internal Android.Views.InputMethods.InputMethodManager InputMethodManager => _inputMethodManager;
-
-        internal Android.Telephony.TelephonyManager TelephonyManager => _telephonyManager;
 
         /// <summary>Raised for each broadcast the app sends, so a host can play the receiving app.</summary>
         internal event Action<Intent> BroadcastSent;
@@ -80,7 +81,7 @@ namespace Android.App
             }
         }
 
-        internal void StartActivity(Context from, Intent intent)
+        internal void StartActivity(Intent intent)
         {
             if (intent.Component == null)
             {
@@ -90,17 +91,12 @@ namespace Android.App
                 }
                 return;
             }
-            if (!typeof(Activity).IsAssignableFrom(intent.Component))
-            {
-                throw new ActivityNotFoundException("Unable to find explicit activity class " + intent.Component.FullName);
-            }
             // As on a device the new activity starts after the caller's current message.
             Looper.MainLooper.Post(() =>
             {
                 var previous = TopActivity;
                 previous?.PerformPause();
                 var activity = (Activity)Activator.CreateInstance(intent.Component);
-                activity.Intent = intent;
                 Activities.Add(activity);
                 activity.PerformCreate(null);
                 activity.PerformStart();
@@ -170,8 +166,6 @@ namespace Android.App
             _window.SetRoot(new ContentFrame(this) { Id = Android.Resource.Id.Content });
         }
 
-        public Intent Intent { get; internal set; }
-
         public View CurrentFocus => _window.Focused;
 
         public bool IsFinishing { get; private set; }
@@ -207,7 +201,6 @@ namespace Android.App
             var next = app.TopActivity;
             if (wasTop && next != null)
             {
-                next.PerformRestart();
                 next.PerformStart();
                 next.PerformResume();
             }
@@ -235,10 +228,6 @@ namespace Android.App
         {
         }
 
-        protected virtual void OnRestart()
-        {
-        }
-
         protected virtual void OnResume()
         {
         }
@@ -256,8 +245,6 @@ namespace Android.App
         }
 
         internal void PerformCreate(Bundle state) => OnCreate(state);
-
-        internal void PerformRestart() => OnRestart();
 
         internal void PerformStart()
         {
@@ -305,67 +292,11 @@ namespace Android.App
         public string Icon { get; set; }
     }
 
-    public class Dialog : Java.Lang.Object
-    {
-        private readonly Context _context;
-
-        internal Dialog(Context context)
-        {
-            _context = context;
-            Window = new Window();
-        }
-
-        internal Window Window { get; }
-
-        public bool IsShowing { get; private set; }
-
-        public void Show()
-        {
-            if (IsShowing)
-            {
-                return;
-            }
-            IsShowing = true;
-            ((Application)Application.Context).Dialogs.Add(this);
-            OnShow();
-        }
-
-        public void Dismiss()
-        {
-            if (!IsShowing)
-            {
-                return;
-            }
-            IsShowing = false;
-            ((Application)Application.Context).Dialogs.Remove(this);
-            Window.SetFocus(null);
-        }
-
-        internal virtual void OnShow()
-        {
-        }
-
-        /// <summary>What Back does to a cancelable dialog; set by the platform that showed it.</summary>
-        internal Action CancelAction { get; set; }
-
-        /// <summary>Back: a cancelable dialog is cancelled and closes; another stays.</summary>
-        internal bool Cancel()
-        {
-            if (this is AlertDialog alert && !alert.Cancelable)
-            {
-                return false;
-            }
-            CancelAction?.Invoke();
-            Dismiss();
-            return true;
-        }
-    }
-
-    public class AlertDialog : Dialog
+    public class AlertDialog : Java.Lang.Object
     {
         private readonly Dictionary<int, Button> _buttons = new Dictionary<int, Button>();
 
-        private AlertDialog(Builder builder) : base(builder.Context)
+        private AlertDialog(Builder builder)
         {
             Title = builder.Title;
             Message = builder.Message;
@@ -397,6 +328,10 @@ namespace Android.App
 
         private readonly EventHandler<DialogClickEventArgs> _itemsHandler;
 
+        internal Window Window { get; } = new Window();
+
+        public bool IsShowing { get; private set; }
+
         public string Title { get; }
 
         public string Message { get; }
@@ -419,29 +354,39 @@ namespace Android.App
         public Button GetButton(int whichButton) => IsShowing && _buttons.TryGetValue(whichButton, out var b) ? b : null;
 
         /// <summary>The first text field of a shown dialog takes the focus.</summary>
-        internal override void OnShow()
+        public void Show()
         {
-            FirstEditText(Window.Root)?.RequestFocus();
+            if (IsShowing)
+            {
+                return;
+            }
+            IsShowing = true;
+            Application.Current.Dialogs.Add(this);
+            Window.Root.Tree().OfType<EditText>().FirstOrDefault()?.RequestFocus();
         }
 
-        private static EditText FirstEditText(View view)
+        public void Dismiss()
         {
-            if (view is EditText edit)
+            if (!IsShowing)
             {
-                return edit;
+                return;
             }
-            if (view is ViewGroup group)
+            IsShowing = false;
+            Application.Current.Dialogs.Remove(this);
+            Window.SetFocus(null);
+        }
+
+        /// <summary>What Back does to a cancelable dialog; set by the platform that showed it.</summary>
+        internal Action CancelAction { get; set; }
+
+        /// <summary>Back: a cancelable dialog is cancelled and closes; another stays.</summary>
+        internal void Cancel()
+        {
+            if (Cancelable)
             {
-                foreach (var child in group.Children)
-                {
-                    var found = FirstEditText(child);
-                    if (found != null)
-                    {
-                        return found;
-                    }
-                }
+                CancelAction?.Invoke();
+                Dismiss();
             }
-            return null;
         }
 
         private sealed class DialogPanel : ViewGroup

@@ -1,6 +1,5 @@
 // Stands in for Mono.Android's Android.Content types: Context, Intent, IntentFilter, BroadcastReceiver, the package manager and resources.
 using System;
-using System.Collections.Generic;
 using Android.OS;
 
 namespace Android.Content
@@ -22,7 +21,7 @@ namespace Android.Content
 
         public virtual Res.Resources Resources => Host.Resources;
 
-        internal Android.App.Application Host => (Android.App.Application)Android.App.Application.Context
+        internal Android.App.Application Host => Android.App.Application.Current
             ?? throw new InvalidOperationException("Android.App.Application.Context is not set");
 
         public virtual Java.Lang.Object GetSystemService(string name) => Host.GetService(name);
@@ -40,7 +39,7 @@ namespace Android.Content
 
         public virtual void StartActivity(Intent intent)
         {
-            Host.StartActivity(this, intent);
+            Host.StartActivity(intent);
         }
 
         public virtual Intent RegisterReceiver(BroadcastReceiver receiver, IntentFilter filter)
@@ -73,14 +72,14 @@ namespace Android.Content
 
     public class IntentFilter : Java.Lang.Object
     {
-        private readonly List<string> _actions = new List<string>();
+        private readonly string _action;
 
         public IntentFilter(string action)
         {
-            _actions.Add(action);
+            _action = action;
         }
 
-        public bool HasAction(string action) => _actions.Contains(action);
+        public bool HasAction(string action) => _action == action;
     }
 
     public class Intent : Java.Lang.Object
@@ -107,12 +106,6 @@ namespace Android.Content
         public string Action { get; set; }
 
         public Android.Net.Uri Data { get; private set; }
-
-        public string Type { get; private set; }
-
-        public ActivityFlags Flags { get; private set; }
-
-        public Bundle Extras => _extras;
 
         /// <summary>The activity class an explicit intent starts.</summary>
         internal Type Component { get; }
@@ -148,27 +141,12 @@ namespace Android.Content
         public Intent SetDataAndType(Android.Net.Uri data, string type)
         {
             Data = data;
-            Type = type;
             return this;
         }
 
-        public Intent SetFlags(ActivityFlags flags)
-        {
-            Flags = flags;
-            return this;
-        }
+        public Intent SetFlags(ActivityFlags flags) => this;
 
-        public Intent AddFlags(ActivityFlags flags)
-        {
-            Flags |= flags;
-            return this;
-        }
-
-        public override string ToString()
-        {
-            return "Intent { act=" + Action + (Data != null ? " dat=" + Data : "") + (Type != null ? " typ=" + Type : "")
-                + (Component != null ? " cmp=" + Component.FullName : "") + " " + _extras + " }";
-        }
+        public Intent AddFlags(ActivityFlags flags) => this;
     }
 
     [Flags]
@@ -194,13 +172,6 @@ namespace Android.Content
 
         public int Which { get; }
     }
-
-    public class ActivityNotFoundException : Java.Lang.Exception
-    {
-        public ActivityNotFoundException(string message) : base(message)
-        {
-        }
-    }
 }
 
 namespace Android.Content.PM
@@ -216,24 +187,8 @@ namespace Android.Content.PM
 
     public class PackageManager : Java.Lang.Object
     {
-        internal string VersionName { get; set; } = "1.0";
-
-        public PackageInfo GetPackageInfo(string packageName, PackageInfoFlags flags)
-        {
-            var app = (Android.App.Application)Android.App.Application.Context;
-            if (app == null || packageName != app.PackageName)
-            {
-                throw new NameNotFoundException(packageName);
-            }
-            return new PackageInfo { VersionName = VersionName };
-        }
-
-        public class NameNotFoundException : Java.Lang.Exception
-        {
-            public NameNotFoundException(string name) : base(name)
-            {
-            }
-        }
+        /// <summary>The app is the one package installed; its version is 1.0.</summary>
+        public PackageInfo GetPackageInfo(string packageName, PackageInfoFlags flags) => new PackageInfo { VersionName = "1.0" };
     }
 }
 
@@ -251,20 +206,18 @@ namespace Android.Content.Res
     {
         internal Assembly AppAssembly { get; set; }
 
+        private Type ResourceClass => AppAssembly?.GetTypes().FirstOrDefault(t => t.Name == "Resource" && !t.IsNested);
+
         /// <summary>The type ("layout", "id", ...) and name the app's Resource class gives an id.</summary>
         internal (string Type, string Name) GetEntry(int id)
         {
-            var resource = AppAssembly?.GetTypes().FirstOrDefault(t => t.Name == "Resource" && !t.IsNested);
-            if (resource != null)
+            foreach (var nested in ResourceClass?.GetNestedTypes() ?? Type.EmptyTypes)
             {
-                foreach (var nested in resource.GetNestedTypes())
+                foreach (var field in nested.GetFields(BindingFlags.Public | BindingFlags.Static))
                 {
-                    foreach (var field in nested.GetFields(BindingFlags.Public | BindingFlags.Static))
+                    if (field.IsLiteral && field.FieldType == typeof(int) && (int)field.GetRawConstantValue() == id)
                     {
-                        if (field.IsLiteral && field.FieldType == typeof(int) && (int)field.GetRawConstantValue() == id)
-                        {
-                            return (nested.Name.ToLowerInvariant(), field.Name);
-                        }
+                        return (nested.Name.ToLowerInvariant(), field.Name);
                     }
                 }
             }
@@ -273,8 +226,7 @@ namespace Android.Content.Res
 
         internal int GetIdentifier(string name, string type)
         {
-            var resource = AppAssembly?.GetTypes().FirstOrDefault(t => t.Name == "Resource" && !t.IsNested);
-            var nested = resource?.GetNestedTypes().FirstOrDefault(t => t.Name.ToLowerInvariant() == type);
+            var nested = ResourceClass?.GetNestedTypes().FirstOrDefault(t => t.Name.ToLowerInvariant() == type);
             var field = nested?.GetField(name, BindingFlags.Public | BindingFlags.Static);
             return field == null ? 0 : (int)field.GetRawConstantValue();
         }

@@ -26,7 +26,7 @@ namespace Android.Views
         public ViewGroup Parent { get; internal set; }
 
         /// <summary>The laid-out width in pixels; there is no layout pass, so views have a fixed width.</summary>
-        public int Width { get; internal set; } = 600;
+        public int Width { get; } = 600;
 
         public TouchDelegate TouchDelegate { get; set; }
 
@@ -153,11 +153,22 @@ namespace Android.Views
             DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Up, Width / 2f, 0, MetaKeyStates.None));
         }
 
-        public View FindViewById(int id) => FindViewTraversal(id);
+        public View FindViewById(int id) => Tree().FirstOrDefault(v => v.Id == id);
 
-        public T FindViewById<T>(int id) where T : View => FindViewTraversal(id) as T;
+        public T FindViewById<T>(int id) where T : View => FindViewById(id) as T;
 
-        internal virtual View FindViewTraversal(int id) => Id == id ? this : null;
+        /// <summary>This view and the views inside it, depth first.</summary>
+        internal IEnumerable<View> Tree()
+        {
+            yield return this;
+            if (this is ViewGroup group)
+            {
+                foreach (var view in group.Children.SelectMany(child => child.Tree()))
+                {
+                    yield return view;
+                }
+            }
+        }
 
         protected virtual void OnVisibilityChanged(View changedView, ViewStates visibility)
         {
@@ -174,7 +185,7 @@ namespace Android.Views
 
         internal virtual void OnFocusChanged(bool gainFocus)
         {
-            FocusChange?.Invoke(this, new FocusChangeEventArgs(true, gainFocus));
+            FocusChange?.Invoke(this, new FocusChangeEventArgs(gainFocus));
         }
 
         public class TouchEventArgs : EventArgs
@@ -192,13 +203,10 @@ namespace Android.Views
 
         public class FocusChangeEventArgs : EventArgs
         {
-            public FocusChangeEventArgs(bool handled, bool hasFocus)
+            public FocusChangeEventArgs(bool hasFocus)
             {
-                Handled = handled;
                 HasFocus = hasFocus;
             }
-
-            public bool Handled { get; set; }
 
             public bool HasFocus { get; }
         }
@@ -231,23 +239,6 @@ namespace Android.Views
             {
                 child.Parent = null;
             }
-        }
-
-        internal override View FindViewTraversal(int id)
-        {
-            if (Id == id)
-            {
-                return this;
-            }
-            foreach (var child in _children)
-            {
-                var found = child.FindViewTraversal(id);
-                if (found != null)
-                {
-                    return found;
-                }
-            }
-            return null;
         }
 
         internal override void DispatchVisibilityChanged(View changedView, ViewStates visibility)
@@ -332,15 +323,11 @@ namespace Android.Views
     public enum ViewStates
     {
         Visible = 0,
-        Invisible = 4,
         Gone = 8
     }
 
     public enum MeasureSpecMode
     {
-        Unspecified = 0,
-        Exactly = 1073741824,
-        AtMost = -2147483648
     }
 
     [Flags]
@@ -349,7 +336,7 @@ namespace Android.Views
         AdjustResize = 16
     }
 
-    /// <summary>Builds views from the layout files of the app's resources (res/layout/*.xml).</summary>
+    /// <summary>Builds views from the layout files of the app's resources (res/layout/*.xml): their classes and ids.</summary>
     public class LayoutInflater : Java.Lang.Object
     {
         private const string AndroidNs = "http://schemas.android.com/apk/res/android";
@@ -362,20 +349,13 @@ namespace Android.Views
 
         public static LayoutInflater FromContext(Context context) => new LayoutInflater(context);
 
+        /// <summary>The app inflates without attaching to root, so the layout's view is returned.</summary>
         public View Inflate(int resource, ViewGroup root, bool attachToRoot)
         {
-            XDocument layout;
             using (var stream = _context.Resources.Open(resource))
             {
-                layout = XDocument.Load(stream);
+                return Create(XDocument.Load(stream).Root);
             }
-            var view = Create(layout.Root);
-            if (root != null && attachToRoot)
-            {
-                root.AddView(view);
-                return root;
-            }
-            return view;
         }
 
         private View Create(XElement element)
@@ -391,11 +371,6 @@ namespace Android.Views
             if (id != null)
             {
                 view.Id = _context.Resources.GetIdentifier(id.Substring(id.IndexOf('/') + 1), "id");
-            }
-            if (view is Android.Widget.TextView text)
-            {
-                text.Text = (string)element.Attribute(XName.Get("text", AndroidNs)) ?? "";
-                text.Hint = (string)element.Attribute(XName.Get("hint", AndroidNs));
             }
             foreach (var child in element.Elements())
             {

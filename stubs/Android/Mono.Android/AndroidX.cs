@@ -1,6 +1,7 @@
 // Stands in for the AndroidX (Core, Lifecycle, Camera) and Google Material bindings the code calls.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Android.Content;
 using Android.OS;
 using Google.Common.Util.Concurrent;
@@ -172,23 +173,10 @@ namespace AndroidX.Camera.Core
 
         public int FlashMode { get; set; } = FlashModeOff;
 
-        internal bool Bound { get; set; }
-
-        /// <summary>Takes the camera's current picture; without one, or when unbound, the callback gets an error.</summary>
+        /// <summary>The device's camera is shown frames to analyse, never a picture: the callback gets an error.</summary>
         public void TakePicture(IExecutor executor, OnImageCapturedCallback callback)
         {
-            var picture = Camera.Picture;
-            executor.Execute(new Java.Lang.Runnable(() =>
-            {
-                if (!Bound || picture == null)
-                {
-                    callback.OnError(new ImageCaptureException(Bound ? "No picture" : "Not bound to a valid Camera"));
-                }
-                else
-                {
-                    callback.OnCaptureSuccess(picture.ToProxy(null));
-                }
-            }));
+            executor.Execute(new Java.Lang.Runnable(() => callback.OnError(new ImageCaptureException("No picture"))));
         }
 
         public abstract class OnImageCapturedCallback : Java.Lang.Object
@@ -217,25 +205,23 @@ namespace AndroidX.Camera.Core
         private IAnalyzer _analyzer;
         private bool _imageOpen;
 
-        internal bool Bound { get; set; }
-
         public void SetAnalyzer(IExecutor executor, IAnalyzer analyzer)
         {
             _executor = executor;
             _analyzer = analyzer;
         }
 
-        /// <summary>Keep-only-latest: a frame is dropped while the previous image is still open.</summary>
-        internal bool Deliver(Frame frame)
+        /// <summary>Keep-only-latest: a frame (grey pixels, rows of width bytes) is dropped while the previous image is still open.</summary>
+        internal bool Deliver(byte[] pixels, int width, int height)
         {
             var executor = _executor;
             var analyzer = _analyzer;
-            if (!Bound || analyzer == null || _imageOpen)
+            if (analyzer == null || _imageOpen)
             {
                 return false;
             }
             _imageOpen = true;
-            executor.Execute(new Java.Lang.Runnable(() => analyzer.Analyze(frame.ToProxy(() => _imageOpen = false))));
+            executor.Execute(new Java.Lang.Runnable(() => analyzer.Analyze(new ImageProxy(pixels, width, height, () => _imageOpen = false))));
             return true;
         }
 
@@ -254,62 +240,43 @@ namespace AndroidX.Camera.Core
         }
     }
 
-    /// <summary>What the camera sees: pixel bytes of one plane, with the frame's geometry.</summary>
-    internal sealed class Frame
+    /// <summary>A frame of the camera: one plane of grey (Y) pixels, upright and uncropped.</summary>
+    internal sealed class ImageProxy : Java.Lang.Object, IImageProxy, IImageInfo, IImageProxyPlaneProxy
     {
-        public byte[] Data;
-        public int Width;
-        public int Height;
-        public int RowStride;
-        public int Rotation;
-        public int Format;
-        public Rect CropRect;
+        private Action _closed;
 
-        public IImageProxy ToProxy(Action closed) => new ImageProxy(this, closed);
-
-        private sealed class ImageProxy : Java.Lang.Object, IImageProxy, IImageInfo, IImageProxyPlaneProxy
+        public ImageProxy(byte[] pixels, int width, int height, Action closed)
         {
-            private readonly Frame _frame;
-            private Action _closed;
-
-            public ImageProxy(Frame frame, Action closed)
-            {
-                _frame = frame;
-                _closed = closed;
-                Buffer = ByteBuffer.Wrap((byte[])frame.Data.Clone());
-            }
-
-            public int Width => _frame.Width;
-
-            public int Height => _frame.Height;
-
-            public int Format => _frame.Format;
-
-            public Rect CropRect => _frame.CropRect ?? new Rect(0, 0, _frame.Width, _frame.Height);
-
-            public IImageInfo ImageInfo => this;
-
-            public int RotationDegrees => _frame.Rotation;
-
-            public ByteBuffer Buffer { get; }
-
-            public int RowStride => _frame.RowStride;
-
-            public IImageProxyPlaneProxy[] GetPlanes() => new IImageProxyPlaneProxy[] { this };
-
-            public void Close()
-            {
-                var closed = _closed;
-                _closed = null;
-                closed?.Invoke();
-            }
+            Width = width;
+            Height = height;
+            _closed = closed;
+            Buffer = ByteBuffer.Wrap(pixels);
         }
-    }
 
-    /// <summary>The device's camera: the host shows it frames; a picture is the last frame of JPEG format.</summary>
-    internal static class Camera
-    {
-        public static Frame Picture { get; set; }
+        public int Width { get; }
+
+        public int Height { get; }
+
+        public int Format => (int)ImageFormatType.Yuv420888;
+
+        public Rect CropRect => new Rect(0, 0, Width, Height);
+
+        public IImageInfo ImageInfo => this;
+
+        public int RotationDegrees => 0;
+
+        public ByteBuffer Buffer { get; }
+
+        public int RowStride => Width;
+
+        public IImageProxyPlaneProxy[] GetPlanes() => new IImageProxyPlaneProxy[] { this };
+
+        public void Close()
+        {
+            var closed = _closed;
+            _closed = null;
+            closed?.Invoke();
+        }
     }
 }
 
@@ -348,17 +315,19 @@ namespace AndroidX.Camera.Lifecycle
         {
         }
 
-        public static IListenableFuture GetInstance(Context context)
+        public static IListenableFuture GetInstance(Context context) => new CompletedFuture(Instance);
+
+        /// <summary>The image analyses bound now; the host shows frames to them.</summary>
+        internal static ImageAnalysis[] BoundAnalyses
         {
-            var future = new SettableFuture();
-            future.Set(Instance);
-            return future;
+            get
+            {
+                lock (Instance._bound)
+                {
+                    return Instance._bound.OfType<ImageAnalysis>().ToArray();
+                }
+            }
         }
-
-        /// <summary>The use cases bound now; the host shows frames to their analysis.</summary>
-        internal static IReadOnlyList<UseCase> Bound => Instance._bound;
-
-        internal static CameraSelector BoundSelector { get; private set; }
 
         public bool HasCamera(CameraSelector cameraSelector) => true;
 
@@ -366,12 +335,7 @@ namespace AndroidX.Camera.Lifecycle
         {
             lock (_bound)
             {
-                foreach (var useCase in useCaseGroup.UseCases)
-                {
-                    SetBound(useCase, true);
-                    _bound.Add(useCase);
-                }
-                BoundSelector = cameraSelector;
+                _bound.AddRange(useCaseGroup.UseCases);
             }
             return new BoundCamera(cameraSelector == CameraSelector.DefaultBackCamera);
         }
@@ -380,24 +344,7 @@ namespace AndroidX.Camera.Lifecycle
         {
             lock (_bound)
             {
-                foreach (var useCase in _bound)
-                {
-                    SetBound(useCase, false);
-                }
                 _bound.Clear();
-                BoundSelector = null;
-            }
-        }
-
-        private static void SetBound(UseCase useCase, bool bound)
-        {
-            if (useCase is ImageAnalysis analysis)
-            {
-                analysis.Bound = bound;
-            }
-            else if (useCase is ImageCapture capture)
-            {
-                capture.Bound = bound;
             }
         }
 
@@ -414,19 +361,7 @@ namespace AndroidX.Camera.Lifecycle
 
             public bool HasFlashUnit { get; }
 
-            internal bool Torch { get; private set; }
-
-            public IListenableFuture EnableTorch(bool torch)
-            {
-                var future = new SettableFuture();
-                if (!HasFlashUnit)
-                {
-                    throw new InvalidOperationException("No flash unit");
-                }
-                Torch = torch;
-                future.Set(null);
-                return future;
-            }
+            public IListenableFuture EnableTorch(bool torch) => new CompletedFuture(null);
         }
     }
 }
@@ -442,7 +377,7 @@ namespace Google.Android.Material.Snackbar
         public const int LengthShort = -1;
         public const int LengthLong = 0;
 
-        private Snackbar(View view, string text, int duration)
+        private Snackbar(string text, int duration)
         {
             Text = text;
             Duration = duration;
@@ -459,14 +394,7 @@ namespace Google.Android.Material.Snackbar
         /// <summary>LengthIndefinite, LengthShort, LengthLong, or milliseconds when positive.</summary>
         internal int Duration { get; }
 
-        public static Snackbar Make(View view, string text, int duration)
-        {
-            if (view == null)
-            {
-                throw new Java.Lang.IllegalArgumentException("No suitable parent found from the given view. Please provide a valid view.");
-            }
-            return new Snackbar(view, text, duration);
-        }
+        public static Snackbar Make(View view, string text, int duration) => new Snackbar(text, duration);
 
         /// <summary>Shows it in place of the current one; a timed one goes away after its time.</summary>
         public void Show()

@@ -82,10 +82,6 @@ namespace Java.Util.Concurrent
 
             public void Execute(Java.Lang.IRunnable command)
             {
-                if (_queue.IsAddingCompleted)
-                {
-                    throw new RejectedExecutionException("executor shut down");
-                }
                 _queue.Add(command);
             }
 
@@ -93,13 +89,6 @@ namespace Java.Util.Concurrent
             {
                 _queue.CompleteAdding();
             }
-        }
-    }
-
-    public class RejectedExecutionException : Java.Lang.Exception
-    {
-        public RejectedExecutionException(string message) : base(message)
-        {
         }
     }
 }
@@ -113,47 +102,19 @@ namespace Google.Common.Util.Concurrent
         void AddListener(Java.Lang.IRunnable listener, IExecutor executor);
     }
 
-    /// <summary>A future completed once; listeners run on their executors after it completes.</summary>
-    internal sealed class SettableFuture : Java.Lang.Object, IListenableFuture
+    /// <summary>A future the stand-in completes at once: a listener runs on its executor straight away.</summary>
+    internal sealed class CompletedFuture : Java.Lang.Object, IListenableFuture
     {
-        private readonly ManualResetEventSlim _done = new ManualResetEventSlim();
-        private readonly System.Collections.Generic.List<(Java.Lang.IRunnable, IExecutor)> _listeners = new System.Collections.Generic.List<(Java.Lang.IRunnable, IExecutor)>();
-        private Java.Lang.Object _value;
+        private readonly Java.Lang.Object _value;
 
-        public void Set(Java.Lang.Object value)
+        public CompletedFuture(Java.Lang.Object value)
         {
-            (Java.Lang.IRunnable, IExecutor)[] listeners;
-            lock (_listeners)
-            {
-                _value = value;
-                _done.Set();
-                listeners = _listeners.ToArray();
-                _listeners.Clear();
-            }
-            foreach (var (listener, executor) in listeners)
-            {
-                executor.Execute(listener);
-            }
+            _value = value;
         }
 
-        public Java.Lang.Object Get()
-        {
-            _done.Wait();
-            return _value;
-        }
+        public Java.Lang.Object Get() => _value;
 
-        public void AddListener(Java.Lang.IRunnable listener, IExecutor executor)
-        {
-            lock (_listeners)
-            {
-                if (!_done.IsSet)
-                {
-                    _listeners.Add((listener, executor));
-                    return;
-                }
-            }
-            executor.Execute(listener);
-        }
+        public void AddListener(Java.Lang.IRunnable listener, IExecutor executor) => executor.Execute(listener);
     }
 }
 
@@ -188,60 +149,36 @@ namespace Java.IO
 
 namespace Java.Nio
 {
-    public abstract class Buffer : Java.Lang.Object
-    {
-        protected int _position;
-        protected int _limit;
-        protected readonly int _capacity;
-
-        protected Buffer(int capacity)
-        {
-            _capacity = capacity;
-            _limit = capacity;
-        }
-
-        public int Capacity() => _capacity;
-
-        public int Limit() => _limit;
-
-        public Buffer Clear()
-        {
-            _position = 0;
-            _limit = _capacity;
-            return this;
-        }
-    }
-
-    public sealed class ByteBuffer : Buffer
+    /// <summary>A buffer over a byte array, read from its position on.</summary>
+    public sealed class ByteBuffer : Java.Lang.Object
     {
         private readonly byte[] _array;
+        private int _position;
 
-        private ByteBuffer(byte[] array) : base(array.Length)
+        private ByteBuffer(byte[] array)
         {
             _array = array;
         }
 
         internal static ByteBuffer Wrap(byte[] array) => new ByteBuffer(array);
 
+        public int Capacity() => _array.Length;
+
+        public int Limit() => _array.Length;
+
+        public ByteBuffer Clear()
+        {
+            _position = 0;
+            return this;
+        }
+
         public ByteBuffer Get(byte[] dst) => Get(dst, 0, dst.Length);
 
-        /// <summary>Reads from the position on; more than what remains throws, as on Android.</summary>
         public ByteBuffer Get(byte[] dst, int offset, int length)
         {
-            if (length > _limit - _position)
-            {
-                throw new BufferUnderflowException();
-            }
             Array.Copy(_array, _position, dst, offset, length);
             _position += length;
             return this;
-        }
-    }
-
-    public class BufferUnderflowException : Java.Lang.Exception
-    {
-        public BufferUnderflowException() : base("Buffer underflow")
-        {
         }
     }
 }

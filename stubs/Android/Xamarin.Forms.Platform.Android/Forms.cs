@@ -18,8 +18,6 @@ namespace Xamarin.Forms
 {
     public static class Forms
     {
-        public static bool IsInitialized { get; private set; }
-
         /// <summary>
         /// Points Forms at the main thread and this platform, and registers the renderers and
         /// services the loaded assemblies export.
@@ -33,9 +31,7 @@ namespace Xamarin.Forms
             DependencyService.Register<ISystemResourcesProvider, ResourcesProvider>();
             DependencyService.Register<IDeserializer, Deserializer>();
             Registrar.Registered.Register(typeof(Entry), typeof(EntryRenderer));
-            Registrar.Registered.Register(typeof(Label), typeof(LabelRenderer));
             Registrar.RegisterAll(new[] { typeof(ExportRendererAttribute) });
-            IsInitialized = true;
         }
 
         private sealed class AndroidPlatformServices : IPlatformServices
@@ -66,19 +62,7 @@ namespace Xamarin.Forms
 
             public string GetHash(string input) => GetMD5Hash(input);
 
-            public string GetMD5Hash(string input)
-            {
-                using (var md5 = MD5.Create())
-                {
-                    var hash = md5.ComputeHash(Encoding.UTF8.GetBytes(input));
-                    var hex = new StringBuilder();
-                    foreach (var b in hash)
-                    {
-                        hex.Append(b.ToString("x2"));
-                    }
-                    return hex.ToString();
-                }
-            }
+            public string GetMD5Hash(string input) => Convert.ToHexString(MD5.HashData(Encoding.UTF8.GetBytes(input))).ToLowerInvariant();
 
             public Color GetNamedColor(string name) => Color.Default;
 
@@ -120,7 +104,7 @@ namespace Xamarin.Forms
 
             public void QuitApplication()
             {
-                ((global::Android.App.Application)global::Android.App.Application.Context).TopActivity?.FinishAffinity();
+                global::Android.App.Application.Current.TopActivity?.FinishAffinity();
             }
         }
 
@@ -189,7 +173,7 @@ namespace Xamarin.Forms
         private sealed class AppFilesStorage : IIsolatedStorageFile
         {
             private static string Full(string path) =>
-                Path.Combine(((global::Android.App.Application)global::Android.App.Application.Context).FilesDir, "IsolatedStorage", path);
+                Path.Combine(global::Android.App.Application.Current.FilesDir, "IsolatedStorage", path);
 
             public Task CreateDirectoryAsync(string path)
             {
@@ -212,7 +196,7 @@ namespace Xamarin.Forms
         /// <summary>Application.Properties, saved in the app's files folder.</summary>
         private sealed class Deserializer : IDeserializer
         {
-            private static string FilePath => Path.Combine(((global::Android.App.Application)global::Android.App.Application.Context).FilesDir, "PropertyStore.forms");
+            private static string FilePath => Path.Combine(global::Android.App.Application.Current.FilesDir, "PropertyStore.forms");
 
             public Task<IDictionary<string, object>> DeserializePropertiesAsync()
             {

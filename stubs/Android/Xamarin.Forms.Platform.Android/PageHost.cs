@@ -6,7 +6,6 @@ using System.Linq;
 using Android.App;
 using Android.OS;
 using Xamarin.Forms.Internals;
-using AApplication = Android.App.Application;
 
 namespace Xamarin.Forms.Platform.Android
 {
@@ -34,8 +33,6 @@ namespace Xamarin.Forms.Platform.Android
         }
 
         public static PageHost Current { get; private set; }
-
-        public Activity Activity => _activity;
 
         /// <summary>The shown pages, outermost first: the root (or the top modal page) down to the content page.</summary>
         public IReadOnlyList<Page> ShownPages => _shown;

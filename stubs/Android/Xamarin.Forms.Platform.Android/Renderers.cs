@@ -192,7 +192,6 @@ namespace Xamarin.Forms.Platform.Android
                 editText.EditorAction += OnEditorAction;
                 editText.FocusChange += OnFocusShowKeyboard;
             }
-            Control.Hint = Element.Placeholder;
             Control.Text = Element.Text;
         }
 
@@ -202,10 +201,6 @@ namespace Xamarin.Forms.Platform.Android
             if (e.PropertyName == Entry.TextProperty.PropertyName && Control.Text != (Element.Text ?? ""))
             {
                 Control.Text = Element.Text;
-            }
-            else if (e.PropertyName == Entry.PlaceholderProperty.PropertyName)
-            {
-                Control.Hint = Element.Placeholder;
             }
         }
 
@@ -226,7 +221,7 @@ namespace Xamarin.Forms.Platform.Android
         {
             if (e.HasFocus && HandleKeyboardOnFocus)
             {
-                ((global::Android.App.Application)global::Android.App.Application.Context).InputMethodManager.ShowSoftInput();
+                global::Android.App.Application.Current.InputMethodManager.ShowSoftInput();
             }
         }
 
@@ -242,34 +237,11 @@ namespace Xamarin.Forms.Platform.Android
         }
     }
 
-    /// <summary>Shows a Label's text in a TextView.</summary>
-    public class LabelRenderer : ViewRenderer<Label, TextView>
+    /// <summary>The base of a Label's renderer; nothing reads a label's native view, so it has none.</summary>
+    public class LabelRenderer : VisualElementRenderer<Label>
     {
         public LabelRenderer(Context context) : base(context)
         {
-        }
-
-        protected override void OnElementChanged(ElementChangedEventArgs<Label> e)
-        {
-            base.OnElementChanged(e);
-            if (e.NewElement == null)
-            {
-                return;
-            }
-            if (Control == null)
-            {
-                SetNativeControl(new TextView(Context));
-            }
-            Control.Text = Element.Text;
-        }
-
-        protected override void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e)
-        {
-            base.OnElementPropertyChanged(sender, e);
-            if (e.PropertyName == Label.TextProperty.PropertyName || e.PropertyName == Label.FormattedTextProperty.PropertyName)
-            {
-                Control.Text = Element.Text;
-            }
         }
     }
 
@@ -278,7 +250,7 @@ namespace Xamarin.Forms.Platform.Android
         /// <summary>The activity a view's context is, or the one on top when it is the application.</summary>
         public static global::Android.App.Activity GetActivity(this Context self)
         {
-            return self as global::Android.App.Activity ?? ((global::Android.App.Application)global::Android.App.Application.Context).TopActivity;
+            return self as global::Android.App.Activity ?? global::Android.App.Application.Current.TopActivity;
         }
     }
 }
