@@ -28,7 +28,7 @@ echo
 echo "Server stand-in: $url"
 echo "On the login page type: database DEMO, URL $url, then Next; user admin, password admin123, then Login."
 echo "  e.g.  type e1 DEMO | type e2 $url | tap Next | type e1 admin | type e2 admin123 | tap Login"
-echo "Commands: type, enter, tap, answer, scan, back, menu, home, open, show, help, quit."
+echo "Commands: type, enter, tap, answer, scan, photo, hold, back, menu, home, open, show, help, quit."
 echo
 data=${1:-$(mktemp -d -t velnovio-device.XXXXXX)}
 dotnet stubs/Android/Device/bin/Debug/net10.0/AndroidDevice.dll 007_velnovioMobileDroid/bin/Debug/net10.0/velnovio.Mobile.Droid.dll "$data"

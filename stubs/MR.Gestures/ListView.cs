@@ -26,16 +26,16 @@ namespace MR.Gestures
 
         /// <summary>
         /// For a host: a long press on the row of item, which selects the row; LongPressedCommand
-        /// gets the LongPressEventArgs.
+        /// gets LongPressedCommandParameter, or the LongPressEventArgs when none is set.
         /// </summary>
         public void RaiseLongPressed(object item)
         {
             SelectedItem = item;
 
-            var args = new LongPressEventArgs();
-            if (LongPressedCommand?.CanExecute(args) == true)
+            var parameter = LongPressedCommandParameter ?? new LongPressEventArgs();
+            if (LongPressedCommand?.CanExecute(parameter) == true)
             {
-                LongPressedCommand.Execute(args);
+                LongPressedCommand.Execute(parameter);
             }
         }
     }

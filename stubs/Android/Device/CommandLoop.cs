@@ -21,6 +21,8 @@ namespace AndroidDevice
     ///   tap TARGET         tap a button, field, list row, toolbar item, tab, switch, picker (its list opens as a dialog) or dialog button
     ///   answer TEXT        tap the open dialog's button or item showing TEXT
     ///   scan BARCODE       scan with the device's scanner (DataWedge)
+    ///   photo FILE         the next photo the camera takes or the gallery picks is FILE
+    ///   hold ROW           a long press on a list row
     ///   back               the Back key
     ///   menu               open or close the flyout menu
     ///   home               the Home key: the app goes to the background
@@ -90,6 +92,20 @@ namespace AndroidDevice
                     case "scan":
                         _handheld.Scan(rest);
                         break;
+                    case "photo":
+                        if (!File.Exists(rest))
+                        {
+                            throw new ArgumentException(rest == "" ? "photo needs a file" : "no file " + rest);
+                        }
+                        Plugin.Media.MediaImplementation.NextPhotoPath = Path.GetFullPath(rest);
+                        break;
+                    case "hold":
+                        if (rest == "")
+                        {
+                            throw new ArgumentException("hold needs a row");
+                        }
+                        _handheld.RunOnUiThread(() => Hold(Find(rest)));
+                        break;
                     case "back":
                         _handheld.RunOnUiThread(Back);
                         break;
@@ -113,7 +129,7 @@ namespace AndroidDevice
                         });
                         break;
                     case "help":
-                        _output.WriteLine("type TARGET TEXT | type TEXT | enter | tap TARGET | answer TEXT | scan BARCODE | back | menu | home | open | show | quit");
+                        _output.WriteLine("type TARGET TEXT | type TEXT | enter | tap TARGET | answer TEXT | scan BARCODE | photo FILE | hold ROW | back | menu | home | open | show | quit");
                         break;
                     default:
                         throw new ArgumentException("unknown command: " + verb + " (help lists them)");
@@ -271,6 +287,16 @@ namespace AndroidDevice
                 default:
                     throw new ArgumentException(target.Ref + " cannot be tapped");
             }
+        }
+
+        /// <summary>A long press on a row of a list that takes one: the row is selected and the list's LongPressedCommand runs.</summary>
+        private static void Hold(Screen.Target target)
+        {
+            if (!(target.Item is Cell cell && target.List is MR.Gestures.ListView list))
+            {
+                throw new ArgumentException(target.Ref + " is no row that takes a long press");
+            }
+            list.RaiseLongPressed(cell.BindingContext);
         }
 
         /// <summary>"type e1 text" when e1 names a field on the screen; else the whole text goes to the focused field.</summary>

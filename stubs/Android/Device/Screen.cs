@@ -281,6 +281,9 @@ namespace AndroidDevice
             {
                 case TextCell textCell:
                     return new[] { textCell.Text, textCell.Detail }.Where(t => !string.IsNullOrEmpty(t));
+                case ViewCell viewCell when viewCell.View is Image image:
+                    // A row that is one image shows the image's file name.
+                    return new[] { System.IO.Path.GetFileName((image.Source as UriImageSource)?.Uri.AbsolutePath ?? (image.Source as FileImageSource)?.File) };
                 case ViewCell viewCell when viewCell.View != null:
                     return Texts(viewCell.View);
                 default:

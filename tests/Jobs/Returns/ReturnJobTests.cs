@@ -5,7 +5,6 @@ using velnovio.Infrastructure.Common.Standard.Enums.Return;
 using velnovio.Mobile.Features.Return;
 using velnovio.Tests.Support;
 using VelnovioApi;
-using Xamarin.Forms;
 using Xunit;
 
 namespace velnovio.Tests.Jobs.Returns
@@ -137,25 +136,26 @@ namespace velnovio.Tests.Jobs.Returns
 
             var screen = app.Execute("tap Returns", "tap r1", "scan 4006381333931", "tap DEF", "tap Continue", "tap As new", "type e2 R-01", "tap Continue", "tap Attach images");
             Assert.Contains("No images available", screen);
-            // Nothing picked in the gallery: nothing added.
+            // Nothing picked in the gallery: nothing added; a photo that does not exist is not handed in.
             app.Execute("tap Open gallery");
+            Assert.Throws<ArgumentException>(() => app.Execute("photo " + photo + ".missing"));
+            app.Execute("tap Open camera");
             Assert.Empty(app.Store.Documents);
-            Plugin.Media.MediaImplementation.NextPhotoPath = photo;
-            app.Execute("tap Open gallery");
-            Plugin.Media.MediaImplementation.NextPhotoPath = photo;
-            app.Execute("tap ic_camera_white.png");
+            app.Execute("photo " + photo, "tap Open camera", "photo " + photo);
+            screen = app.Execute("tap ic_image_white.png");
             Assert.Equal(2, app.Store.Documents.Count);
             Assert.All(app.Store.Documents, d => Assert.Equal((1, (int)DocumentStorageDocumentType.ReturnImage, Convert.ToBase64String(System.IO.File.ReadAllBytes(photo))), (d.DomainObjectId, d.DocumentType, d.ContentBase64)));
             Assert.All(app.Store.Documents, d => Assert.Matches(@"^\d{17}_Return_1\.jpg$", d.FileName));
+            Assert.Contains("[r2] " + System.IO.Path.GetFileName(photo), screen);
 
-            var gallery = app.Ui(() => ((ContentPage)app.CurrentPage).FindByName<MR.Gestures.ListView>("galleryView"));
             var first = app.ViewModel<ReturnImageGalleryViewModel>().ImagesCollection[0];
-            app.Ui(() => gallery.RaiseLongPressed(first));
-            screen = app.Execute("answer No");
+            app.Execute("hold r1", "answer No");
             Assert.Equal(2, app.Store.Documents.Count);
-            app.Ui(() => gallery.RaiseLongPressed(first));
-            screen = app.Execute("answer Yes");
+            screen = app.Execute("hold r1", "answer Yes");
             Assert.Contains("The image was deleted.", screen);
+            Assert.Contains("[r1] ", screen);
+            Assert.DoesNotContain("[r2]", screen);
+            Assert.Throws<ArgumentException>(() => app.Execute("hold r2"));
             var kept = Assert.Single(app.Store.Documents);
             Assert.NotEqual(first.DocumentId, kept.Id.ToString());
 
