@@ -152,7 +152,7 @@ namespace GARVEVEX.Foundation.Camera.Core.Droid
 		{
 			// IsBusy blocks a second capture until the listener reports it finished; in Scan mode
 			// this is a no-op.
-			if (!IsBusy && VerifyMode(CameraMode.Photo))
+			if (!IsBusy && imageCapture != null && VerifyMode(CameraMode.Photo))
 			{
 				IsBusy = true;
 				imageCapture?.TakePicture(ContextCompat.GetMainExecutor(context), ImageCaptureListener);
@@ -214,7 +214,7 @@ namespace GARVEVEX.Foundation.Camera.Core.Droid
 					EnableTorch(true);
 					return;
 				}
-				else if(flashMode == CameraFlashMode.Off)
+				else
 				{
 					EnableTorch(false);
 				}
