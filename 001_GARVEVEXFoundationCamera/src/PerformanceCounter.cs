@@ -31,7 +31,7 @@ namespace GARVEVEX.Foundation.Camera
         };
         /// <summary>
         /// Only the dictionaries are concurrent; the inner List&lt;double&gt; instances are plain
-        /// lists, so adding and reading on different threads share one list.
+        /// lists, so each is locked while it is added to, read or cleared.
         /// </summary>
         static ConcurrentDictionary<KeyMetric, List<double>> keyMetrics = new ConcurrentDictionary<KeyMetric, List<double>>(
             EnumUtil.GetValues<KeyMetric>().Select(k => new KeyValuePair<KeyMetric, List<double>>(k, new List<double>())));
@@ -112,8 +112,8 @@ namespace GARVEVEX.Foundation.Camera
         /// <param name="value">The time spent in ms</param>
         public static void AddTimeToCustomMetric(string key, double value) {
             // Values are stored as given, without the two-decimal rounding applied to key metrics.
-            if (!customMetrics.ContainsKey(key)) return;
-            customMetrics[key].Add(value);
+            if (!customMetrics.TryGetValue(key, out List<double> list)) return;
+            lock (list) list.Add(value);
         }
 
         /// <summary>
@@ -137,7 +137,7 @@ namespace GARVEVEX.Foundation.Camera
         /// <returns>The list of time data added to the particular metric.</returns>
         public static List<double> GetCustomMetricRange(string key, int datasetLimit) {
             List<double> ds = GetCustomMetric(key);
-            if (ds != null) {
+            if (ds != null) lock (ds) {
                 // Takes the oldest entries from the start of the list, not the most recent; a
                 // limit of 10 on 4 values gives all 4. A negative limit makes GetRange throw.
                 int dataLimit = datasetLimit > ds.Count ? ds.Count : datasetLimit;
@@ -155,8 +155,8 @@ namespace GARVEVEX.Foundation.Camera
             List<double> ds = GetCustomMetric(key);
             // Zero covers both a missing metric and one with no data, so callers cannot tell them
             // apart.
-            if (ds == null || ds.Count == 0) return 0;
-            return ds.Average();
+            if (ds == null) return 0;
+            lock (ds) return ds.Count == 0 ? 0 : ds.Average();
         }
 
         /// <summary>
@@ -241,7 +241,7 @@ namespace GARVEVEX.Foundation.Camera
             {
                 // Example: 12.345 is stored as 12.35, and 12.344 as 12.34.
                 value = Math.Round(value, 2, MidpointRounding.AwayFromZero); // Round time value to decimal point 2.
-                keyMetrics[key].Add(value); // Add to the key metric list.
+                lock (keyMetrics[key]) keyMetrics[key].Add(value); // Add to the key metric list.
             }
         }
 
@@ -252,7 +252,7 @@ namespace GARVEVEX.Foundation.Camera
         /// <returns>The list of time data added to the particular metric.</returns>
         public static List<double> GetKeyMetric(KeyMetric key) {
             // Returns a copy, unlike GetCustomMetric, so callers cannot change stored data.
-            return keyMetrics[key].ToList();
+            lock (keyMetrics[key]) return keyMetrics[key].ToList();
         }
 
         /// <summary>
@@ -263,9 +263,11 @@ namespace GARVEVEX.Foundation.Camera
         /// <returns>The list of time data added to the particular metric.</returns>
         public static List<double> GetKeyMetricRange(KeyMetric key, int dataLimit) {
             List<double> ds = keyMetrics[key];
-            int limit = ds.Count < dataLimit ? ds.Count : dataLimit;
-            // Returns a copy of the first entries; a negative limit throws.
-            return ds.GetRange(0, limit);
+            lock (ds) {
+                int limit = ds.Count < dataLimit ? ds.Count : dataLimit;
+                // Returns a copy of the first entries; a negative limit throws.
+                return ds.GetRange(0, limit);
+            }
         }
 
         /// <summary>
@@ -286,11 +288,13 @@ namespace GARVEVEX.Foundation.Camera
         /// <returns>The average time from the specified metric.</returns>
         public static double GetKeyMetricAverageRange(KeyMetric key, int dataLimit) {
             List<double> ds = keyMetrics[key];
-            // Avoids Average throwing on an empty list.
-            if (ds.Count == 0) return 0;
+            lock (ds) {
+                // Avoids Average throwing on an empty list.
+                if (ds.Count == 0) return 0;
 
-            dataLimit = ds.Count < dataLimit ? ds.Count : dataLimit;
-            return ds.GetRange(0, dataLimit).Average();
+                dataLimit = ds.Count < dataLimit ? ds.Count : dataLimit;
+                return ds.GetRange(0, dataLimit).Average();
+            }
         }
 
         /// <summary>
@@ -348,7 +352,7 @@ namespace GARVEVEX.Foundation.Camera
             // created again.
             foreach (KeyValuePair<KeyMetric, List<double>> metric in keyMetrics)
             {
-                metric.Value.Clear();
+                lock (metric.Value) metric.Value.Clear();
             }
         }
     }
