@@ -32,6 +32,7 @@ namespace GARVEVEX.Foundation.Camera.Scanner.Droid
         public void Analyze(IImageProxy image)
         {
             string pcid = string.Empty;
+            bool closed = false;
 
             try
             {
@@ -65,6 +66,7 @@ namespace GARVEVEX.Foundation.Camera.Scanner.Droid
                     // Subscribers run only after the close, so a slow decode does not hold the
                     // camera image.
                     image?.Close();
+                    closed = true;
                     PerformanceCounter.AddTimeToKeyMetric(PerformanceCounter.KeyMetric.ScannerImageClosedTime, PerformanceCounter.Stop(pcid).TotalMilliseconds);
 
                     OnFrameReady?.Invoke(data, imageSize, rotation, cropRect);
@@ -72,6 +74,11 @@ namespace GARVEVEX.Foundation.Camera.Scanner.Droid
             }
             catch (Exception ex)
             {
+                if (!closed)
+                {
+                    image?.Close();
+                }
+
                 PerformanceCounter.Stop(pcid);
 
                 Log.Warning("Image Manip Error", ex.Message);
