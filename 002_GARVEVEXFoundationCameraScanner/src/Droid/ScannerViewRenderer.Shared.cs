@@ -119,8 +119,21 @@ namespace GARVEVEX.Foundation.Camera.Scanner.Droid
                     return;
                 }
 
-                // The data holds only the Y plane, but it is wrapped as NV21 for the JPEG encoder.
-                YuvImage yuvImage = new YuvImage(data, ImageFormatType.Nv21, imageSize.Width, imageSize.Height, null); //  NV21 => {ImageFormat.NV21, 17}
+                // The data may hold only the Y plane, so neutral chroma is appended before it is
+                // wrapped as NV21 for the JPEG encoder.
+                int frameSize = imageSize.Width * imageSize.Height;
+                int nv21Size = frameSize + ((imageSize.Width + 1) / 2) * ((imageSize.Height + 1) / 2) * 2;
+                byte[] nv21 = data;
+                if (data.Length < nv21Size)
+                {
+                    nv21 = new byte[nv21Size];
+                    Array.Copy(data, nv21, Math.Min(data.Length, frameSize));
+                    for (int i = frameSize; i < nv21Size; i++)
+                    {
+                        nv21[i] = 128;
+                    }
+                }
+                YuvImage yuvImage = new YuvImage(nv21, ImageFormatType.Nv21, imageSize.Width, imageSize.Height, null); //  NV21 => {ImageFormat.NV21, 17}
 
                 MemoryStream stream = new MemoryStream();
                 yuvImage.CompressToJpeg(cropRect, 100, stream);
@@ -136,7 +149,12 @@ namespace GARVEVEX.Foundation.Camera.Scanner.Droid
                     Matrix matrix = new Matrix();
                     matrix.PostRotate(rotation);
 
+                    Bitmap decoded = original;
                     original = Bitmap.CreateBitmap(original, 0, 0, original.Width, original.Height, matrix, true);
+                    if (decoded != original)
+                    {
+                        decoded.Recycle();
+                    }
                     stream = new MemoryStream();
                     original.Compress(Bitmap.CompressFormat.Jpeg, 100, stream);
                     original.Recycle();
