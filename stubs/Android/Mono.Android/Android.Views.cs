@@ -306,6 +306,11 @@ namespace Android.Views
         public static MotionEvent Obtain(long downTime, long eventTime, MotionEventActions action, float x, float y, MetaKeyStates metaState) => new MotionEvent(action, x);
 
         public float GetX() => _x;
+
+        // Obtain makes a new event each time (no pool), so there is nothing to hand back.
+        public void Recycle()
+        {
+        }
     }
 
     public enum MotionEventActions

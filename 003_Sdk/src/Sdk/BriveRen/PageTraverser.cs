@@ -192,8 +192,10 @@ namespace Sdk.BriveRen
                         // this code require MotionEvent
                         MotionEvent event_ = MotionEvent.Obtain(timestamp, timestamp, MotionEventActions.Down, 0, 0, MetaKeyStates.None);
                         alsatoEffect.TargetView.TouchDelegate.OnTouchEvent(event_);
+                        event_.Recycle();
                         MotionEvent event_2 = MotionEvent.Obtain(timestamp, timestamp, MotionEventActions.Up, 0, 0, MetaKeyStates.None);
                         alsatoEffect.TargetView.TouchDelegate.OnTouchEvent(event_2);
+                        event_2.Recycle();
 
                     }
                 }
