@@ -210,7 +210,7 @@ namespace velnovio.Infrastructure.Common.Standard.Api
                 properties
                     .Where(x =>
                             x.TypeInfo.IsValueType &&
-                            Activator.CreateInstance(x.Type) != x.Value)
+                            !Equals(Activator.CreateInstance(x.Type), x.Value))
                     .Select(x => ToUriValue(x.Name, x.Value))
                     .ToList();
 
@@ -282,6 +282,16 @@ namespace velnovio.Infrastructure.Common.Standard.Api
                     yield return typeInfo.IsGenericTypeDefinition
                         ? typeInfo.GenericTypeParameters[0]
                         : typeInfo.GenericTypeArguments[0];
+                }
+            }
+            else if (typeInfo.AsType() != typeof(string))
+            {
+                foreach (var implemented in typeInfo.ImplementedInterfaces)
+                {
+                    foreach (var type in GetEnumerableTypes(implemented.GetTypeInfo()))
+                    {
+                        yield return type;
+                    }
                 }
             }
         }
