@@ -17,7 +17,7 @@ namespace velnovio.Infrastructure.Common.Standard.Caching
 			// A faulted entry is replaced on the next call, not at the moment it fails.
 			if (task.IsCanceled || task.IsFaulted)
 			{
-				task = Cache.AddOrUpdate(key, k => taskFactory(), (k, oldValue) => taskFactory());
+				task = Cache.AddOrUpdate(key, k => taskFactory(), (k, oldValue) => oldValue.IsCanceled || oldValue.IsFaulted ? taskFactory() : oldValue);
 			}
 
 			return task;
