@@ -12,8 +12,7 @@ namespace velnovio.Infrastructure.Common.Standard.Dtos.Core
         public DateTime PickedTime { get; set; }
 
         /// <summary>
-        /// Adds the time comparison to the name comparison, so results of opposite sign cancel: an
-        /// earlier time with a later name gives -1 + 1 = 0.
+        /// Compares the time first and falls back to the name only when the times are equal.
         /// </summary>
         public int CompareTo(object obj)
         {
@@ -23,8 +22,9 @@ namespace velnovio.Infrastructure.Common.Standard.Dtos.Core
                 throw new InvalidOperationException();
             }
 
-            // A null UserName on this instance throws NullReferenceException.
-            return PickedTime.CompareTo(pickedItem.PickedTime) + UserName.CompareTo(pickedItem.UserName);
+            // When the times are equal, a null UserName on this instance throws NullReferenceException.
+            int byTime = PickedTime.CompareTo(pickedItem.PickedTime);
+            return byTime != 0 ? byTime : UserName.CompareTo(pickedItem.UserName);
         }
     }
 }
