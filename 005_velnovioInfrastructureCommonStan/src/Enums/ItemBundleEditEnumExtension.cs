@@ -28,11 +28,11 @@ namespace velnovio.Infrastructure.Common.Standard.Enums
         }
 
         /// <summary>
-        /// Only NoPermission blocks deleting, so NotToBundle and NoDeleting still return true here.
+        /// NoPermission and NoDeleting block deleting, so only Ok and NotToBundle return true here.
         /// </summary>
         public static bool CanUserDelete(this EditItemBundleEnum value)
         {
-            return value != EditItemBundleEnum.NoPermission;
+            return value != EditItemBundleEnum.NoPermission && value != EditItemBundleEnum.NoDeleting;
         }
 
         /// <summary>
