@@ -81,10 +81,9 @@ namespace velnovio.Mobile.Config
                     {
                         // Value prefers the barcode of the resolved type marked IsDefault, else
                         // the first barcode of that type. FirstOrDefault on a reference element
-                        // returns null when nothing matches, so reading .Value throws before ?? is
-                        // reached; ?? only falls back when a default barcode exists but its own
-                        // Value is null.
-                        dest.Value = src.Barcodes.FirstOrDefault(b => b.Type == dest.Type && b.IsDefault).Value ?? src.Barcodes.FirstOrDefault(b => b.Type == dest.Type).Value;
+                        // returns null when nothing matches, so .Value is read with ?. and ??
+                        // falls back when no default barcode exists or its own Value is null.
+                        dest.Value = src.Barcodes.FirstOrDefault(b => b.Type == dest.Type && b.IsDefault)?.Value ?? src.Barcodes.FirstOrDefault(b => b.Type == dest.Type)?.Value;
                     });
 
                 // Only Type flows back to the DTO; everything else is ignored so mapping a display
@@ -108,9 +107,9 @@ namespace velnovio.Mobile.Config
                     .AfterMap((src, dest) =>
                     {
                         // Same rule as the ItemInfoDto map, applied to the barcodes of the line's
-                        // Item. Item must be non-null, and the same null-reference case applies
-                        // when no barcode of the resolved type exists.
-                        dest.Value = src.Item.Barcodes.FirstOrDefault(b => b.Type == dest.Type && b.IsDefault).Value ?? src.Item.Barcodes.FirstOrDefault(b => b.Type == dest.Type).Value;
+                        // Item. Item must be non-null; Value stays null when no barcode of the
+                        // resolved type exists.
+                        dest.Value = src.Item.Barcodes.FirstOrDefault(b => b.Type == dest.Type && b.IsDefault)?.Value ?? src.Item.Barcodes.FirstOrDefault(b => b.Type == dest.Type)?.Value;
                     });
 
                 CreateMap<IMapToScannedItemModel, ScannedItemModel>()

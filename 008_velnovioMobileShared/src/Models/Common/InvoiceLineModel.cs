@@ -15,10 +15,9 @@ namespace velnovio.MobileShared.Models.Common
         public ItemInfoDto Item { get; set; }
         public string SerialNumber { get; set; }
         /// <summary>
-        /// Prefers the default barcode and falls back to the first one; Item.Barcodes must hold at
-        /// least one entry, because .Value is read straight off FirstOrDefault.
+        /// Prefers the default barcode and falls back to the first one; null when there is none.
         /// </summary>
-        public string Barcode => Item.Barcodes.FirstOrDefault(x => x.IsDefault).Value ?? Item.Barcodes.FirstOrDefault().Value;
+        public string Barcode => Item.Barcodes.FirstOrDefault(x => x.IsDefault)?.Value ?? Item.Barcodes.FirstOrDefault()?.Value;
         public ItemCodeDisplayModel ItemCodeDisplay { get; set; }
         public string ItemNumberInternal => Item.ItemNumberInternal;
         public string ItemNumberSupplier => Item.ItemNumberSupplier;
