@@ -12,7 +12,7 @@ namespace velnovio.Mobile.Controls
     public partial class SuggestedBinsControl : StackLayout
     {
         public static readonly BindableProperty IsBinSuggestionsVisibleProperty = 
-            BindableProperty.Create(nameof(IsBinSuggestionsVisible), typeof(bool), typeof(bool), true);
+            BindableProperty.Create(nameof(IsBinSuggestionsVisible), typeof(bool), typeof(SuggestedBinsControl), true);
         public bool IsBinSuggestionsVisible
         {
             get => (bool)GetValue(IsBinSuggestionsVisibleProperty);
