@@ -121,6 +121,7 @@ namespace velnovio.Mobile.Core.Mvvm
             // Subscribing on appearing and unsubscribing on disappearing keeps the static
             // Connectivity event from holding hidden pages alive.
             Connectivity.ConnectivityChanged += ConnectivityChangedEvent;
+            IsNoConnectionIndicatorVisible = Connectivity.NetworkAccess != NetworkAccess.Internet;
         }
 
         protected override void OnDisappearing()
