@@ -17,6 +17,7 @@ namespace velnovio.Mobile.Features.Common.Base
         where TModel : class
     {
         private ObservableCollection<ToolbarItem> _toolbarItems;
+        private bool _toolbarInitialized;
 
         protected ToolbarProcessViewModelBase(ICoreMobileServicesFactory coreFactory) : base(coreFactory)
         {
@@ -38,9 +39,21 @@ namespace velnovio.Mobile.Features.Common.Base
         {
             // Items are built only on the first call; after returning from a pushed page the same
             // collection is kept and only its command states are refreshed.
-            if (_toolbarItems == null)
+            if (!_toolbarInitialized)
             {
-                _toolbarItems = GetToolbarItems();
+                _toolbarInitialized = true;
+                var items = GetToolbarItems();
+                if (_toolbarItems != null && items != null)
+                {
+                    foreach (var extra in _toolbarItems)
+                    {
+                        if (!items.Any(x => x.Text == extra.Text && x.Command == extra.Command && x.Order == extra.Order))
+                        {
+                            items.Add(extra);
+                        }
+                    }
+                }
+                _toolbarItems = items;
                 ToolbarItems = _toolbarItems;
             }
             else
@@ -56,8 +69,8 @@ namespace velnovio.Mobile.Features.Common.Base
 
         public void AddAdditionalToolbarItem(ToolbarItem toolbarItem)
         {
-            // May run before Init, so the collection is created here; GetToolbarItems later is
-            // skipped because the field is no longer null.
+            // May run before Init, so the collection is created here; its items are merged into
+            // the result of GetToolbarItems later.
             if (_toolbarItems == null)
             {
                 _toolbarItems = new ObservableCollection<ToolbarItem>();
