@@ -46,8 +46,11 @@ namespace velnovio.Mobile.Features.Common.Picklist
         {
             Task.Delay(50).ContinueWith(t =>
             {
-                BoxTo.Focus();
-                BoxTo.PropertyChanged -= BoxToChanged;
+                Device.BeginInvokeOnMainThread(() =>
+                {
+                    BoxTo.Focus();
+                    BoxTo.PropertyChanged -= BoxToChanged;
+                });
             });
         }
     }
