@@ -112,8 +112,13 @@ namespace velnovio.Mobile.Features.Common.Picklist
         {
             string locationCode = _appSettings.Value.LocationCode;
             
-            // BoxFrom.Value and NeededBoxes.Value throw if either is null, since this command has
-            // no CanExecute guard.
+            // This command has no CanExecute guard, so nothing is done while BoxFrom or
+            // NeededBoxes is null.
+            if (!BoxFrom.HasValue || !NeededBoxes.HasValue)
+            {
+                return;
+            }
+            
             CheckBoxRangeResultDto model = await _picklistServiceClient.Value.CheckBoxRange(NeededBoxes.Value, BoxFrom.Value, locationCode, false, null, ProcessModel.GetPicklistId());
             
             // Setting BoxTo through the property also raises change notification and refreshes
