@@ -355,9 +355,14 @@ namespace velnovio.Mobile.Features.Common.Picklist
         
         public async Task ReportStockShortage()
         {
-            // Bin.Id.Value throws if the current item has no bin id. Unlike delete, this path has
-            // no guard.
-            var stockShortageModel = new StockShortageModel { ItemId = ProcessModel.Picklist.CurrentItem.ItemInfo.Id, BinId = ProcessModel.Picklist.CurrentItem.Bin.Id.Value, PicklistId = ProcessModel.Picklist.Id };
+            // As in delete, without a bin id the generic API error is shown instead.
+            var binId = ProcessModel.Picklist.CurrentItem.Bin?.Id;
+            if (!binId.HasValue)
+            {
+                await Core.Alerts.WarningOk(VelnovioMobileResource.General_ApiError);
+                return;
+            }
+            var stockShortageModel = new StockShortageModel { ItemId = ProcessModel.Picklist.CurrentItem.ItemInfo.Id, BinId = binId.Value, PicklistId = ProcessModel.Picklist.Id };
             var response = await _stockShortageService.Value.CreateStockShortage(stockShortageModel);
 
             // The exact type check means subclasses of the pick-to-box view model do not get the
@@ -404,9 +409,8 @@ namespace velnovio.Mobile.Features.Common.Picklist
 
         protected async Task GoToNextItemAsync(bool removeCurrentItem = false)
         {
-            // The last item is found by item id, not by position. If the same item appears twice,
-            // the first match decides, so a duplicate later in the list is not seen as the end.
-            var lastItem = ProcessModel.Picklist.Items.ToList().FindIndex(x => x.ItemInfo.Id == ProcessModel.Picklist.CurrentItem.ItemInfo.Id) == ProcessModel.Picklist.Items.Count - 1;
+            // The last item is found by the position of the current entry in the list.
+            var lastItem = ProcessModel.Picklist.Items.ToList().IndexOf(ProcessModel.Picklist.CurrentItem) == ProcessModel.Picklist.Items.Count - 1;
             var picklistNavigation = new PicklistNavigation(Core, ProcessModel.Picklist);
             await picklistNavigation.GoToNextItem(removeCurrentItem, true, lastItem);
             ResetModel();
