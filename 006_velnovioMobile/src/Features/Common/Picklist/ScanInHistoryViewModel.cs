@@ -1,5 +1,6 @@
 using velnovio.Infrastructure.Common.Standard.Dtos.ScanIn;
 using velnovio.Mobile.Core.Mvvm;
+using velnovio.Mobile.Helpers;
 using velnovio.Mobile.Interfaces.Core.Services;
 using velnovio.MobileShared.Core;
 using velnovio.MobileShared.ServiceClient.Interfaces;
@@ -45,7 +46,15 @@ namespace velnovio.Mobile.Features.Common.Picklist
         /// </summary>
         public async void GetScanInHistory() 
         {
-            Items = await _itemStockServiceClient.Value.GetScanInHistory();
+            try
+            {
+                Items = await _itemStockServiceClient.Value.GetScanInHistory();
+            }
+            catch (Exception ex)
+            {
+                // Items keeps its current value, so the empty state stays shown under the error.
+                await PopupHelper.ErrorOk(ex.Message);
+            }
         } 
 
         public List<ScanInHistoryDto> Items 
