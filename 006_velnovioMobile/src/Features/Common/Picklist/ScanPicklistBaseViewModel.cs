@@ -220,9 +220,9 @@ namespace velnovio.Mobile.Features.Common.Picklist
 
             // picklistMatch can be null when the bin's document is not among ActivePicklists or
             // the scan-in path found no picklist match; the empty-detail check above does not rule
-            // this out.
-            _isOneScanShipping = picklistMatch.OneScanShipping.GetValueOrDefault(false);
-            _isBoxPhysicallyFullEnabled = picklistMatch.IsBoxPhysicallyFullEnabled;
+            // this out, so without a match both flags stay off.
+            _isOneScanShipping = picklistMatch?.OneScanShipping ?? false;
+            _isBoxPhysicallyFullEnabled = picklistMatch?.IsBoxPhysicallyFullEnabled ?? false;
             return null;
         }
 
@@ -336,7 +336,11 @@ namespace velnovio.Mobile.Features.Common.Picklist
 
                 ActivePicklists.AddRange(activePicklistList);
             }
-            Device.BeginInvokeOnMainThread(() => IsRefreshing = false);
+            Device.BeginInvokeOnMainThread(() =>
+            {
+                IsRefreshing = false;
+                RaisePropertyChanged(nameof(IsActivePicklistEmpty));
+            });
             IsInitialLoad = false;
             RaisePropertyChanged(nameof(IsActivePicklistEmpty));
         }
