@@ -216,9 +216,8 @@ namespace velnovio.Mobile.Features.Common.Picklist
             AvailableBins.Clear();
             if (availableBinsTask != null)
             {
-                // The selectable list takes the first 10 raw results without the filters applied
-                // to the grouped list.
-                foreach (BinModel bin in availableBinsTask.Take(10))
+                // The selectable list holds the same filtered bins as the grouped list.
+                foreach (BinModel bin in selectedLocationBins)
                 {
                     AvailableBins.Add(bin);
                 }
