@@ -127,7 +127,8 @@ namespace velnovio.Tests.Jobs.Picklist
             using var app = AppSession.Start();
             app.LoginBehindLicenceCheck();
 
-            // Bin A-01-01 is short of drills; B-01-02, later on the walk, holds 5.
+            // Bin A-01-01 has run out of drills; B-01-02, later on the walk, holds 5.
+            app.Store.Stock.RemoveAll(s => (s.BinId, s.ItemId) == (1, 1));
             var screen = app.Execute("tap Pick to box", "tap 501", "tap Report stock shortage", "tap Pick from another bin");
             Assert.Contains("Needed quantity: 1", screen);
             screen = app.Execute("tap s1", "tap Continue");
