@@ -37,7 +37,7 @@ namespace velnovio.Mobile.Features.Delivery
                 await CoreMethods.PushPageModel<OnDemandDeliveryEnterBinViewModel>(ProcessModel, false, true);
         }
 
-        public override bool CanContinue(object param) => !ProcessModel.ItemInfo.BatchNumber.IsRequiredAndEmpty && !ProcessModel.ItemInfo.BestBeforeDate.IsRequiredAndEmpty;
+        public override bool CanContinue(object param) => !ProcessModel.ItemInfo.BatchNumber.IsRequiredAndEmpty && !(ProcessModel.ItemInfo.BestBeforeDate?.IsRequiredAndEmpty ?? false);
         
         public string BatchNumber
         {
