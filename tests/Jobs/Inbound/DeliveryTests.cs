@@ -18,9 +18,14 @@ namespace velnovio.Tests.Jobs.Inbound
             var screen = app.Execute("tap Delivery", "type DeliveryDocument 9002", "tap Continue");
             Assert.Contains("Only new deliveries can be opened.", screen);
 
+            // The LED bulb is not on the delivery: cancelled, the drill scanned next is the drill.
             screen = app.Execute("answer OK", "type DeliveryDocument 9001", "tap Continue",
-                "type Quantity 3", "enter", "scan 4006381333931",
-                "type Quantity 20", "enter", "scan 4001000000089");
+                "type Quantity 1", "enter", "scan 4006381333931",
+                "type Quantity 2", "enter", "scan 036000291452");
+            Assert.Contains("This item is not in the delivery.", screen);
+            screen = app.Execute("answer Cancel", "scan 4006381333931");
+            Assert.Contains("3\nScanned items", screen);
+            screen = app.Execute("type Quantity 20", "enter", "scan 4001000000089");
             Assert.Contains("23\nScanned items", screen);
 
             screen = app.Execute("tap BinOrEan", "scan A-01-01", "answer Continue");

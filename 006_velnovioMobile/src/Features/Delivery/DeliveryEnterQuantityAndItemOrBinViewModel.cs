@@ -200,7 +200,7 @@ namespace velnovio.Mobile.Features.Delivery
 
             // The item lookup is skipped when the same code is scanned again, and the previous
             // item info is reused.
-            if (_scannedItemCode != _previousScannedItemcode)
+            if (_scannedItemCode != _previousScannedItemcode || _scannedItemInfo == null)
             {
                 _scannedItemInfo = await _itemsServiceClient.Value.GetItemInfo(ScannedBarcode, _appSettings.LocationCode, ProcessModel.DeliveryDetail.SupplierId, true);
                 // A ValidationResult with no message is returned when the item is unknown.
@@ -208,6 +208,7 @@ namespace velnovio.Mobile.Features.Delivery
                 var qtyDiff = GetQuantityDifferenceForDeliveryLine(_scannedItemInfo.Id);
                 // The remaining open quantity is sent, never less than 0.
                 ProcessModel.ItemSpecialInfo = await _itemsServiceClient.Value.GetSpecialInfo(_scannedItemInfo.Id, _appSettings.LocationCode, qtyDiff < 0 ? 0 : qtyDiff);
+                _previousScannedItemcode = _scannedItemCode;
             }
             // This step also fills in special info when a repeated scan reused an item that has
             // none.
