@@ -128,7 +128,7 @@ namespace velnovio.Mobile.Features.Delivery
             // attempt does not add this entry a second time.
             if (result == null)
             {
-                var error = new ValidationResult(VelnovioMobileResource.General_BinNotExist);
+                var error = new ValidationResult(string.Format(VelnovioMobileResource.Delivery_PutToStockFailed, itemCount));
                 ProcessModel.ScannedItems.Clear();
                 return error;
             }
@@ -179,7 +179,7 @@ namespace velnovio.Mobile.Features.Delivery
             // After the removal above, First() may already be the next entry. When the entry was
             // only partly used, its remaining quantity is reduced. For example, 5 available and 3
             // entered leaves 2, so the same class comes up again on the next pass.
-            if (ProcessModel.ItemSpecialInfo.Any() && _currentItemSpecialInfo.Quantity > Quantity)
+            else if (ProcessModel.ItemSpecialInfo.Any() && _currentItemSpecialInfo.Quantity > Quantity)
             {
                 (ProcessModel.ItemSpecialInfo.First() as ItemSpecialInfoDto).Quantity -= Quantity;
             }
