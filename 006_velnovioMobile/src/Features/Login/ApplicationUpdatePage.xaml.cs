@@ -105,15 +105,15 @@ namespace velnovio.Mobile.Features.Login
                 // create writable download file
                 var file = await _applicationUpdateService.CreateDownloadFileAsync();
                 if (file == null)
-                    await PopupHelper.ErrorOk("Error creating download file!");
+                    await Device.InvokeOnMainThreadAsync(() => PopupHelper.ErrorOk("Error creating download file!"));
                 else if (await _applicationUpdateService.DownloadAsync(file))
                     _applicationUpdateService.StartUpdate(file.Path);
                 else if (!_cancellationToken.Token.IsCancellationRequested)
-                    await PopupHelper.ErrorOk(VelnovioMobileResource.Update_Alert_UpdateFailed);
+                    await Device.InvokeOnMainThreadAsync(() => PopupHelper.ErrorOk(VelnovioMobileResource.Update_Alert_UpdateFailed));
 
                 // Reached after success, failure and cancel alike, so the modal page is closed in
                 // every non-downgrade path once the download attempt ends.
-                await Navigation.PopModalAsync();
+                await Device.InvokeOnMainThreadAsync(() => Navigation.PopModalAsync());
             }, _cancellationToken.Token);
         }
 
