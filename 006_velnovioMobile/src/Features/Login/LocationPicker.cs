@@ -22,6 +22,7 @@ namespace velnovio.Mobile.Features.Login
         private readonly IAppSettings _appSettings;
         private string _locationCode;
         private Picker _picker;
+        private bool _locationsLoaded;
 
         public LocationPicker(ILocationsServiceClient locationsServiceClient, IAuthenticationService authService, IAppSettings appSettings)
         {
@@ -123,6 +124,12 @@ namespace velnovio.Mobile.Features.Login
         protected override async void OnAppearing()
         {
             base.OnAppearing();
+
+            if (_locationsLoaded)
+            {
+                return;
+            }
+            _locationsLoaded = true;
 
             // The busy indicator stays up until the server returns. The picker is filled only
             // after that.
