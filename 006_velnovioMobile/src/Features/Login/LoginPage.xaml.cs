@@ -238,7 +238,7 @@ namespace velnovio.Mobile.Features.Login
 			// if client id is required, focus the client id field.
 			if (string.IsNullOrEmpty(ClientIdEntry.Text))
 			{
-				ClientIdEntry.Focus();
+				GoToDatabaseCredentials();
 				return;
 			}
 
