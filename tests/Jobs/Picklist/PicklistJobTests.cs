@@ -20,7 +20,7 @@ namespace velnovio.Tests.Jobs.Picklist
             // T-002 holds picklist 502's goods, so picking goes into the free T-001.
             var screen = app.Execute("tap Picklist", "tap 501", "scan T-002");
             Assert.Contains("The transport bin is in use by picklist 502.", screen);
-            app.Execute("answer OK", "scan T-001");
+            app.Execute("answer OK", "scan T-001", "back", "scan T-001");
             screen = app.Execute("scan 96385074");
             Assert.Contains("The code 96385074 does not match the item.", screen);
             app.Execute("answer OK", "scan 4006381333931", "scan 96385074");
@@ -32,8 +32,9 @@ namespace velnovio.Tests.Jobs.Picklist
             Assert.All(lines, l => Assert.Equal((10, "admin"), (l.BinId.Value, l.PickedBy)));
             Assert.Equal(3, app.Store.StockOf(10).Sum(s => s.Quantity));
             Assert.Equal((11, 38), (app.Store.QuantityInBin(1, 1), app.Store.QuantityInBin(1, 2)));
-            // A pick event for each item shown to pick: the drill, the screws, the LED bulb.
-            Assert.Equal(new[] { "INT-1001", "INT-1002", "INT-1003" }, app.Store.PublishedMessages.Select(m => (string)Newtonsoft.Json.Linq.JObject.Parse(m.Body)["Data"]["ItemNrInt"]));
+            // A pick event for each item shown to pick: the drill (twice, as the scan page opened
+            // twice), the screws, the LED bulb; the page left behind sends none.
+            Assert.Equal(new[] { "INT-1001", "INT-1001", "INT-1002", "INT-1003" }, app.Store.PublishedMessages.Select(m => (string)Newtonsoft.Json.Linq.JObject.Parse(m.Body)["Data"]["ItemNrInt"]));
         }
 
         [Fact]

@@ -38,6 +38,7 @@ namespace velnovio.Mobile.Features.PickToBox
 		private readonly Lazy<IVelnovioSettingsService> _velnovioSettingsService;
 		private readonly Lazy<ICustomerOrderServiceClient> _customerOrderServiceClient;
 		private InputActionEnum? _scannedAction;
+		private static Action _detachPicklistHandlers;
 		public PickToBoxScanBarcodeWithItemInfoPicklistViewModel(ICoreMobileServicesFactory coreFactory,Lazy<IVelnovioSettingsService> velnovioSettingsService, Lazy<IPicklistService> picklistService, Lazy<IPicklistServiceClient> picklistServiceClient, Lazy<IItemService> itemService,
 			Lazy<IStockShortageService> stockShortageService,  Lazy<IAuthenticationService> authenticationService, Lazy<ICustomerOrderServiceClient> customerOrderServiceClient, Lazy<IMessagingService> messagingService, Lazy<IBinService> binService, Lazy<IAppSettings> appSettings, IBoxesServiceClient boxesServiceClient)
 			: base(coreFactory, velnovioSettingsService, picklistServiceClient, stockShortageService, authenticationService, customerOrderServiceClient, messagingService, binService, appSettings, boxesServiceClient, default(PicklistGroupItemsOptionsEnum))
@@ -53,12 +54,19 @@ namespace velnovio.Mobile.Features.PickToBox
 		public override void Init(object initData)
 		{
 			base.Init(initData);
+			_detachPicklistHandlers?.Invoke();
+			var picklist = ProcessModel.Picklist;
 			ProcessModel.Picklist.CurrentItemChanged += OnCurrentItemChanged;
 			// This runs once now so the current item gets a pick event before any change is
 			// raised.
 			OnCurrentItemChanged(this, null);
 
 			this.ProcessModel.Picklist.NextItemScanned += OnNextItemScanned;
+			_detachPicklistHandlers = () =>
+			{
+				picklist.CurrentItemChanged -= OnCurrentItemChanged;
+				picklist.NextItemScanned -= OnNextItemScanned;
+			};
 		}
 
 		 /// <summary>

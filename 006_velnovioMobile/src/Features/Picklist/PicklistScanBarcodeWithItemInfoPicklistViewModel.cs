@@ -45,6 +45,7 @@ namespace velnovio.Mobile.Features.Picklist
         private readonly Lazy<IBatchManagementService> _batchManagementService;
 
         private bool _usesTransportBins;
+        private static Action _detachPicklistHandlers;
 
         public PicklistScanBarcodeWithItemInfoPicklistViewModel(ICoreMobileServicesFactory coreFactory,
                                                         Lazy<IVelnovioSettingsService> velnovioSettingsService,
@@ -96,7 +97,10 @@ namespace velnovio.Mobile.Features.Picklist
 
             // Subscribes to item changes and calls the handler once by hand, so the first item
             // also gets its pick event.
+            _detachPicklistHandlers?.Invoke();
+            var picklist = ProcessModel.Picklist;
             ProcessModel.Picklist.CurrentItemChanged += OnCurrentItemChanged;
+            _detachPicklistHandlers = () => picklist.CurrentItemChanged -= OnCurrentItemChanged;
             OnCurrentItemChanged(this, null);
         }
 

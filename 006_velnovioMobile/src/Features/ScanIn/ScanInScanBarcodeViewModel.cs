@@ -45,6 +45,7 @@ namespace velnovio.Mobile.Features.ScanIn
         private InputActionEnum? _scannedAction;
         private bool _isRefreshing;
         private bool _isEntryEnabled;
+        private static Action _detachPicklistHandlers;
 
         public ScanInScanBarcodeViewModel(ICoreMobileServicesFactory coreFactory, 
             Lazy<IVelnovioSettingsService> velnovioSettingsService, 
@@ -107,7 +108,10 @@ namespace velnovio.Mobile.Features.ScanIn
 
             ResetModel();
             // Lets the put-to-box screen trigger the next pick directly through HandleScannedItem.
+            _detachPicklistHandlers?.Invoke();
+            var picklist = ProcessModel.Picklist;
             ProcessModel.Picklist.NextItemScanned += HandleScannedItem;
+            _detachPicklistHandlers = () => picklist.NextItemScanned -= HandleScannedItem;
 
             var transportBinTransferEnabled = await _velnovioSettingsService.Value.GetValue<int>(VelnovioDbSettingsEnum.TransportBinTransfer);
 
