@@ -114,8 +114,8 @@ namespace velnovio.Mobile.Features.PickToBox
 
             if (await _itemService.Value.HasBatchManagementInformation(this.ProcessModel.Picklist.CurrentItem.ItemInfo))
             {
-                // A date is sent only when the item requires one. Otherwise null is passed, so the
-                // defaulted current date never reaches validation.
+                // A date is sent only when the item requires one. Otherwise null is passed, so an
+                // unneeded date never reaches validation.
                 var resolvedBestBeforeDate = this.ProcessModel.Picklist.CurrentItem.ItemInfo.BestBeforeDate.IsRequired
                     ? BestBeforeDate
                     : null;
@@ -217,10 +217,9 @@ namespace velnovio.Mobile.Features.PickToBox
 
         public DateTime? BestBeforeDate
         {
-            // A null date reads as the current time. Because of this, the BestBeforeDate check in
-            // CanContinue never fails, and OnContinueValidate gets today's date when no date was
-            // entered.
-            get => _bestBeforeDate ?? DateTime.Now;
+            // A null date stays null, so the BestBeforeDate check in CanContinue fails until a
+            // date is entered.
+            get => _bestBeforeDate;
             set
             {
                 _bestBeforeDate = value;
