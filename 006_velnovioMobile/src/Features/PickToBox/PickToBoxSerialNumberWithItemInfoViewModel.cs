@@ -185,9 +185,8 @@ namespace velnovio.Mobile.Features.PickToBox
                 await _picklistService.Value.SplitOrderLine(ProcessModel.Picklist, quantityPicked);
             }
 
-            // The DTO is built after the split so it carries the reduced quantity. The Value
-            // access after FirstOrDefault throws if ItemInfo and Barcodes exist but no entry has
-            // type Barcode.
+            // The DTO is built after the split so it carries the reduced quantity. The barcode
+            // is null if ItemInfo and Barcodes exist but no entry has type Barcode.
             var dto = new PutIntoBoxModel(
                 ProcessModel.Picklist.CurrentItem.PicklistId,
                 ProcessModel.Picklist.CurrentItem.OrderlineId,
@@ -195,7 +194,7 @@ namespace velnovio.Mobile.Features.PickToBox
                 ProcessModel.Picklist.CurrentItem.Bin.Id,
                 ProcessModel.Picklist.CurrentItem.FromBox,
                 ProcessModel.Picklist.CurrentItem.ToBox,
-                ProcessModel.Picklist.CurrentItem.ItemInfo?.Barcodes?.FirstOrDefault(x => x.Type == ItemCodeTypeEnum.Barcode).Value,
+                ProcessModel.Picklist.CurrentItem.ItemInfo?.Barcodes?.FirstOrDefault(x => x.Type == ItemCodeTypeEnum.Barcode)?.Value,
                 ProcessModel.Picklist.CurrentItem.InventoryKey.BatchNumber, ProcessModel.Picklist.CurrentItem.InventoryKey.BestBeforeDate,
                 SerialNumber);
 

@@ -38,7 +38,7 @@ namespace velnovio.Mobile.Services.Picklist
                 picklist.CurrentItem.Bin.Id,
                 picklist.CurrentItem.FromBox,
                 picklist.CurrentItem.ToBox,
-                picklist.CurrentItem.ItemInfo?.Barcodes?.FirstOrDefault(x => x.Type == ItemCodeTypeEnum.Barcode).Value,
+                picklist.CurrentItem.ItemInfo?.Barcodes?.FirstOrDefault(x => x.Type == ItemCodeTypeEnum.Barcode)?.Value,
                 picklist.CurrentItem.InventoryKey.BatchNumber,
                 picklist.CurrentItem.InventoryKey.BestBeforeDate,
                 transportBinId: transportBinId);
