@@ -208,7 +208,7 @@ namespace velnovio.Mobile.Features.Picklist
             // becomes index 2.
             var currentPageIndex = ProcessModel.Picklist.PageCurrent - 1;
 
-            var picklistDetails = await _picklistServiceClient.Value.GetPicklistDetail(ProcessModel.Picklist.CurrentItem.PicklistId, ProcessModel.Picklist.ExcludeSplitPicklists, PicklistGroupItemsOptionsEnum.None, ProcessModel.Picklist.BinGroup);
+            var picklistDetails = await _picklistServiceClient.Value.GetPicklistDetail(ProcessModel.Picklist.CurrentItem.PicklistId, ProcessModel.Picklist.ExcludeSplitPicklists, PicklistGroupItemsOptionsEnum.ItemsAndBin, ProcessModel.Picklist.BinGroup);
             // No details came back, so the picklist can't be shown any more and the flow restarts
             // on a fresh, empty process model.
             if (picklistDetails == null)
@@ -283,6 +283,11 @@ namespace velnovio.Mobile.Features.Picklist
             // Looks up the transport bin by its scanned name; a bin that isn't found gives no Id
             // to use here.
             var transportBin = await _binService.Value.GetBinByName(ProcessModel.Picklist.SelectedTransportBin);
+            if (transportBin?.Id == null)
+            {
+                await Core.Alerts.WarningOk(VelnovioMobileResource.General_BinNotExist);
+                return;
+            }
             var picklistItemToTransportBinPickDto = new PicklistItemToTransportBinPickDto
             {
                 PicklistId = ProcessModel.Picklist.Id,
