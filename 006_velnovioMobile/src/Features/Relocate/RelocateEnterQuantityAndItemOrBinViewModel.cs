@@ -181,11 +181,8 @@ namespace velnovio.Mobile.Features.Relocate
                 // OnContinue pushes a follow-up page, and that page adds the item.
                 if (!_isBatchManagementDataRequired & !await HasContinousScanningAndBatchNumberUnique())
                 {
-                    // The available quantity is taken from the first bin record for this item ID,
-                    // even when the bin holds several batches of it.
-                    var availableQty = ProcessModel.CurrentBinItemData
-                        .FirstOrDefault(x => x.InventoryKey.ItemId == ProcessModel.ItemInfo.Id)
-                        .Quantity;
+                    // The available quantity is taken from the bin record chosen in HandleItem.
+                    var availableQty = ProcessModel.QuantityInBin;
 
                     return ValidateAndAddScannedItems(availableQty);    
                 }
@@ -223,6 +220,9 @@ namespace velnovio.Mobile.Features.Relocate
                     return;
 
                 await HandleBin(ScannedBarcode);
+                // Scanned items remain only when the relocation did not succeed.
+                if (ProcessModel.ScannedItems.Count > 0)
+                    return;
                 // A fresh process model starts the next move at the configured source bin. It
                 // replaces the old one before navigating back to the root.
                 Init(new RelocateProcessModel(_appSettings.Value.RelocateSourceBin));
