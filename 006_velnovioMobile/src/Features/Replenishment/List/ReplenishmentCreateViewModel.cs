@@ -87,11 +87,18 @@ namespace velnovio.Mobile.Features.Replenishment.List
 
 		/// <summary>
 		/// The locations are loaded before base.ViewIsAppearing runs. This is async void, so an
-		/// exception from GetLocations is not caught here.
+		/// exception from GetLocations is caught here and shown as an alert.
 		/// </summary>
 		protected override async void ViewIsAppearing(object sender, EventArgs e)
 		{
-			Locations = await _locationsServiceClient.Value.GetLocations();
+			try
+			{
+				Locations = await _locationsServiceClient.Value.GetLocations();
+			}
+			catch (Exception ex)
+			{
+				await CoreMethods.DisplayAlert(VelnovioMobileResource.General_Error, ex.Message, VelnovioMobileResource.General_OK);
+			}
 
 			base.ViewIsAppearing(sender, e);
 		}
