@@ -176,10 +176,9 @@ public class ReplenishmentPickScanBarcodeViewModel : ToolbarProcessViewModelBase
     {
         IEnumerable<BinItemQuantityResultDto> itemStock = await GetItemStockOnBin();
 
-        if (itemStock == null)
+        if (itemStock == null || !itemStock.Any())
         {
-            // Null from the stock lookup means nothing to pick from this bin. An empty result
-            // passes this check.
+            // Null or empty from the stock lookup means nothing to pick from this bin.
             await Core.Alerts.WarningOk(VelnovioMobileResource.Replenishment_Pick_NoStockOnBin, subscribeToRelayoutWhenKeyboardAppears: true);
             return;
         }
@@ -211,9 +210,12 @@ public class ReplenishmentPickScanBarcodeViewModel : ToolbarProcessViewModelBase
             ProcessModel.CurrentItemBestBeforeDate.Value = itemStock.FirstOrDefault().InventoryKey.BestBeforeDate;
         }
 
-        // Only the first stock record is compared. After the batch step that record matches the
-        // chosen batch, so a larger total across batches does not help.
-        if (itemStock.FirstOrDefault().Quantity < Quantity)
+        // Only the stock record matching the chosen batch and best-before values is compared, so
+        // a larger total across batches does not help.
+        var chosenStock = itemStock.FirstOrDefault(x =>
+            (ProcessModel.CurrentItemBatchNumber?.IsRequired != true || Equals(x.InventoryKey.BatchNumber, ProcessModel.CurrentItemBatchNumber.Value)) &&
+            (ProcessModel.CurrentItemBestBeforeDate?.IsRequired != true || Equals(x.InventoryKey.BestBeforeDate, ProcessModel.CurrentItemBestBeforeDate.Value)));
+        if (chosenStock == null || chosenStock.Quantity < Quantity)
         {
             await Core.Alerts.WarningOk(VelnovioMobileResource.Replenishment_Pick_NoStockOnBin, subscribeToRelayoutWhenKeyboardAppears: true);
             return;
@@ -279,6 +281,8 @@ public class ReplenishmentPickScanBarcodeViewModel : ToolbarProcessViewModelBase
     private async void RefreshNextItem(DirectionEnum direction = DirectionEnum.Forward)
     {
         await ProcessModel.GoToNextItem(direction);
+        SetInitialValues();
+        Core.Navigation.NotifySamePageRebound();
         IEnumerable<BinItemQuantityResultDto> itemAmounts = await GetItemStockOnBin();
         // The stock lookup runs twice; only the second result is used.
         itemAmounts = await GetItemStockOnBin();
@@ -289,13 +293,11 @@ public class ReplenishmentPickScanBarcodeViewModel : ToolbarProcessViewModelBase
     {
         get
         {
-            // RefreshNextItem is async void and not awaited, so SetInitialValues runs before the
-            // move to the next item has finished.
+            // RefreshNextItem runs SetInitialValues and rebinds the page once the move to the next
+            // item has finished.
             return _nextItemCommand ??= new VelnovioVoidCommand(arg =>
             {
                 RefreshNextItem(DirectionEnum.Forward);
-                SetInitialValues();
-                Core.Navigation.NotifySamePageRebound();
             },
             pageActivityIndicator: this);
         }
@@ -308,8 +310,6 @@ public class ReplenishmentPickScanBarcodeViewModel : ToolbarProcessViewModelBase
             return _previousItemCommand ??= new VelnovioVoidCommand(args =>
             {
                 RefreshNextItem(DirectionEnum.Backward);
-                SetInitialValues();
-                Core.Navigation.NotifySamePageRebound();
             },
             pageActivityIndicator: this);
         }

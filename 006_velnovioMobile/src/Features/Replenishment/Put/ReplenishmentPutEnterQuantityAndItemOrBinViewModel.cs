@@ -319,7 +319,7 @@ namespace velnovio.Mobile.Features.Replenishment.Put
             TransportBinDto transportBin = item.TransportBin;
             var stock = await StockHelper.CheckStock(null, transportBin.Name, item.ItemId);
 
-            if (stock == null)
+            if (stock == null || !stock.Any())
             {
                 await Core.Alerts.WarningOk(VelnovioMobileResource.Replenishment_Pick_NoStockOnBin, isSnackbar: true);
                 return;
