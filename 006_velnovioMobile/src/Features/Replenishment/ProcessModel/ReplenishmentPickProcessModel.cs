@@ -92,9 +92,9 @@ namespace velnovio.Mobile.Features.Replenishment.ProcessModel {
         }
 
         public bool AnyMoreItemsForCurrentBinToBePicked() {
-            // Unlike the check above, ignores NotPickedQty and looks only at this bin or
+            // Unlike the check above, looks only at this bin or
             // unassigned lines.
-            return ReplenishmentItems.Any(x => x.PickedQty < x.RequiredQty && (x.TransportBin.Id == TransportBin.Id || x.TransportBin.Id == 0));
+            return ReplenishmentItems.Any(x => x.PickedQty + x.NotPickedQty < x.RequiredQty && (x.TransportBin.Id == TransportBin.Id || x.TransportBin.Id == 0));
         }
 
         public void UpdateCurrentItemAfterPick(ReplenishmentLinePickUpdateDto replenishmentLinePickUpdate) {
