@@ -185,7 +185,7 @@ namespace velnovio.Mobile.Features.Replenishment.Put
             HandleToolbarChangeCanExecute();
         }
 
-        public override bool CanContinue(object param) => !string.IsNullOrEmpty(ScannedBarcode);
+        public override bool CanContinue(object param) => !string.IsNullOrEmpty(ScannedBarcode) && Quantity > 0;
 
         public override Task OnContineError()
         {
@@ -348,8 +348,8 @@ namespace velnovio.Mobile.Features.Replenishment.Put
             {
                 ItemId = ProcessModel.CurrentItem.ItemId,
                 PutQty = Quantity,
-                BatchNumber = ProcessModel.CurrentItemBatchNumber.IsRequired ? GetBatchNumber(isSameBBDorBNOnSameItems, stock) : null,
-                BestBeforeDate = ProcessModel.CurrentItemBestBeforeDate.IsRequired ? GetBestBeforeDate(isSameBBDorBNOnSameItems, stock) : null,
+                BatchNumber = (ProcessModel.CurrentItemBatchNumber?.IsRequired ?? false) ? GetBatchNumber(isSameBBDorBNOnSameItems, stock) : null,
+                BestBeforeDate = (ProcessModel.CurrentItemBestBeforeDate?.IsRequired ?? false) ? GetBestBeforeDate(isSameBBDorBNOnSameItems, stock) : null,
             };
 
             ProcessModel.AddScannedItemToList(currentItemToAdd);
