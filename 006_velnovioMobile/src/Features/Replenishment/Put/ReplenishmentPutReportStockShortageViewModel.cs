@@ -73,7 +73,8 @@ namespace velnovio.Mobile.Features.Replenishment.Put
             // space or be only a space when both parts are empty.
             message += $" {stockShortageMessage}";
 
-            Core.Snackbar.Show(message);
+            if (!string.IsNullOrWhiteSpace(message))
+                Core.Snackbar.Show(message.Trim());
 
             // The quantity screen is removed before popping, so going back returns to the scan
             // screen rather than to the put that was just ended.
