@@ -56,11 +56,15 @@ namespace velnovio.Mobile.Features.Replenishment.Shared
             {
                 //BestBefore and Batch are disabled on this Profile setup. They should not get here
                 CoreMethods.PopPageModel(ProcessModel);
+                return;
             }
 
             // Today's local date with the time cut off and the kind set to Unspecified, so 14:35
             // local becomes 00:00 of the same day with no zone attached.
-            ProcessModel.CurrentItemBestBeforeDate.Value = DateTime.SpecifyKind(DateTime.Now.Date, DateTimeKind.Unspecified);
+            if (!ProcessModel.CurrentItemBestBeforeDate.Value.HasValue)
+            {
+                ProcessModel.CurrentItemBestBeforeDate.Value = DateTime.SpecifyKind(DateTime.Now.Date, DateTimeKind.Unspecified);
+            }
         }
 
         public override async Task OnContinue()
