@@ -16,10 +16,10 @@ namespace velnovio.Mobile.Features.Return
         public ObservableCollection<InvoiceSearchResultRowDto> Invoices { get; set; }
 
         /// <summary>
-        /// Warns at exactly 100 rows, so a list with extra tracking-id rows beyond 100 shows no
-        /// warning.
+        /// Warns at 100 rows or more, so a list with extra tracking-id rows beyond 100 also shows
+        /// the warning.
         /// </summary>
-        public bool ShowNarrowResultsWarning => Invoices.Count == 100;
+        public bool ShowNarrowResultsWarning => Invoices.Count >= 100;
         /// <summary>
         /// Invoices must be set before these read, since both throw on null.
         /// </summary>
