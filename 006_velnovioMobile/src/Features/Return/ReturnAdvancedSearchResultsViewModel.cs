@@ -141,10 +141,10 @@ namespace velnovio.Mobile.Features.Return
                 Return = null
             };
 
-            // Open cases are read from ProcessModel, not from the returnCases just fetched. Only a
+            // Open cases are read from the returnCases just fetched. Only a
             // case whose invoice number matches this invoice, ignoring case, sends the user to the
             // modal; an empty list always leads to item selection.
-            if (ProcessModel.OpenReturnCases.All(x => !string.Equals(x.InvoiceNumber, invoice.InvoiceNumber, StringComparison.OrdinalIgnoreCase)))
+            if (returnCases.All(x => !string.Equals(x.InvoiceNumber, invoice.InvoiceNumber, StringComparison.OrdinalIgnoreCase)))
                 await CoreMethods.PushPageModel<ReturnInvoiceItemsViewModel>(processModel);
             else
                 // to returnCaseModalViewModel
