@@ -73,11 +73,11 @@ namespace velnovio.Mobile.Features.Return
         #region Commands
 
         /// <summary>
-        /// The flag is cleared only after ProcessSelection finishes, whichever path it takes,
-        /// including early returns and faults. The ContinueWith runs even when a second tap is
-        /// rejected.
+        /// A tap arriving while a selection is in flight is ignored; otherwise the flag is cleared
+        /// after ProcessSelection finishes, whichever path it takes, including early returns and
+        /// faults.
         /// </summary>
-        public ICommand ListItemSelectedCommand => _itemSelectedCommand ??= new VelnovioTaskCommand(arg => ProcessSelection(arg)
+        public ICommand ListItemSelectedCommand => _itemSelectedCommand ??= new VelnovioTaskCommand(arg => processSelectionInProgerss ? Task.CompletedTask : ProcessSelection(arg)
                               .ContinueWith(x => processSelectionInProgerss = false));
 
         public ICommand GoBackToAdvancedSearchFormCommand =>

@@ -168,10 +168,10 @@ namespace velnovio.Mobile.Features.Return
 
         public override Task OnContinue()
         {
-            // Goes straight to item selection when the user tapped an open case, or when no listed
-            // open case has the scanned invoice number (case-insensitive). Otherwise the case
-            // dialog opens so the user can pick an existing case for this invoice.
-            if (_userSelectedOpenReturnCase || OpenReturnCases.All(x => !string.Equals(x.InvoiceNumber, ScannedValue, StringComparison.OrdinalIgnoreCase)))
+            // Goes straight to item selection when the user tapped an open case, or when the
+            // validated invoice has no pending open cases. Otherwise the case dialog opens so the
+            // user can pick an existing case for this invoice.
+            if (_userSelectedOpenReturnCase || !ProcessModel.OpenReturnCases.Any())
             {
                 return CoreMethods.PushPageModel<ReturnInvoiceItemsViewModel>(ProcessModel, false, true);
             }
@@ -195,11 +195,11 @@ namespace velnovio.Mobile.Features.Return
         }
 
         /// <summary>
-        /// The continuation clears the re-entry flag after every run, including early returns, so a
-        /// second tap is ignored only while the first is still in flight.
+        /// A tap arriving while a selection is in flight is ignored; otherwise the continuation clears
+        /// the re-entry flag after the run, including early returns.
         /// </summary>
         public ICommand ListItemSelectedCommand =>
-            _itemSelectedCommand ??= new VelnovioTaskCommand(arg => ProcessSelection(arg)
+            _itemSelectedCommand ??= new VelnovioTaskCommand(arg => _processSelectionInProgress ? Task.CompletedTask : ProcessSelection(arg)
                 .ContinueWith(x => _processSelectionInProgress = false));
 
         public override bool CanContinue(object param)
@@ -306,14 +306,20 @@ namespace velnovio.Mobile.Features.Return
             RaisePropertyChanged(nameof(IsOpenReturnCasesEmpty));
             OpenReturnCases.Clear();
             // A null invoice number asks for the top open cases across all invoices.
-            ProcessModel.OpenReturnCases = await _returnService.Value.GetTopOpenReturnCases(null);
-            foreach (var item in ProcessModel.OpenReturnCases)
+            try
             {
-                OpenReturnCases.Add(item);
+                ProcessModel.OpenReturnCases = await _returnService.Value.GetTopOpenReturnCases(null);
+                foreach (var item in ProcessModel.OpenReturnCases)
+                {
+                    OpenReturnCases.Add(item);
+                }
             }
-            IsRefreshing = false;
-            IsInitialLoad = false;
-            RaisePropertyChanged(nameof(IsOpenReturnCasesEmpty));
+            finally
+            {
+                IsRefreshing = false;
+                IsInitialLoad = false;
+                RaisePropertyChanged(nameof(IsOpenReturnCasesEmpty));
+            }
         }
 
         private async Task GoToAdvancedSearch()
