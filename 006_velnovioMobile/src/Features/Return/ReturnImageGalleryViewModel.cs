@@ -100,7 +100,7 @@ namespace velnovio.Mobile.Features.Return
         {
             base.Init(initData);
 
-            if (ProcessModel.Return != null)
+            if (ProcessModel.Return?.Id != null)
             {
                 // Load and add the existing images into the collection view
                 var images = await ReturnService.GetImages(ProcessModel.Return.Id.Value);
@@ -131,7 +131,9 @@ namespace velnovio.Mobile.Features.Return
 
         private async Task<string> SaveImage(ReturnImageModel image)
         {
-            // Throws if Return or its Id is null, which the gallery path does not guard against.
+            // Returns null if Return or its Id is null, so the image is not stored.
+            if (ProcessModel.Return?.Id == null)
+                return null;
             return await ReturnService.SaveToDocumentStorage(ProcessModel.Return.Id.Value, image.MediaFile);
         }
 
