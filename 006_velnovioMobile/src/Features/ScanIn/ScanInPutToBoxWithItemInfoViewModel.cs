@@ -43,6 +43,7 @@ namespace velnovio.Mobile.Features.ScanIn
         protected override async Task<ValidationResult> OnContinueValidate()
         {
             ValidationResult validationResult = null;
+            nextItemScanned = false;
 
             try
             {
@@ -75,16 +76,17 @@ namespace velnovio.Mobile.Features.ScanIn
                     }
 
                     validationResult = await ValidationHelper.IsScannedCodeValid(BoxOrItemCode, _velnovioSettingsService, ProcessModel.Picklist, _customerOrderServiceClient, false, false, transportBin);
-                    // Only set after a non-empty code passed the lock check, so FinalizeProcess
+                    // Only set after a non-empty code passed validation, so FinalizeProcess
                     // raises the next-item event instead of redirecting.
-                    nextItemScanned = true;
+                    nextItemScanned = validationResult == null;
                 }
             }
             catch (Exception ex)
             {
-                // Errors are reported and swallowed; the result built so far (possibly null) is
-                // still returned.
+                // Errors are reported and returned as a failed validation so the step does not
+                // continue.
                 Crashes.TrackError(ex);
+                validationResult = new ValidationResult(ex.Message);
             }
 
             return validationResult;
