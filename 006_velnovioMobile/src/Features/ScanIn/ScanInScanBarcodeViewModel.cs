@@ -150,7 +150,8 @@ namespace velnovio.Mobile.Features.ScanIn
 
         public override async Task OnContinue()
         {
-            // Input is disabled while the scan is processed; Init is what sets it back to true.
+            // Input is disabled while the scan is processed; Init sets it back to true, as do the
+            // action and no-result paths.
             IsEntryEnabled = false;
 
             // Action scans never reach the pick flow; actions other than ChangeBoxRange and
@@ -167,6 +168,8 @@ namespace velnovio.Mobile.Features.ScanIn
                     ResetModel();
                     await OpenDefineBoxesModal();
                 }
+
+                IsEntryEnabled = true;
                 
                 return;
             }
@@ -247,6 +250,10 @@ namespace velnovio.Mobile.Features.ScanIn
                 // appears again.
                 ResetModel();
                 await this.CoreMethods.PushPageModel<ScanInPutToBoxWithItemInfoViewModel>(ProcessModel, false, true);
+            }
+            else
+            {
+                IsEntryEnabled = true;
             }
         }
 
@@ -353,10 +360,10 @@ namespace velnovio.Mobile.Features.ScanIn
             get
             {
                 return _emptyTransportBinCommand ??
-                       (_emptyTransportBinCommand = new VelnovioVoidCommand(
+                       (_emptyTransportBinCommand = new VelnovioTaskCommand(
                            arg =>
                            {
-                               EmptyTransportBin();
+                               return EmptyTransportBin();
                            },
                            arg => true, this));
             }
@@ -410,11 +417,19 @@ namespace velnovio.Mobile.Features.ScanIn
         /// Only events raised by the put-to-box screen continue the flow; other senders are
         /// ignored.
         /// </summary>
-        private void HandleScannedItem(object sender, EventArgs e)
+        private async void HandleScannedItem(object sender, EventArgs e)
         {
             if (sender is ScanInPutToBoxWithItemInfoViewModel)
             {
-                OnContinue();
+                try
+                {
+                    await OnContinue();
+                }
+                catch (Exception ex)
+                {
+                    IsEntryEnabled = true;
+                    Core.Snackbar.Show(ex.Message);
+                }
             }
         }
 
