@@ -47,7 +47,17 @@ namespace velnovio.Mobile.Features.ScanIn
         }
 
         public System.Windows.Input.ICommand RefreshListCommand => _refreshListCommand ?? (_refreshListCommand = 
-            new VelnovioTaskCommand(async o => await GetTransportBins(ProcessModel.Picklist.Id), _ => !IsRefreshing));
+            new VelnovioTaskCommand(async o =>
+            {
+                try
+                {
+                    await GetTransportBins(ProcessModel.Picklist.Id);
+                }
+                finally
+                {
+                    IsRefreshing = false;
+                }
+            }, _ => !IsRefreshing));
 
         #endregion
         #region Properties
@@ -127,7 +137,14 @@ namespace velnovio.Mobile.Features.ScanIn
         {
             // Bins are reloaded every time the page appears, so returning from later steps shows
             // the current state.
-            if (ProcessModel != null) await GetTransportBins(ProcessModel.Picklist.Id);
+            try
+            {
+                if (ProcessModel != null) await GetTransportBins(ProcessModel.Picklist.Id);
+            }
+            catch (Exception ex)
+            {
+                await PopupHelper.ErrorOk(ex.Message);
+            }
 
             CoreMethods.RemoveFromNavigation<ScanInReportStockShortageViewModel>(false);
             CoreMethods.RemoveFromNavigation<ScanInPutToBoxWithItemInfoViewModel>(false);
@@ -141,13 +158,9 @@ namespace velnovio.Mobile.Features.ScanIn
             TransportBins.Clear();
             TransportBins.AddRange(results);
 
-            // NoDataVisible is only ever cleared, never set back, so after one non-empty load an
-            // empty refresh still hides the empty-state view.
-            if (results.Any())
-            {
-                NoDataVisible = false;
-                RaisePropertyChanged(nameof(NoDataVisible));
-            }
+            // NoDataVisible follows every load, so an empty refresh shows the empty-state view.
+            NoDataVisible = !results.Any();
+            RaisePropertyChanged(nameof(NoDataVisible));
         }
 
         private void ProcessSelection(BinDto selectedItem)
