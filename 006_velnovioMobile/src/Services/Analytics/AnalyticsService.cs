@@ -127,7 +127,7 @@ namespace velnovio.Mobile.Services.Analytics
         private string GetCurrentScreenName()
         {
             var modalStack = Xamarin.Forms.Application.Current.MainPage.Navigation.ModalStack;
-            var lastPage = modalStack.Any() ? modalStack.First().GetType().Name : null;
+            var lastPage = modalStack.Any() ? modalStack.Last().GetType().Name : null;
             var currentPage = ((Xamarin.Forms.Application.Current.MainPage as FlyoutPage)?.Detail as NavigationPage)?.CurrentPage;
             return $"{currentPage?.Title} - {lastPage ?? currentPage?.GetType().Name}";
         }
