@@ -163,10 +163,12 @@ namespace velnovio.Mobile.Services.Picklist
                 && !ValidateCurrentItemBatchManagementOrSwitchItem(picklist, batchNumber, bestBeforeDate, allowPartialMatch: true)
                 && match.Quantity < picklist.CurrentItem.QuantityToPick)
             {
-                // The split result is not checked, but the current line is still reduced to the
-                // matched quantity.
-                await SplitOrderLine(picklist, match.Quantity, insertInsteadOfAppend: true);
-                picklist.CurrentItem.QuantityToPick = match.Quantity;
+                // The current line is only reduced to the matched quantity when the split
+                // returns a result.
+                if (await SplitOrderLine(picklist, match.Quantity, insertInsteadOfAppend: true) != null)
+                {
+                    picklist.CurrentItem.QuantityToPick = match.Quantity;
+                }
             }
 
             return new InventoryKey(picklist.CurrentItem.ItemInfo.Id, batchNumber.Value, bestBeforeDate.Value);
