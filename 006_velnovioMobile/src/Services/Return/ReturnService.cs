@@ -128,7 +128,11 @@ namespace velnovio.Mobile.Services.Return
         {
             var strb = new StringBuilder();
             // The rotated stream is used so the stored photo keeps its orientation.
-            var imageByteArray = ReadFully(image.GetStreamWithImageRotatedForExternalStorage());
+            byte[] imageByteArray;
+            using (var rotatedStream = image.GetStreamWithImageRotatedForExternalStorage())
+            {
+                imageByteArray = ReadFully(rotatedStream);
+            }
             strb.Append(Convert.ToBase64String(imageByteArray, 0, imageByteArray.Length));
 
             return strb.ToString();
