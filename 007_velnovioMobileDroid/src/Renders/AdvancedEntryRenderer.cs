@@ -30,6 +30,7 @@ namespace velnovio.Mobile.Droid.Renders
         {
             if (disposing && _attachedToView)
             {
+                HideKeyboard();
                 _attachedToView = false;
                 _entry = null;
                 MessagingCenter.Unsubscribe<MainActivity, string>(this, "velnovio.mobile.Zebra.Barcode.Scanned");
@@ -41,7 +42,6 @@ namespace velnovio.Mobile.Droid.Renders
                     Control.Click -= ClickEvent;
                     Control.FocusChange -= FocusChangeEvent;
                 }
-                HideKeyboard();
             }
             base.Dispose(disposing);
         }
@@ -147,11 +147,12 @@ namespace velnovio.Mobile.Droid.Renders
             {
                 // Posting runs the hide after the framework's own focus handling, which could
                 // otherwise show the keyboard again.
+                var context = Context;
                 new Handler(Looper.MainLooper).Post(() =>
                 {
                     try
                     {
-                        var activityRootView = (Java.Lang.Object)Context?.GetSystemService(Context.InputMethodService);
+                        var activityRootView = (Java.Lang.Object)context?.GetSystemService(Context.InputMethodService);
                         if (activityRootView == null)
                         {
                             return;
@@ -159,7 +160,7 @@ namespace velnovio.Mobile.Droid.Renders
 
                         var imm = activityRootView as InputMethodManager;
                         if (imm == null) return;
-                        var windowToken = this.Context.GetActivity().CurrentFocus?.WindowToken;
+                        var windowToken = context.GetActivity().CurrentFocus?.WindowToken;
                         imm.HideSoftInputFromWindow(windowToken, HideSoftInputFlags.None);
                     }
                     catch (ObjectDisposedException)
