@@ -75,7 +75,7 @@ namespace velnovio.Mobile.Droid.Services
                     {
                         // validationMessage can use {0} to show maxValue, for example "Max {0}"
                         // with maxValue 50 gives "Max 50".
-                        editText.Error = string.Format(validationMessage, maxValue);
+                        editText.Error = string.Format(validationMessage ?? string.Empty, maxValue);
                         editText.SelectAll();
                     }
                     else
