@@ -27,7 +27,7 @@ namespace velnovio.Mobile.Droid.Services
             // overload.
             if ((int)Build.VERSION.SdkInt > 33)
             {
-                Application.Context.RegisterReceiver(this, filter, ActivityFlags.FromBackground);
+                Application.Context.RegisterReceiver(this, filter, ReceiverFlags.Exported);
             }
             else
             {
@@ -108,6 +108,12 @@ namespace velnovio.Mobile.Droid.Services
 
                 // Set parameters back to profile.
                 profileConfig.PutBundle("PLUGIN_CONFIG", barcodeConfig);
+
+                // Associate the profile with the app's package and activity.
+                Bundle appConfig = new Bundle();
+                appConfig.PutString("PACKAGE_NAME", packageName);
+                appConfig.PutStringArray("ACTIVITY_LIST", new[] { activityName });
+                profileConfig.PutParcelableArray("APP_LIST", new IParcelable[] { appConfig });
 
                 SendDataWedgeIntentWithExtra(context, profileConfig);
             }

@@ -24,7 +24,8 @@ namespace AndroidDevice
         private readonly List<Exception> _errors = new List<Exception>();
         private readonly int _soundsAtStart;
         private readonly int _snackbarsAtStart;
-        private string _scanAction;
+        private readonly Dictionary<string, string> _scanActions = new Dictionary<string, string>();
+        private string _appProfile;
 
         private Handheld(Assembly appAssembly, string dataDir, string packageName)
         {
@@ -165,9 +166,9 @@ namespace AndroidDevice
         {
             RunOnUiThread(() =>
             {
-                if (_scanAction != null)
+                if (_appProfile != null && _scanActions.TryGetValue(_appProfile, out var scanAction) && scanAction != null)
                 {
-                    _app.SendBroadcast(new Intent(_scanAction)
+                    _app.SendBroadcast(new Intent(scanAction)
                         .PutExtra("com.symbol.datawedge.source", "scanner")
                         .PutExtra("com.symbol.datawedge.data_string", barcode));
                 }
@@ -242,18 +243,27 @@ namespace AndroidDevice
             }
         }
 
-        /// <summary>DataWedge reads the app's SET_CONFIG broadcasts: an enabled INTENT plugin gives the scan action.</summary>
+        /// <summary>
+        /// DataWedge reads the app's SET_CONFIG broadcasts: a profile whose APP_LIST names the app's
+        /// package serves the app, and that profile's enabled INTENT plugin gives the scan action.
+        /// </summary>
         private void OnBroadcastSent(Intent intent)
         {
             if (intent.Action != "com.symbol.datawedge.api.ACTION")
             {
                 return;
             }
-            var plugin = intent.GetBundleExtra("com.symbol.datawedge.api.SET_CONFIG")?.GetBundle("PLUGIN_CONFIG");
+            var config = intent.GetBundleExtra("com.symbol.datawedge.api.SET_CONFIG");
+            var profile = config?.GetString("PROFILE_NAME");
+            if (config?.GetParcelableArray("APP_LIST")?.OfType<Bundle>().Any(app => app.GetString("PACKAGE_NAME") == _app.PackageName) == true)
+            {
+                _appProfile = profile;
+            }
+            var plugin = config?.GetBundle("PLUGIN_CONFIG");
             var parameters = plugin?.GetBundle("PARAM_LIST");
             if (plugin?.GetString("PLUGIN_NAME") == "INTENT" && parameters != null)
             {
-                _scanAction = parameters.GetString("intent_output_enabled") == "true" && parameters.GetInt("intent_delivery") == 2
+                _scanActions[profile] = parameters.GetString("intent_output_enabled") == "true" && parameters.GetInt("intent_delivery") == 2
                     ? parameters.GetString("intent_action")
                     : null;
             }

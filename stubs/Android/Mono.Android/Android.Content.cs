@@ -49,7 +49,7 @@ namespace Android.Content
         }
 
         /// <summary>The flags are not applied: every registered receiver gets the broadcasts its filter matches.</summary>
-        public virtual Intent RegisterReceiver(BroadcastReceiver receiver, IntentFilter filter, ActivityFlags flags)
+        public virtual Intent RegisterReceiver(BroadcastReceiver receiver, IntentFilter filter, ReceiverFlags flags)
         {
             return RegisterReceiver(receiver, filter);
         }
@@ -153,8 +153,14 @@ namespace Android.Content
     public enum ActivityFlags
     {
         GrantReadUriPermission = 0x1,
-        FromBackground = 0x4,
         NewTask = 0x10000000
+    }
+
+    [Flags]
+    public enum ReceiverFlags
+    {
+        Exported = 0x2,
+        NotExported = 0x4
     }
 
     public enum DialogButtonType

@@ -298,7 +298,7 @@ namespace Android.OS
     }
 
     /// <summary>A typed map of values, as intents carry them.</summary>
-    public sealed class Bundle : Java.Lang.Object
+    public sealed class Bundle : Java.Lang.Object, IParcelable
     {
         private readonly Dictionary<string, object> _values = new Dictionary<string, object>();
 
@@ -308,11 +308,21 @@ namespace Android.OS
 
         public void PutBundle(string key, Bundle value) => _values[key] = value;
 
+        public void PutStringArray(string key, string[] value) => _values[key] = value;
+
+        public void PutParcelableArray(string key, IParcelable[] value) => _values[key] = value;
+
         public string GetString(string key) => _values.TryGetValue(key, out var v) ? v as string : null;
 
         public int GetInt(string key) => _values.TryGetValue(key, out var v) && v is int i ? i : 0;
 
         public Bundle GetBundle(string key) => _values.TryGetValue(key, out var v) ? v as Bundle : null;
+
+        public IParcelable[] GetParcelableArray(string key) => _values.TryGetValue(key, out var v) ? v as IParcelable[] : null;
+    }
+
+    public interface IParcelable
+    {
     }
 
     public static class SystemClock
