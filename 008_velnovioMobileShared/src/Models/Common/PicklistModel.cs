@@ -207,7 +207,7 @@ namespace velnovio.MobileShared.Models.Common
                 {
                     // tries to find other than current and non scanned item
                     // loop around throug all items of picklist and skip current and items which are already deleted after scan
-                    index = Items.Any(x => x.PickedStatus == null) ? Items.ToList().FindIndex(x => x.PickedStatus == null) : index;
+                    index = Items.Any(x => x.PickedStatus == null && !x.Deleted) ? Items.ToList().FindIndex(x => x.PickedStatus == null && !x.Deleted) : index;
                 }
             }
 
