@@ -78,8 +78,8 @@ namespace velnovio.MobileShared.Models.Common
             Id = id;
             BinGroup = binGroup;
             IsOneScanShipping = isOneScanShipping;
-            // Throws NullReferenceException on an empty list, since FirstOrDefault returns null.
-            PickingStatus = items.FirstOrDefault().PickingStatus;
+            // An empty list leaves the default status, since FirstOrDefault returns null.
+            PickingStatus = items.FirstOrDefault()?.PickingStatus ?? default(PicklistPickingProgressEnum);
             ExcludeSplitPicklists = excludeSplitPicklists;
             IsBoxPhysicallyFullEnabled = isBoxPhysicallyFullEnabled;
         }
