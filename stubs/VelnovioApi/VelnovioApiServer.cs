@@ -146,8 +146,7 @@ namespace VelnovioApi
 
             if (path.StartsWith("/api/v0.2/documentstorage", StringComparison.OrdinalIgnoreCase))
             {
-                return HttpMethods.IsDelete(request.Method)
-                       || HttpMethods.IsGet(request.Method) && Guid.TryParse(path.Split('/').Last(), out _);
+                return HttpMethods.IsGet(request.Method) && Guid.TryParse(path.Split('/').Last(), out _);
             }
 
             return false;

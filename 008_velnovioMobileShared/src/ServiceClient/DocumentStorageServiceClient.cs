@@ -42,8 +42,8 @@ namespace velnovio.MobileShared.ServiceClient
                         .WithParam(nameof(dto.StreamId), dto.StreamId)
                         .WithParam(nameof(dto.DocumentType), dto.DocumentType);
 
-            // Sent as an unauthenticated call.
-            return HttpClient.DeleteAsync(urlBuilder, isAuthenticatedCall: false);
+            // Sent as an authenticated call.
+            return HttpClient.DeleteAsync(urlBuilder, isAuthenticatedCall: true);
         }
     }
 }
