@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using velnovio.Infrastructure.Common.Standard.Api;
@@ -98,9 +99,8 @@ namespace velnovio.MobileShared.ServiceClient
 
         public Task<ScanInItemInfoDto> GetItemFromBarcode(string itemCode, int picklistId)
         {
-            // The item code goes straight into the route, so a code holding a slash adds path
-            // segments.
-            UrlBuilder urlBuilder = new UrlBuilder($"{itemCode}/itemfrombarcode/{picklistId}");
+            // The item code is escaped before it goes into the route, so it stays one path segment.
+            UrlBuilder urlBuilder = new UrlBuilder($"{Uri.EscapeDataString(itemCode)}/itemfrombarcode/{picklistId}");
             return HttpClient.GetAsync<ScanInItemInfoDto>(urlBuilder);
         }
     }
