@@ -42,7 +42,7 @@ namespace velnovio.MobileShared.Services.Messaging
                     BinName = currentItem.Bin.Name,
                     ItemKey = currentItem.ItemInfo.Id,
                     ItemNrInt = currentItem.ItemInfo.ItemNumberInternal,
-                    Quantity = currentItem.QuantityToPick,
+                    Quantity = pickedQty ?? currentItem.QuantityToPick,
                     ProgramName = programName,
                     DeviceName = _appSettings.DeviceName,
                     UserName = _authenticationService.User.Username,
