@@ -45,6 +45,7 @@ namespace velnovio.Mobile.Features.Picklist
         private readonly Lazy<IBatchManagementService> _batchManagementService;
 
         private bool _usesTransportBins;
+        private static Action _detachPicklistHandlers;
 
         public PicklistScanBarcodeWithItemInfoPicklistViewModel(ICoreMobileServicesFactory coreFactory,
                                                         Lazy<IVelnovioSettingsService> velnovioSettingsService,
@@ -96,7 +97,10 @@ namespace velnovio.Mobile.Features.Picklist
 
             // Subscribes to item changes and calls the handler once by hand, so the first item
             // also gets its pick event.
+            _detachPicklistHandlers?.Invoke();
+            var picklist = ProcessModel.Picklist;
             ProcessModel.Picklist.CurrentItemChanged += OnCurrentItemChanged;
+            _detachPicklistHandlers = () => picklist.CurrentItemChanged -= OnCurrentItemChanged;
             OnCurrentItemChanged(this, null);
         }
 
@@ -204,7 +208,7 @@ namespace velnovio.Mobile.Features.Picklist
             // becomes index 2.
             var currentPageIndex = ProcessModel.Picklist.PageCurrent - 1;
 
-            var picklistDetails = await _picklistServiceClient.Value.GetPicklistDetail(ProcessModel.Picklist.CurrentItem.PicklistId, ProcessModel.Picklist.ExcludeSplitPicklists, PicklistGroupItemsOptionsEnum.None, ProcessModel.Picklist.BinGroup);
+            var picklistDetails = await _picklistServiceClient.Value.GetPicklistDetail(ProcessModel.Picklist.CurrentItem.PicklistId, ProcessModel.Picklist.ExcludeSplitPicklists, PicklistGroupItemsOptionsEnum.ItemsAndBin, ProcessModel.Picklist.BinGroup);
             // No details came back, so the picklist can't be shown any more and the flow restarts
             // on a fresh, empty process model.
             if (picklistDetails == null)
@@ -279,6 +283,11 @@ namespace velnovio.Mobile.Features.Picklist
             // Looks up the transport bin by its scanned name; a bin that isn't found gives no Id
             // to use here.
             var transportBin = await _binService.Value.GetBinByName(ProcessModel.Picklist.SelectedTransportBin);
+            if (transportBin?.Id == null)
+            {
+                await Core.Alerts.WarningOk(VelnovioMobileResource.General_BinNotExist);
+                return;
+            }
             var picklistItemToTransportBinPickDto = new PicklistItemToTransportBinPickDto
             {
                 PicklistId = ProcessModel.Picklist.Id,

@@ -73,11 +73,11 @@ namespace velnovio.Mobile.Features.Return
         #region Commands
 
         /// <summary>
-        /// The flag is cleared only after ProcessSelection finishes, whichever path it takes,
-        /// including early returns and faults. The ContinueWith runs even when a second tap is
-        /// rejected.
+        /// A tap arriving while a selection is in flight is ignored; otherwise the flag is cleared
+        /// after ProcessSelection finishes, whichever path it takes, including early returns and
+        /// faults.
         /// </summary>
-        public ICommand ListItemSelectedCommand => _itemSelectedCommand ??= new VelnovioTaskCommand(arg => ProcessSelection(arg)
+        public ICommand ListItemSelectedCommand => _itemSelectedCommand ??= new VelnovioTaskCommand(arg => processSelectionInProgerss ? Task.CompletedTask : ProcessSelection(arg)
                               .ContinueWith(x => processSelectionInProgerss = false));
 
         public ICommand GoBackToAdvancedSearchFormCommand =>
@@ -141,10 +141,10 @@ namespace velnovio.Mobile.Features.Return
                 Return = null
             };
 
-            // Open cases are read from ProcessModel, not from the returnCases just fetched. Only a
+            // Open cases are read from the returnCases just fetched. Only a
             // case whose invoice number matches this invoice, ignoring case, sends the user to the
             // modal; an empty list always leads to item selection.
-            if (ProcessModel.OpenReturnCases.All(x => !string.Equals(x.InvoiceNumber, invoice.InvoiceNumber, StringComparison.OrdinalIgnoreCase)))
+            if (returnCases.All(x => !string.Equals(x.InvoiceNumber, invoice.InvoiceNumber, StringComparison.OrdinalIgnoreCase)))
                 await CoreMethods.PushPageModel<ReturnInvoiceItemsViewModel>(processModel);
             else
                 // to returnCaseModalViewModel

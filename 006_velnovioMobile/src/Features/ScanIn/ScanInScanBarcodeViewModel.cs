@@ -45,6 +45,7 @@ namespace velnovio.Mobile.Features.ScanIn
         private InputActionEnum? _scannedAction;
         private bool _isRefreshing;
         private bool _isEntryEnabled;
+        private static Action _detachPicklistHandlers;
 
         public ScanInScanBarcodeViewModel(ICoreMobileServicesFactory coreFactory, 
             Lazy<IVelnovioSettingsService> velnovioSettingsService, 
@@ -107,7 +108,10 @@ namespace velnovio.Mobile.Features.ScanIn
 
             ResetModel();
             // Lets the put-to-box screen trigger the next pick directly through HandleScannedItem.
+            _detachPicklistHandlers?.Invoke();
+            var picklist = ProcessModel.Picklist;
             ProcessModel.Picklist.NextItemScanned += HandleScannedItem;
+            _detachPicklistHandlers = () => picklist.NextItemScanned -= HandleScannedItem;
 
             var transportBinTransferEnabled = await _velnovioSettingsService.Value.GetValue<int>(VelnovioDbSettingsEnum.TransportBinTransfer);
 
@@ -146,7 +150,8 @@ namespace velnovio.Mobile.Features.ScanIn
 
         public override async Task OnContinue()
         {
-            // Input is disabled while the scan is processed; Init is what sets it back to true.
+            // Input is disabled while the scan is processed; Init sets it back to true, as do the
+            // action and no-result paths.
             IsEntryEnabled = false;
 
             // Action scans never reach the pick flow; actions other than ChangeBoxRange and
@@ -163,6 +168,8 @@ namespace velnovio.Mobile.Features.ScanIn
                     ResetModel();
                     await OpenDefineBoxesModal();
                 }
+
+                IsEntryEnabled = true;
                 
                 return;
             }
@@ -243,6 +250,10 @@ namespace velnovio.Mobile.Features.ScanIn
                 // appears again.
                 ResetModel();
                 await this.CoreMethods.PushPageModel<ScanInPutToBoxWithItemInfoViewModel>(ProcessModel, false, true);
+            }
+            else
+            {
+                IsEntryEnabled = true;
             }
         }
 
@@ -349,10 +360,10 @@ namespace velnovio.Mobile.Features.ScanIn
             get
             {
                 return _emptyTransportBinCommand ??
-                       (_emptyTransportBinCommand = new VelnovioVoidCommand(
+                       (_emptyTransportBinCommand = new VelnovioTaskCommand(
                            arg =>
                            {
-                               EmptyTransportBin();
+                               return EmptyTransportBin();
                            },
                            arg => true, this));
             }
@@ -406,11 +417,19 @@ namespace velnovio.Mobile.Features.ScanIn
         /// Only events raised by the put-to-box screen continue the flow; other senders are
         /// ignored.
         /// </summary>
-        private void HandleScannedItem(object sender, EventArgs e)
+        private async void HandleScannedItem(object sender, EventArgs e)
         {
             if (sender is ScanInPutToBoxWithItemInfoViewModel)
             {
-                OnContinue();
+                try
+                {
+                    await OnContinue();
+                }
+                catch (Exception ex)
+                {
+                    IsEntryEnabled = true;
+                    Core.Snackbar.Show(ex.Message);
+                }
             }
         }
 
