@@ -7,7 +7,7 @@ set -euo pipefail
 cd "$(dirname "$0")"
 
 echo "Building..."
-for project in 007_velnovioMobileDroid/velnovio.Mobile.Droid.csproj stubs/Android/Device/AndroidDevice.csproj stubs/VelnovioApi/VelnovioApi.csproj; do
+for project in velnovio.Mobile.Droid/velnovio.Mobile.Droid.csproj stubs/Android/Device/AndroidDevice.csproj stubs/VelnovioApi/VelnovioApi.csproj; do
     dotnet build "$project" -nologo -v q -clp:ErrorsOnly >/dev/null || { dotnet build "$project" -nologo -v q -clp:ErrorsOnly; exit 1; }
 done
 
@@ -31,4 +31,4 @@ echo "  e.g.  type e1 DEMO | type e2 $url | tap Next | type e1 admin | type e2 a
 echo "Commands: type, enter, tap, answer, scan, photo, hold, back, menu, home, open, show, help, quit."
 echo
 data=${1:-$(mktemp -d -t velnovio-device.XXXXXX)}
-dotnet stubs/Android/Device/bin/Debug/net10.0/AndroidDevice.dll 007_velnovioMobileDroid/bin/Debug/net10.0/velnovio.Mobile.Droid.dll "$data"
+dotnet stubs/Android/Device/bin/Debug/net10.0/AndroidDevice.dll velnovio.Mobile.Droid/bin/Debug/net10.0/velnovio.Mobile.Droid.dll "$data"
