@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using velnovio.Infrastructure.Common.Standard.Constants;
 using velnovio.Infrastructure.Common.Standard.Helpers;
 
 namespace velnovio.Infrastructure.Common.Standard.Api
@@ -101,7 +102,7 @@ namespace velnovio.Infrastructure.Common.Standard.Api
         public UrlBuilder Page(int pageIndex, int? pageSize)
         {
             WithParam("pageIndex", pageIndex);
-            WithParam("pageSize", pageSize ?? 50);
+            WithParam("pageSize", pageSize ?? VelnovioConfig.DefaultPageSize);
             return this;
         }
 

@@ -894,8 +894,7 @@ namespace velnovio.Infrastructure.Common.Standard.Constants
 		/// </summary>
 		public static DateTime DefaultCachingExpireTime
 		{
-			// AddMinutes treats DefaultCachingTime as minutes; DefaultCachingTimeSpan further down
-			// repeats the 30 as its own literal, so changing one does not change the other.
+			// AddMinutes treats DefaultCachingTime as minutes, as DefaultCachingTimeSpan does.
 			get { return DateTime.UtcNow.AddMinutes(DefaultCachingTime); }
 		}
 
@@ -908,7 +907,7 @@ namespace velnovio.Infrastructure.Common.Standard.Constants
 		/// <summary>
 		/// long term caching time
 		/// </summary>
-		public static TimeSpan LongTermCachingTimeSpan = TimeSpan.FromMinutes(120);
+		public static TimeSpan LongTermCachingTimeSpan = TimeSpan.FromMinutes(LongTermCachingMinutes);
 		#endregion Caching Items
 
 		/// <summary>
@@ -1416,11 +1415,10 @@ namespace velnovio.Infrastructure.Common.Standard.Constants
         public const string DaysBeforePasswordChangeDialogShownSessionSlug = "PasswordChangeNagShown";
 
         /// <summary>
-        /// A mutable static field rather than a const, set to 30 minutes when the type is
-        /// initialized; it repeats DefaultCachingTime as its own literal, and any assignment to it
-        /// changes the value for every reader.
+        /// A mutable static field rather than a const, set to DefaultCachingTime minutes when the
+        /// type is initialized; any assignment to it changes the value for every reader.
         /// </summary>
-        public static TimeSpan DefaultCachingTimeSpan = TimeSpan.FromMinutes(30);
+        public static TimeSpan DefaultCachingTimeSpan = TimeSpan.FromMinutes(DefaultCachingTime);
 
         /// <summary>
         /// System e-mail address.
