@@ -15,8 +15,7 @@ namespace Sdk.BriveRen
             if (gestures == null || gestures.Count == 0)
                 return false;
 
-            var collection = gestures.OfType<TapGestureRecognizer>();
-            return collection.Any(tapRecognizer => tapRecognizer.NumberOfTapsRequired == 1);
+            return gestures.OfType<TapGestureRecognizer>().Any(tapRecognizer => tapRecognizer.NumberOfTapsRequired == 1);
 
         }
         /// <summary>
@@ -28,8 +27,7 @@ namespace Sdk.BriveRen
             if (gestures == null || gestures.Count == 0)
                 return null;
 
-            var collection = gestures.OfType<TapGestureRecognizer>();
-            return collection.FirstOrDefault(it => it.NumberOfTapsRequired == 1);
+            return gestures.OfType<TapGestureRecognizer>().FirstOrDefault(it => it.NumberOfTapsRequired == 1);
         }
     }
 }

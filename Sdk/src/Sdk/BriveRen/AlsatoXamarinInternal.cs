@@ -42,27 +42,27 @@ namespace Sdk.BriveRen
 
                     if(flyoutContentView != null)
                     {
-                        if( flyoutContentView is View FlyoutContentViewFieldName_View)
+                        if( flyoutContentView is View flyoutView)
                         {
-                            if(FlyoutContentViewFieldName_View != null)
+                            if(flyoutView != null)
                             {
-                                pageTraverser.Traverse(FlyoutContentViewFieldName_View);
+                                pageTraverser.Traverse(flyoutView);
                             }
                         }
                         
                     }
 
                     // Each flyout part is traversed only when it is a View.
-                    var header = shell.FlyoutFooter as View;
-                    if(header != null)
-                    {
-                        pageTraverser.Traverse(header);
-                    }
-
-                    var footer = shell.FlyoutHeader as View;
-                    if( footer != null)
+                    var footer = shell.FlyoutFooter as View;
+                    if(footer != null)
                     {
                         pageTraverser.Traverse(footer);
+                    }
+
+                    var header = shell.FlyoutHeader as View;
+                    if( header != null)
+                    {
+                        pageTraverser.Traverse(header);
                     }
 
                 }

@@ -134,9 +134,9 @@ namespace Sdk.BriveRen
                     Thread.Sleep(millisecondsTimeout: SLEEP_TIME); // hope the effect will be initiated
                     view.Effects.Add(alsatoEffect);
                 }
-                catch (Exception e_2)
+                catch (Exception retryException)
                 {
-                    AlsatoLogger.Warn("AddAlsatoEffectToViewWithRetry_2", e_2);
+                    AlsatoLogger.Warn("AddAlsatoEffectToViewWithRetry_2", retryException);
 					return false;
                 }
             }
@@ -190,12 +190,12 @@ namespace Sdk.BriveRen
                         var timestamp = 0;
                         // GestureRecognizers.TapGestureRecognizer.Tapped event doesn't contains motion event, 
                         // this code require MotionEvent
-                        MotionEvent event_ = MotionEvent.Obtain(timestamp, timestamp, MotionEventActions.Down, 0, 0, MetaKeyStates.None);
-                        alsatoEffect.TargetView.TouchDelegate.OnTouchEvent(event_);
-                        event_.Recycle();
-                        MotionEvent event_2 = MotionEvent.Obtain(timestamp, timestamp, MotionEventActions.Up, 0, 0, MetaKeyStates.None);
-                        alsatoEffect.TargetView.TouchDelegate.OnTouchEvent(event_2);
-                        event_2.Recycle();
+                        MotionEvent downEvent = MotionEvent.Obtain(timestamp, timestamp, MotionEventActions.Down, 0, 0, MetaKeyStates.None);
+                        alsatoEffect.TargetView.TouchDelegate.OnTouchEvent(downEvent);
+                        downEvent.Recycle();
+                        MotionEvent upEvent = MotionEvent.Obtain(timestamp, timestamp, MotionEventActions.Up, 0, 0, MetaKeyStates.None);
+                        alsatoEffect.TargetView.TouchDelegate.OnTouchEvent(upEvent);
+                        upEvent.Recycle();
 
                     }
                 }
@@ -218,11 +218,9 @@ namespace Sdk.BriveRen
                 // internal delegates array. Returns null if either is missing, and the order then
                 // stays as it is.
                 var tappedEventField = tap.GetType().GetField("Tapped", BindingFlags.NonPublic | BindingFlags.Instance);
-				var multicastDelegate = tappedEventField.GetValue(tap);
-				var multicastDelegateType = typeof(MulticastDelegate);
-				var delegateInList = multicastDelegateType.GetField("delegates", BindingFlags.NonPublic | BindingFlags.Instance);
-				var recognizerDelegates = (MulticastDelegate)multicastDelegate;
-				recognizerOriginalDelegates = delegateInList.GetValue(recognizerDelegates) as Delegate[];
+				var tappedHandlers = tappedEventField.GetValue(tap);
+				var delegatesField = typeof(MulticastDelegate).GetField("delegates", BindingFlags.NonPublic | BindingFlags.Instance);
+				recognizerOriginalDelegates = delegatesField.GetValue(tappedHandlers) as Delegate[];
             
 			} catch (Exception e) {
 				AlsatoLogger.Info("Failed to get delegates list of TapGestureRecognizer, e: " + e);
@@ -256,8 +254,7 @@ namespace Sdk.BriveRen
 
         private void moveAlsatoDelegateToBeTheFirstGestureRecognizerDelegate(TapGestureRecognizer tap)
         {
-            Delegate[]? recognizerOriginalDelegates = getTapGestureRecognizerDelegates(tap);
-            moveAlsatoDelegateToBeFirst(recognizerOriginalDelegates);
+            moveAlsatoDelegateToBeFirst(getTapGestureRecognizerDelegates(tap));
         }
     }
 }
