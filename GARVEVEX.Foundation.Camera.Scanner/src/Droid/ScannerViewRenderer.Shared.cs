@@ -149,15 +149,14 @@ namespace GARVEVEX.Foundation.Camera.Scanner.Droid
                     Matrix matrix = new Matrix();
                     matrix.PostRotate(rotation);
 
-                    Bitmap decoded = original;
-                    original = Bitmap.CreateBitmap(original, 0, 0, original.Width, original.Height, matrix, true);
-                    if (decoded != original)
+                    Bitmap rotated = Bitmap.CreateBitmap(original, 0, 0, original.Width, original.Height, matrix, true);
+                    if (rotated != original)
                     {
-                        decoded.Recycle();
+                        original.Recycle();
                     }
                     stream = new MemoryStream();
-                    original.Compress(Bitmap.CompressFormat.Jpeg, 100, stream);
-                    original.Recycle();
+                    rotated.Compress(Bitmap.CompressFormat.Jpeg, 100, stream);
+                    rotated.Recycle();
 
                     byte[] jpegRotated = stream.ToArray();
                     stream.Close();

@@ -25,9 +25,9 @@ namespace GARVEVEX.Foundation.Camera.Core.Droid
 				}
 
 				var rotationDegrees = image.ImageInfo.RotationDegrees;
-                var picRead1 = PerformanceCounter.Start();
+                var imageReadTimerId = PerformanceCounter.Start();
 				var imageBytes = GetImageData(image);
-                PerformanceCounter.AddTimeToKeyMetric(PerformanceCounter.KeyMetric.ImageManipulation, PerformanceCounter.Stop(picRead1).TotalMilliseconds);
+                PerformanceCounter.AddTimeToKeyMetric(PerformanceCounter.KeyMetric.ImageManipulation, PerformanceCounter.Stop(imageReadTimerId).TotalMilliseconds);
 				// If extraction fails the frame is dropped; GetImageData has already reported the
 				// failure.
 				if (imageBytes == null)
