@@ -35,9 +35,9 @@ namespace velnovio.MobileShared.Models.Common
             string binGroup = null, bool isBoxPhysicallyFullEnabled = false)
         {
             var mappedItems = ServiceLocator.Instance.Resolve<AutoMapper.IMapper>().Map<IList<PicklistItemModel>>(items);
-            var _velnovioSettings = ServiceLocator.Instance.Resolve<IVelnovioSettingsService>();
+            var settingsService = ServiceLocator.Instance.Resolve<IVelnovioSettingsService>();
             // Blocks on the async setting with .Result.
-            var useSerialNumbersRalsaroOnlyValue = _velnovioSettings.GetValueAsBool(VelnovioDbSettingsEnum.Galvanex_UseSerialNumbersRalsaroOnly).Result;
+            var useSerialNumbersRalsaroOnlyValue = settingsService.GetValueAsBool(VelnovioDbSettingsEnum.Galvanex_UseSerialNumbersRalsaroOnly).Result;
 
             if (useSerialNumbersRalsaroOnlyValue)
             {
@@ -63,9 +63,9 @@ namespace velnovio.MobileShared.Models.Common
                     }
                     else
                     {
-                        foreach (var grouping in group)
+                        foreach (var item in group)
                         {
-                            newItems.Add(grouping);
+                            newItems.Add(item);
                         }
                     }
                 }
@@ -227,8 +227,7 @@ namespace velnovio.MobileShared.Models.Common
         {
             // Builds a new list, so code holding the old Items reference still sees the old order.
             // The navigation index is not remapped.
-            IList<PicklistItemModel> reversedPicklistItems = Items.Reverse().ToList(); ;
-            Items = reversedPicklistItems;
+            Items = Items.Reverse().ToList();
             PicklistItemsOrderReversed = !PicklistItemsOrderReversed;
         }
 

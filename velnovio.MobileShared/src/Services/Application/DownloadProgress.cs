@@ -22,7 +22,7 @@ namespace velnovio.MobileShared.Services.Application
                 }
                 else
                 {
-                    return (int)((double)((double)this.ByteDownloaded / (double)this.ByteSize) * 100);
+                    return (int)((double)this.ByteDownloaded / this.ByteSize * 100);
                 }
             }
         }

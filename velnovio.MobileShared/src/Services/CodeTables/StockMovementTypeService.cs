@@ -31,12 +31,9 @@ namespace velnovio.MobileShared.Services.CodeTables
 
         public async Task<List<StockMovementTypeDto>> GetStockMovementTypesCached(StockMovementOperationsEnum stockMovementOperation)
         {
-            // Copies the argument into a local so the lambda captures a fixed value for the
-            // deferred fetch.
-            var operationArgument = stockMovementOperation;
             // The language id is read when the factory runs, not when the method is called, so a
             // fetch uses the language current at that moment.
-            var taskFactory = new System.Func<Task<List<StockMovementTypeDto>>>(() => _stockMovementTypeServiceClient.GetTypes(operationArgument, _languageProvider.LanguageId));
+            var taskFactory = new System.Func<Task<List<StockMovementTypeDto>>>(() => _stockMovementTypeServiceClient.GetTypes(stockMovementOperation, _languageProvider.LanguageId));
             // The key holds only the operation name; the language split is left to the localized
             // cache.
             var stockMovementTypes = await _stockMovementTypesCache.GetOrSetAsync(stockMovementOperation.ToString(), taskFactory);

@@ -34,7 +34,7 @@ namespace velnovio.MobileShared.Services.Stock
         /// </summary>
         public async Task<BinDto> Get(string binName, bool useLocation)
         {
-            BinDto defaultLocation = null;
+            BinDto binInDefaultLocation = null;
             var bins = await GetAll(useLocation);
             // Names are matched without regard to case; a null bin list yields null instead of
             // throwing.
@@ -45,10 +45,10 @@ namespace velnovio.MobileShared.Services.Stock
             if (result?.Count() > 1)
             {
                 // Multiple results - return the one matching the default location, if it exists
-                defaultLocation = result.FirstOrDefault(x => x.LocationCode == _appSettings.LocationCode);
+                binInDefaultLocation = result.FirstOrDefault(x => x.LocationCode == _appSettings.LocationCode);
             }
 
-            return defaultLocation ?? result?.FirstOrDefault();
+            return binInDefaultLocation ?? result?.FirstOrDefault();
         }
 
         /// <summary>
