@@ -161,7 +161,7 @@ namespace velnovio.Mobile.Core.Mvvm
 
         public void ChangeContinueCanExecute()
         {
-            ((ICanExecuteEventInvocator)ContinueCommand).ChangeCanExecute();
+            ContinueCommand.ChangeCanExecute();
         }
 
         public void ShowToolbarMessage(string msg, Color color)

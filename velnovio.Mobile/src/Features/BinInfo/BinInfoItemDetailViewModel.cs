@@ -90,8 +90,8 @@ namespace velnovio.Mobile.Features.BinInfo {
         private Direction GetDirection(object args) {
             Direction direction;
 
-            if (args is SwipeEventArgs pswipeArgs) {
-                direction = pswipeArgs.Direction;
+            if (args is SwipeEventArgs swipeArgs) {
+                direction = swipeArgs.Direction;
             } else if (args is Direction nativeDirection) {
                 direction = nativeDirection;
             } else {

@@ -111,8 +111,8 @@ namespace velnovio.Mobile.Features.ItemInventory
     public override async Task OnContinue()
     {
       // Check if confirmation is needed.
-      var locationId = ProcessModel.Bin.Id!.Value;
-      var shouldAskOngoingInventoryQuestion = await _inventoryService.ShouldAskOngoingInventoryQuestion(locationId, _itemInfoModel.Id);
+      var binId = ProcessModel.Bin.Id!.Value;
+      var shouldAskOngoingInventoryQuestion = await _inventoryService.ShouldAskOngoingInventoryQuestion(binId, _itemInfoModel.Id);
       // Cancelling the ongoing-count warning leaves the process model untouched, so the user stays
       // on this screen.
       if (shouldAskOngoingInventoryQuestion &&

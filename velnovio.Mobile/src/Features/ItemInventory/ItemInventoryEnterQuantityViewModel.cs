@@ -95,8 +95,8 @@ namespace velnovio.Mobile.Features.ItemInventory
         {
             get
             {
-                var currentItemInfo = new InventoryKey(ProcessModel.ItemInfo.Id, ProcessModel.ItemInfo.BatchNumber.ValueIfRequiredOrDefault, ProcessModel.ItemInfo.BestBeforeDate.ValueIfRequiredOrDefault);
-                return ProcessModel.ItemsCurrentlyInBin?.FirstOrDefault(x => currentItemInfo.Equals(x.InventoryKey))?.Quantity ?? 0;
+                var currentInventoryKey = new InventoryKey(ProcessModel.ItemInfo.Id, ProcessModel.ItemInfo.BatchNumber.ValueIfRequiredOrDefault, ProcessModel.ItemInfo.BestBeforeDate.ValueIfRequiredOrDefault);
+                return ProcessModel.ItemsCurrentlyInBin?.FirstOrDefault(x => currentInventoryKey.Equals(x.InventoryKey))?.Quantity ?? 0;
             }
             
         }

@@ -376,7 +376,7 @@ namespace velnovio.Mobile.Features.Picklist
                 var scannedBarcodeGs1  = BarcodeFactory.Instance.CreateFromString(ScannedBarcode, addZeroToUpcSetting, addZeroToSaveupcSetting) as BarcodeGs1;
                 // An empty GS1 batch number is turned into null so it matches an item that has no
                 // batch number.
-                var batchNumberNullable = string.IsNullOrEmpty(scannedBarcodeGs1?.BatchNumber) ? (string)null : scannedBarcodeGs1.BatchNumber;
+                var batchNumberNullable = string.IsNullOrEmpty(scannedBarcodeGs1?.BatchNumber) ? null : scannedBarcodeGs1.BatchNumber;
                 
                 // The scan counts as confirming the data only when both batch number and
                 // best-before date match the item's expected values.

@@ -314,14 +314,14 @@ namespace velnovio.Mobile.Features.Relocate
 
             if (!_isBatchManagementDataRequired & await HasContinousScanningAndBatchNumberUnique() == false )
             {
-                var activePicklistNumber =
+                var picklistQuantities =
                     await _activePicklistService.GetQuantitiesOrNullIfMatchesMultiple(
                         ProcessModel.SourceBin,
                         itemInfoDto.InventoryKey);
 
                 // A null result means the source bin and inventory key matched more than one set
                 // of picklist quantities. That is reported as inconsistent batch data.
-                if (activePicklistNumber == null)
+                if (picklistQuantities == null)
                     return new ValidationResult(VelnovioMobileResource.Validation_BatchManagementDataInconsistency);
 
                 var existingItem = ProcessModel.ScannedItems
@@ -330,7 +330,7 @@ namespace velnovio.Mobile.Features.Relocate
                 // The quantity already scanned for the same inventory key counts against picklist
                 // reservations. For example, 5 scanned before plus 3 entered now is checked as 8.
                 var requestedQuantity = (existingItem?.Quantity ?? 0) + Quantity.Value;
-                var activePicklistValidationMessage = activePicklistNumber.ValidateAvailability(requestedQuantity,false);
+                var activePicklistValidationMessage = picklistQuantities.ValidateAvailability(requestedQuantity,false);
 
                 if (!string.IsNullOrEmpty(activePicklistValidationMessage))
                     return new ValidationResult(activePicklistValidationMessage);

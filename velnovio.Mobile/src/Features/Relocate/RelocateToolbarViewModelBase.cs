@@ -132,8 +132,8 @@ namespace velnovio.Mobile.Features.Relocate
         /// </summary>
         protected ValidationResult ValidateScannedItems(int binItemQuantity)
         {
-            var sourceBin = GetScannedItemModel(ProcessModel);
-            var toMoveCombinedWithPending = ProcessModel.Quantity + ProcessModel.GetCurrentPendingQuantity(sourceBin.Key);
+            var scannedItem = GetScannedItemModel(ProcessModel);
+            var toMoveCombinedWithPending = ProcessModel.Quantity + ProcessModel.GetCurrentPendingQuantity(scannedItem.Key);
 
             if (binItemQuantity < toMoveCombinedWithPending)
                 return new ValidationResult(string.Format(VelnovioMobileResource.General_NoStockInBinForSumWithPending, toMoveCombinedWithPending));

@@ -91,11 +91,11 @@ namespace velnovio.Mobile.Features.ScanIn
             
             if (await _itemService.Value.HasBatchManagementInformation(ProcessModel.Picklist.CurrentItem.ItemInfo))
             {
-                var bestBeforeDate = new OptionalField<string>(BatchNumber, ProcessModel.Picklist.CurrentItem.ItemInfo.BatchNumber.IsRequired);
+                var batchNumberField = new OptionalField<string>(BatchNumber, ProcessModel.Picklist.CurrentItem.ItemInfo.BatchNumber.IsRequired);
                 // The user's date is sent only when the item requires one, so a date that is not
                 // required is never used to look up stock.
-                var optionalField = new OptionalField<DateTime?>(ProcessModel.Picklist.CurrentItem.ItemInfo.BestBeforeDate.IsRequired ? BestBeforeDate : null, ProcessModel.Picklist.CurrentItem.ItemInfo.BestBeforeDate.IsRequired);
-                var inventoryKey = await _picklistService.Value.ValidateBatchManagement(ProcessModel.Picklist, bestBeforeDate, optionalField);
+                var bestBeforeDateField = new OptionalField<DateTime?>(ProcessModel.Picklist.CurrentItem.ItemInfo.BestBeforeDate.IsRequired ? BestBeforeDate : null, ProcessModel.Picklist.CurrentItem.ItemInfo.BestBeforeDate.IsRequired);
+                var inventoryKey = await _picklistService.Value.ValidateBatchManagement(ProcessModel.Picklist, batchNumberField, bestBeforeDateField);
                 if (inventoryKey == null)
                 {
                     return new ValidationResult(VelnovioMobileResource.BatchManagement_Validation_ItemNotFound);

@@ -23,11 +23,11 @@ namespace velnovio.Mobile.Services.Archive
         {
             var unsuccessfulOrders = new List<CustomerOrderArchivedInfoDto>();
 
-            var userId = _authenticationService.Value.User.Username;
+            var username = _authenticationService.Value.User.Username;
 
             foreach (var order in archivedOrders)
             {
-                var success = await _archiveServiceClient.Value.RestoreOrder(order.OrderId, userId);
+                var success = await _archiveServiceClient.Value.RestoreOrder(order.OrderId, username);
 
                 if (!success)
                 {

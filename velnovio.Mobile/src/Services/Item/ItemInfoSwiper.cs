@@ -14,7 +14,7 @@ namespace velnovio.Mobile.Services.Item
     /// </summary>
     public class ItemInfoSwiper
     {
-        private readonly Dictionary<int, BinItemQuantityAndPriceResultDto> _indexToItemIdMap;
+        private readonly Dictionary<int, BinItemQuantityAndPriceResultDto> _indexToBinItemMap;
         private readonly List<ItemInfoModel> _itemInfoCache;
         private readonly IItemService _itemService;
 
@@ -24,7 +24,7 @@ namespace velnovio.Mobile.Services.Item
         {
             // Maps position to bin entry. The start item must be present in the list, or First
             // throws.
-            _indexToItemIdMap = itemsInBin.Select((item, index) => new { item, index }).ToDictionary(x => x.index, x => x.item);
+            _indexToBinItemMap = itemsInBin.Select((item, index) => new { item, index }).ToDictionary(x => x.index, x => x.item);
             BinItemQuantityAndPriceResultDto startingBinItem = itemsInBin.First(x => x.ItemId == startItem.Id);
             int currentIndex = itemsInBin.IndexOf(startingBinItem);
             CurrentIndex = currentIndex;
@@ -46,7 +46,7 @@ namespace velnovio.Mobile.Services.Item
             if (direction == Direction.Left)
             {
                 int newIndex = CurrentIndex + 1;
-                if (newIndex <= _indexToItemIdMap.Count - 1)
+                if (newIndex <= _indexToBinItemMap.Count - 1)
                 {
                     CurrentIndex = newIndex;
                 }
@@ -65,10 +65,10 @@ namespace velnovio.Mobile.Services.Item
         {
             // The cache is looked up by item id. On a miss the item is fetched by barcode, and a
             // null result is not cached, so the next swipe to it tries again.
-            ItemInfoModel itemInfo = _itemInfoCache.FirstOrDefault(x => x.Id == _indexToItemIdMap[CurrentIndex].ItemId);
+            ItemInfoModel itemInfo = _itemInfoCache.FirstOrDefault(x => x.Id == _indexToBinItemMap[CurrentIndex].ItemId);
             if (itemInfo == null)
             {
-                itemInfo = await _itemService.GetItemInfo(_indexToItemIdMap[CurrentIndex].Barcode);
+                itemInfo = await _itemService.GetItemInfo(_indexToBinItemMap[CurrentIndex].Barcode);
                 if (itemInfo != null)
                 {
                     _itemInfoCache.Add(itemInfo);

@@ -12,7 +12,6 @@ using System;
 using System.Collections.ObjectModel;
 using System.Threading.Tasks;
 using Xamarin.Forms;
-using VelnovioCmd = velnovio.MobileShared.Resources.VelnovioMobileResource;
 
 namespace velnovio.Mobile.Features.Common.Picklist
 {
@@ -79,7 +78,7 @@ namespace velnovio.Mobile.Features.Common.Picklist
 
             if (ShowScanInHistoryMenuItem)
             {
-                var historyMenuItem = new ToolbarItem { Text = VelnovioCmd.General_History, Order = ToolbarItemOrder.Secondary };
+                var historyMenuItem = new ToolbarItem { Text = VelnovioMobileResource.General_History, Order = ToolbarItemOrder.Secondary };
                 historyMenuItem.Command = ShowScanInHistoryCommand;
                 ToolbarItems.Add(historyMenuItem);
             }

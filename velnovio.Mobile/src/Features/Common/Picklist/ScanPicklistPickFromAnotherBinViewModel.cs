@@ -198,23 +198,23 @@ namespace velnovio.Mobile.Features.Common.Picklist
             PickedQuantity = ProcessModel.PickedQuantity;
             RaisePropertyChanged("PickedQuantity");
 
-            var availableBinsTask = await _binService.GetBinsContainingItem(ProcessModel.ItemInfo.Id, true, _appSettings.Value.LocationCode);
+            var availableBins = await _binService.GetBinsContainingItem(ProcessModel.ItemInfo.Id, true, _appSettings.Value.LocationCode);
             // Excludes the current bin and empty bins, capped at 10 results.
-            var listTask = availableBinsTask.Where(a => (a.Name != currentPicklist.CurrentItem.Bin.Name) && (a.Quantity > 0)).Take(10).ToList();
+            var otherBinsWithStock = availableBins.Where(a => (a.Name != currentPicklist.CurrentItem.Bin.Name) && (a.Quantity > 0)).Take(10).ToList();
 
             BinsGroupedByLocation.Clear();
-            BinsGroupedByLocationModel otherLocationsBins = new BinsGroupedByLocationModel(_appSettings.Value.LocationCode);
-            List<BinModel> selectedLocationBins = listTask.Where(x => x.LocationCode == _appSettings.Value.LocationCode).ToList();
+            BinsGroupedByLocationModel currentLocationBins = new BinsGroupedByLocationModel(_appSettings.Value.LocationCode);
+            List<BinModel> selectedLocationBins = otherBinsWithStock.Where(x => x.LocationCode == _appSettings.Value.LocationCode).ToList();
             selectedLocationBins = selectedLocationBins.OrderBy(b => b.SortNumber).ToList();
             // Keeps only bins later in the walk order than the short bin, so the picker is never
             // sent backwards.
             selectedLocationBins = selectedLocationBins.Where(b => b.SortNumber > ProcessModel.Bin.SortNumber).ToList();
 
-            otherLocationsBins.AddRange(selectedLocationBins);
-            BinsGroupedByLocation.Add(otherLocationsBins);
+            currentLocationBins.AddRange(selectedLocationBins);
+            BinsGroupedByLocation.Add(currentLocationBins);
 
             AvailableBins.Clear();
-            if (availableBinsTask != null)
+            if (availableBins != null)
             {
                 // The selectable list holds the same filtered bins as the grouped list.
                 foreach (BinModel bin in selectedLocationBins)

@@ -77,12 +77,12 @@ namespace velnovio.Mobile.Features.Common.Picklist
 
         public override async Task OnContinue()
         {
-            var availableBinsTask = await _binService.GetBinsContainingItem(ProcessModel.ItemInfo.Id, true, _appSettings.Value.LocationCode);
-            var currentBin = availableBinsTask.Where(x => x.Name == ProcessModel.Picklist.Picklist.CurrentItem.Bin.Name).FirstOrDefault();
+            var availableBins = await _binService.GetBinsContainingItem(ProcessModel.ItemInfo.Id, true, _appSettings.Value.LocationCode);
+            var currentBin = availableBins.Where(x => x.Name == ProcessModel.Picklist.Picklist.CurrentItem.Bin.Name).FirstOrDefault();
             // Another bin only counts if it sorts after the current bin, matching the filter on
             // the next screen. A current bin without available stock is not in the lookup, so the
             // bin the shortage was reported for stands in for it.
-            var isThereItemsToWhichToSwitch = availableBinsTask.Any(x => x.Name != ProcessModel.Bin.Name && x.SortNumber > (currentBin?.SortNumber ?? ProcessModel.Bin.SortNumber));
+            var isThereItemsToWhichToSwitch = availableBins.Any(x => x.Name != ProcessModel.Bin.Name && x.SortNumber > (currentBin?.SortNumber ?? ProcessModel.Bin.SortNumber));
 
             if (isThereItemsToWhichToSwitch)
             {

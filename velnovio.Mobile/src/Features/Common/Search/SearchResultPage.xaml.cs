@@ -4,7 +4,6 @@
  */
 using FreshMvvm;
 using velnovio.Mobile.Core.Mvvm;
-using Sheetpage = velnovio.Mobile.Core.Mvvm.ActivityPage;
 using Xamarin.Essentials;
 using Xamarin.Forms.Xaml;
 using velnovio.Mobile.Resources;
@@ -12,7 +11,7 @@ using velnovio.Mobile.Resources;
 namespace velnovio.Mobile.Features.Common.Search
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
-    public partial class SearchResultPage : Sheetpage
+    public partial class SearchResultPage : ActivityPage
     {
         public SearchResultPage()
 		{

@@ -398,7 +398,7 @@ namespace velnovio.Mobile.Features.Replenishment.Pick
         private static string TranslateText(string key)
         {
             // Passing null works only if TranslateExtension ignores the service provider.
-            return (string)((IMarkupExtension)new TranslateExtension { Text = key }).ProvideValue(null);
+            return (string)new TranslateExtension { Text = key }.ProvideValue(null);
         }
 
         private static T FindStaticResource<T>(string key)

@@ -481,7 +481,7 @@ public class ReplenishmentPickScanBarcodeViewModel : ToolbarProcessViewModelBase
 
         foreach (var toolbarItem in ToolbarItems)
         {
-            (((MenuItem)toolbarItem).Command as IVelnovioCommand)?.ChangeCanExecute();
+            (toolbarItem.Command as IVelnovioCommand)?.ChangeCanExecute();
         }
     }
     #endregion

@@ -240,7 +240,7 @@ namespace velnovio.Mobile.Features.Replenishment.Put
 		/// </summary>
 		private static string Translate(string key)
 		{
-			return (string)((IMarkupExtension)new TranslateExtension { Text = key }).ProvideValue(null);
+			return (string)new TranslateExtension { Text = key }.ProvideValue(null);
 		}
 
 		private static Style GetStyle(string key)

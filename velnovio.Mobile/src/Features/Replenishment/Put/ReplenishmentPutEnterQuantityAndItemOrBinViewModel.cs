@@ -102,7 +102,7 @@ namespace velnovio.Mobile.Features.Replenishment.Put
             var toolbarItems = new System.Collections.ObjectModel.ObservableCollection<ToolbarItem>();
             var emptyTransportBinItem = new ToolbarItem()
             {
-                Text = ((VelnovioMobileResource.Replenishment_TransportBinEmpty)),
+                Text = VelnovioMobileResource.Replenishment_TransportBinEmpty,
                 Order = ToolbarItemOrder.Secondary,
                 Command = TransportBinEmptyCommand
             };
@@ -113,7 +113,7 @@ namespace velnovio.Mobile.Features.Replenishment.Put
             {
                 var putItemsFromTransportBin = new ToolbarItem()
                 {
-                    Text = ((VelnovioMobileResource.Replenishment_Put_All_Items_to_Target_Bin)),
+                    Text = VelnovioMobileResource.Replenishment_Put_All_Items_to_Target_Bin,
                     Order = ToolbarItemOrder.Secondary,
                     Command = MoveAllItemsCommand
                 };
