@@ -30,6 +30,7 @@ using velnovio.MobileShared.Services.FeatureFlag;
 using velnovio.MobileShared.Services.VelnovioSettings;
 using Xamarin.Forms;
 using velnovio.Infrastructure.Common.Standard.Enums;
+using velnovio.Infrastructure.Common.Standard.Constants;
 
 namespace velnovio.Mobile.Features.Programs
 {
@@ -130,7 +131,7 @@ namespace velnovio.Mobile.Features.Programs
                     IconSource = "ic_puttostock.png",
                     TargetType = typeof(PutToStockEnterQtyAndBarcodeViewModel),
                     RequiredPermission = "PP4",
-                    SortOrder = 0,
+                    SortOrder = (int)ProgramsListOrderEnum.PutToStock,
                     InitialPageModel = new BasicStockOperationProcessModel()
                 },
                 new ProgramModel
@@ -139,7 +140,7 @@ namespace velnovio.Mobile.Features.Programs
                     IconSource = "ic_takefromstock.png",
                     TargetType = typeof(TakeFromStockEnterQtyAndBarcodeViewModel),
                     RequiredPermission = "PP9",
-                    SortOrder = 1,
+                    SortOrder = (int)ProgramsListOrderEnum.TakeFromStock,
                     InitialPageModel = new BasicStockOperationProcessModel()
                 },
                 new ProgramModel
@@ -148,7 +149,7 @@ namespace velnovio.Mobile.Features.Programs
                     IconSource = "ic_relocate.png",
                     TargetType = GetRelocateStartPage(),
                     RequiredPermission = "PP5",
-                    SortOrder = 3,
+                    SortOrder = (int)ProgramsListOrderEnum.Relocate,
                     InitialPageModel = new RelocateProcessModel(_appSettings.Value.RelocateSourceBin)
                 },
                 new ProgramModel
@@ -157,7 +158,7 @@ namespace velnovio.Mobile.Features.Programs
                     IconSource = "ic_inventory.png",
                     TargetType = typeof(ItemInventoryEnterBinViewModel),
                     RequiredPermission = "PP2",
-                    SortOrder = 4,
+                    SortOrder = (int)ProgramsListOrderEnum.Inventory,
                     InitialPageModel = new ItemInventoryProcessModel()
                 },
                 new ProgramModel
@@ -166,7 +167,7 @@ namespace velnovio.Mobile.Features.Programs
                     IconSource = "ic_bininventory.png",
                     TargetType = typeof(BinInventoryEnterBinViewModel),
                     RequiredPermission = "PP12",
-                    SortOrder = 5,
+                    SortOrder = (int)ProgramsListOrderEnum.BinInventory,
                     InitialPageModel = new BinInventoryProcessModel()
                 },
                 new ProgramModel
@@ -176,7 +177,7 @@ namespace velnovio.Mobile.Features.Programs
                     TargetType = typeof(DeliveryEnterDeliveryDocumentViewModel),
                     RequiredPermission = "PP11",
                     InitialPageModel = new DeliveryProcessModel(DeliveryType.NormalDeliveryProcess),
-                    SortOrder = 6
+                    SortOrder = (int)ProgramsListOrderEnum.Delivery
                 },
                 new ProgramModel
                 {
@@ -185,7 +186,7 @@ namespace velnovio.Mobile.Features.Programs
                     TargetType = typeof(DeliveryEnterDeliveryDocumentViewModel),
                     RequiredPermission = "PP11",
                     InitialPageModel = new DeliveryProcessModel(DeliveryType.OnDemandDelivery),
-                    SortOrder = 7
+                    SortOrder = (int)ProgramsListOrderEnum.OnDemandDelivery
                 },
                 new ProgramModel
                 {
@@ -193,7 +194,7 @@ namespace velnovio.Mobile.Features.Programs
                     IconSource = "ic_picklist.png",
                     TargetType = typeof(PicklistScanPicklistViewModel),
                     RequiredPermission = "PP3",
-                    SortOrder = 9
+                    SortOrder = (int)ProgramsListOrderEnum.Picklist
                 },
                 new ProgramModel
                 {
@@ -201,14 +202,14 @@ namespace velnovio.Mobile.Features.Programs
                     IconSource = "ic_scanin.png",
                     TargetType = typeof(ScanInScanPicklistViewModel),
                     RequiredPermission = "PP6",
-                    SortOrder = 10
+                    SortOrder = (int)ProgramsListOrderEnum.ScanIn
                 },
                 new ProgramModel
                 {
                     Name = VelnovioMobileResource.ItemInfo_Name,
                     IconSource = "ic_iteminfo.png",
                     TargetType =  typeof(ItemInfoScanBarcodeViewModel),
-                    SortOrder = 12
+                    SortOrder = (int)ProgramsListOrderEnum.ItemInfo
                 },
                 new ProgramModel
                 {
@@ -216,7 +217,7 @@ namespace velnovio.Mobile.Features.Programs
                     IconSource = "ic_bininfo.png",
                     TargetType = typeof(BinInfoEnterBinViewModel),
                     RequiredPermission = "PP1",
-                    SortOrder = 13,
+                    SortOrder = (int)ProgramsListOrderEnum.BinInfo,
                     InitialPageModel = new BinInfoProcessModel()
                 },
                 new ProgramModel
@@ -225,7 +226,7 @@ namespace velnovio.Mobile.Features.Programs
                     IconSource = "ic_returns.png",
                     TargetType = typeof(ReturnEnterInvoiceViewModel),
                     RequiredPermission = "PP15",
-                    SortOrder = 11,
+                    SortOrder = (int)ProgramsListOrderEnum.Returns,
                     InitialPageModel = new ReturnProcessModel()
                 },
                 new ProgramModel
@@ -234,7 +235,7 @@ namespace velnovio.Mobile.Features.Programs
                     IconSource = "ic_replenishment.png",
                     TargetType = typeof(ReplenishmentProgramViewModel),
                     RequiredPermission = "PP16",
-                    SortOrder = 2,
+                    SortOrder = (int)ProgramsListOrderEnum.Replenishment,
                 }
             };
 
@@ -248,7 +249,7 @@ namespace velnovio.Mobile.Features.Programs
                     IconSource = "ic_picktobox.png",
                     TargetType = typeof(PickToBoxScanPicklistViewModel),
                     RequiredPermission = "PP14",
-                    SortOrder = 8
+                    SortOrder = (int)ProgramsListOrderEnum.PickToBox
                 });
             }
 
@@ -296,7 +297,7 @@ namespace velnovio.Mobile.Features.Programs
 
             // More than 14 days left leaves the flag set, so the check runs again on the next
             // appearance.
-            if (daysLeft.Value > 14)
+            if (daysLeft.Value > VelnovioConfig.DaysBeforePasswordChangeDialog)
             {
                 //because it's date time dependent, this doesn't have flow through from the auth service, so we'll have to manually check, ack, and clear the flag
                 return;

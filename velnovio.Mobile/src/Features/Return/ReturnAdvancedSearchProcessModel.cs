@@ -5,6 +5,7 @@ using velnovio.Infrastructure.Common.Standard.Dtos.Returns;
 using velnovio.MobileShared.Core;
 using velnovio.MobileShared.Models.Common;
 using System.Linq;
+using velnovio.Infrastructure.Common.Standard.Constants;
 
 
 namespace velnovio.Mobile.Features.Return
@@ -19,7 +20,7 @@ namespace velnovio.Mobile.Features.Return
         /// Warns at 100 rows or more, so a list with extra tracking-id rows beyond 100 also shows
         /// the warning.
         /// </summary>
-        public bool ShowNarrowResultsWarning => Invoices.Count >= 100;
+        public bool ShowNarrowResultsWarning => Invoices.Count >= SharedConstants.Invoices.ListResultsLimit;
         /// <summary>
         /// Invoices must be set before these read, since both throw on null.
         /// </summary>

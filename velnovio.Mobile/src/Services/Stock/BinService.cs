@@ -58,7 +58,7 @@ namespace velnovio.Mobile.Services.Stock
 
             // Normally one empty bin is offered alongside the full ones.
             var fullBinsToTake = Math.Min(VelnovioMobileConfig.PutToStock.SuggestedFullBinsCount, nonEmptyBins.Count);
-            var emptyBinsToTake = Math.Min(1, sortedEmptyBins.Count);
+            var emptyBinsToTake = Math.Min(VelnovioMobileConfig.PutToStock.SuggestedEmptyBinsCount, sortedEmptyBins.Count);
 
             // Fewer full bins than the target are made up with extra empty bins. Example: target
             // 3, two full bins and five empty ones give 2 full and 2 empty.

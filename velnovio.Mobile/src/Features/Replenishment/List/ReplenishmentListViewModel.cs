@@ -9,6 +9,7 @@ using velnovio.Mobile.Core.Mvvm;
 using velnovio.Mobile.Features.Replenishment.ProcessModel;
 using velnovio.MobileShared.Core;
 using velnovio.MobileShared.Enums;
+using velnovio.Infrastructure.Common.Standard.Enums.Replenishment;
 using velnovio.MobileShared.Models.Replenishment;
 using velnovio.MobileShared.Services.Replenishment;
 using Xamarin.Forms;
@@ -79,7 +80,7 @@ namespace velnovio.Mobile.Features.Replenishment.List
 
             var searchParams = new ReplenishmentDocumentsSearchParamsDto
             {
-                Statuses = new List<int> { 1, 2, 3 }
+                Statuses = new List<int> { (int)ReplenishmentStatusEnum.New, (int)ReplenishmentStatusEnum.ReadyToPick, (int)ReplenishmentStatusEnum.ReadyToPut }
             };
             
             var replenishments = await _replenishmentService.Value.GetReplenishmentsList(searchParams);
