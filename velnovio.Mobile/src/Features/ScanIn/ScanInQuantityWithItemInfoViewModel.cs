@@ -77,8 +77,7 @@ namespace velnovio.Mobile.Features.ScanIn
 
         protected override async Task<ValidationResult> OnContinueValidate()
         {
-            var result = await ValidationHelper.ValidateQuantity(Quantity, _velnovioSettingsService, false);
-            return result;
+            return await ValidationHelper.ValidateQuantity(Quantity, _velnovioSettingsService, false);
         }
 
         public override async Task OnContinue()

@@ -409,8 +409,7 @@ namespace velnovio.Mobile.Features.ScanIn
 
         private async Task<MobileShared.Core.ValidationResult> IsScannedCodeValid()
         {
-            var transportBin = this.ProcessModel.TransportBin != null ? this.ProcessModel.TransportBin : null;
-            return await ValidationHelper.IsScannedCodeValid(ScannedBarcode, _velnovioSettingsService, ProcessModel.Picklist, _customerOrderServiceClient, transportBin: transportBin);
+            return await ValidationHelper.IsScannedCodeValid(ScannedBarcode, _velnovioSettingsService, ProcessModel.Picklist, _customerOrderServiceClient, transportBin: ProcessModel.TransportBin);
         }
 
         /// <summary>

@@ -105,9 +105,7 @@ namespace velnovio.Mobile.Services.Delivery
                 SerialNumber = scannedItem.Key.SerialNumber
             });
 
-            var dto = new DeliveryItemsPutDto(locationCode, binName, scannedItemDtos, $"velnovio Mobile Del.Nr. {deliveryNumber}");
-
-            return dto;
+            return new DeliveryItemsPutDto(locationCode, binName, scannedItemDtos, $"velnovio Mobile Del.Nr. {deliveryNumber}");
         }
 
         public async Task<ValidationResult> TryLockDelivery(DeliveryDetailDto deliveryDetail)

@@ -26,8 +26,7 @@ namespace velnovio.Mobile.Services.Item
             // throws.
             _indexToBinItemMap = itemsInBin.Select((item, index) => new { item, index }).ToDictionary(x => x.index, x => x.item);
             BinItemQuantityAndPriceResultDto startingBinItem = itemsInBin.First(x => x.ItemId == startItem.Id);
-            int currentIndex = itemsInBin.IndexOf(startingBinItem);
-            CurrentIndex = currentIndex;
+            CurrentIndex = itemsInBin.IndexOf(startingBinItem);
 
             _itemService = itemService;
             _itemInfoCache = new List<ItemInfoModel> { startItem };

@@ -43,9 +43,7 @@ namespace velnovio.Mobile.Services.Picklist
                 picklist.CurrentItem.InventoryKey.BestBeforeDate,
                 transportBinId: transportBinId);
 
-            var response = await _picklistService.PutIntoBox(request);
-
-            return response;
+            return await _picklistService.PutIntoBox(request);
         }
     }
 }

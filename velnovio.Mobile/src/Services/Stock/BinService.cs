@@ -210,11 +210,10 @@ namespace velnovio.Mobile.Services.Stock
         /// </summary>
         private Func<BinDto, BinModel> MapToViewModel(bool hasItems)
         {
-            var vmHasItems = hasItems;
             return (BinDto dto) =>
             {
                 var retval = ServiceLocator.Instance.Resolve<IMapper>().Map<BinModel>(dto);
-                retval.HasItems = vmHasItems;
+                retval.HasItems = hasItems;
                 return retval;
             };
         }

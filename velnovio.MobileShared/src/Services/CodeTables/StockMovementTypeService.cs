@@ -36,8 +36,7 @@ namespace velnovio.MobileShared.Services.CodeTables
             var taskFactory = new System.Func<Task<List<StockMovementTypeDto>>>(() => _stockMovementTypeServiceClient.GetTypes(stockMovementOperation, _languageProvider.LanguageId));
             // The key holds only the operation name; the language split is left to the localized
             // cache.
-            var stockMovementTypes = await _stockMovementTypesCache.GetOrSetAsync(stockMovementOperation.ToString(), taskFactory);
-            return stockMovementTypes;
+            return await _stockMovementTypesCache.GetOrSetAsync(stockMovementOperation.ToString(), taskFactory);
         }
 
         public async Task<IList<StockMovementTypeModel>> GetModels(StockMovementOperationsEnum stockMovementOperation)

@@ -91,8 +91,7 @@ namespace velnovio.MobileShared.Services.Inventory
             // returns false.
             var result = await _binServiceClient.GetItemInfo(binId) ?? new List<PicklistItemResultDto>();
 
-            var shouldAsk = checkExpression(result);
-            return shouldAsk;
+            return checkExpression(result);
         }
 
         public async Task<bool> AreAllCurrentItemsScanned(BinDto bin, ICollection<ScannedItemModel> scannedItems, IEnumerable<BinItemQuantityResultDto> currentBinContents = null)
@@ -104,9 +103,7 @@ namespace velnovio.MobileShared.Services.Inventory
             // Every bin entry needs a scanned entry with an equal inventory key, so a different
             // batch or date counts as not scanned. An empty bin always yields true, and extra
             // scanned items do not change the result.
-            var areAllItemsScanned = currentBinContents.All(x => scannedItems.Any(scanned => scanned.Key.Equals(x.InventoryKey)));
-
-            return areAllItemsScanned;
+            return currentBinContents.All(x => scannedItems.Any(scanned => scanned.Key.Equals(x.InventoryKey)));
         }
     }
 }

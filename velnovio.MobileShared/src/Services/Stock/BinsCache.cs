@@ -64,9 +64,8 @@ namespace velnovio.MobileShared.Services.Stock
             }
             // Keyed by location code, so a change of configured location reads a separate entry
             // instead of returning stale bins.
-            var bins = await _cache.GetOrSetAsync(useLocation ? _appSettings.LocationCode : _cacheKeyForAllLocations,
+            return await _cache.GetOrSetAsync(useLocation ? _appSettings.LocationCode : _cacheKeyForAllLocations,
                 () => _binsServiceClient.GetBins(useLocation ? _appSettings.LocationCode : null));
-            return bins;
         }
 
         /// <summary>

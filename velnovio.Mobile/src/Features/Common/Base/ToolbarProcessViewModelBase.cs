@@ -116,8 +116,7 @@ namespace velnovio.Mobile.Features.Common.Base
         protected ScannedItemModel GetScannedItemModel(TModel ProcessModel)
         {
             var mapper = ServiceLocator.Instance.Resolve<IMapper>();
-            var scannedItem = mapper.Map<ScannedItemModel>(ProcessModel);
-            return scannedItem;
+            return mapper.Map<ScannedItemModel>(ProcessModel);
         }
 
         protected void HandleAddScannedItem(bool serialNumberRequired = false)

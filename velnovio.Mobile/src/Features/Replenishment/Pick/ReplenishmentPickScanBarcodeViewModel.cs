@@ -245,8 +245,7 @@ public class ReplenishmentPickScanBarcodeViewModel : ToolbarProcessViewModelBase
         var item = ProcessModel.CurrentItem;
         var bin = item.SourceBin;
 
-        var inventories = await StockHelper.CheckStock(bin.LocationCode, bin.Name, item.ItemId);
-        return inventories;
+        return await StockHelper.CheckStock(bin.LocationCode, bin.Name, item.ItemId);
     }
 
     protected override async Task<ValidationResult> OnContinueValidate()
