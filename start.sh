@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Starts the app as a handheld would run it: builds the Android head (007), the device program and
+# Starts the app as a handheld would run it: builds the Android head (velnovio.Mobile.Droid), the device program and
 # the server stand-in, starts the server on 127.0.0.1 (a free port) and the device with the app.
 # The device reads commands from this terminal (help lists them); the server stops with it.
 # Usage: ./start.sh [data folder of the device]   (default: a new folder each start)

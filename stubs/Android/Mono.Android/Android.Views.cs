@@ -429,7 +429,7 @@ namespace Android.Views.InputMethods
 
 namespace Android.Views.Accessibility
 {
-    // 003 imports the namespace only.
+    // The analytics SDK (Sdk) imports the namespace only.
     internal static class NamespaceHolder
     {
     }

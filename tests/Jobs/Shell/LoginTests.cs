@@ -12,7 +12,7 @@ using Xunit;
 
 namespace velnovio.Tests.Jobs.Shell
 {
-    /// <summary>Logging in on the login page as the app starts (J01), and the update page it may open (J03).</summary>
+    /// <summary>Logging in on the login page as the app starts, and the update page it may open.</summary>
     public class LoginTests
     {
         private static string EnterDatabase(AppSession app) =>

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace velnovio.Tests.Jobs.Shell
 {
-    /// <summary>Behind the licence check: the location picker (J02), the programs (J04), the flyout with Settings (J05) and Log out (J06), and a session the server no longer knows.</summary>
+    /// <summary>Behind the licence check: the location picker, the programs, the flyout with Settings and Log out, and a session the server no longer knows.</summary>
     public class ShellTests
     {
         [Fact]
