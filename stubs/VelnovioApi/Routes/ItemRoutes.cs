@@ -271,7 +271,7 @@ namespace VelnovioApi.Routes
 
         private static List<ItemQuickSearchResultDto> QuickSearch(Store store, string term, string locationCode)
         {
-            var since = DateTime.Now;
+            var now = DateTime.Now;
             return store.Items
                 .Where(i => Api.Contains(i.Name, term) || store.CodesOf(i).Any(c => Api.Contains(c.Value, term)))
                 .Take(100)
@@ -296,9 +296,9 @@ namespace VelnovioApi.Routes
                         OpenedCustomerOrders = store.OrderLines.Where(l => l.ItemId == i.Id && l.BoxKey == null && !l.Deleted && PicklistRoutes.IsPickable(l)).Sum(l => l.Quantity),
                         OpenedSupplierOrders = store.SupplierOrders.Where(o => o.Status != (int)SupplierOrderStatusEnum.Cls)
                             .SelectMany(o => o.Lines).Where(l => l.ItemId == i.Id).Sum(l => Math.Max(0, l.Quantity - l.DeliveredQuantity)),
-                        SoldInLast30Days = sold.Where(s => s.InvoiceDate >= since.AddDays(-30)).Sum(s => s.Quantity),
-                        SoldInLast120Days = sold.Where(s => s.InvoiceDate >= since.AddDays(-120)).Sum(s => s.Quantity),
-                        SoldInLast365Days = sold.Where(s => s.InvoiceDate >= since.AddDays(-365)).Sum(s => s.Quantity),
+                        SoldInLast30Days = sold.Where(s => s.InvoiceDate >= now.AddDays(-30)).Sum(s => s.Quantity),
+                        SoldInLast120Days = sold.Where(s => s.InvoiceDate >= now.AddDays(-120)).Sum(s => s.Quantity),
+                        SoldInLast365Days = sold.Where(s => s.InvoiceDate >= now.AddDays(-365)).Sum(s => s.Quantity),
                         SmallImageUrl = i.ImageUrlSmall,
                         LargeImageUrl = i.ImageUrl
                     };

@@ -12,6 +12,7 @@ using velnovio.Infrastructure.Common.Standard.Dtos.Paging;
 using velnovio.Infrastructure.Common.Standard.Dtos.Returns;
 using velnovio.Infrastructure.Common.Standard.Enums.Return;
 using velnovio.Infrastructure.Common.Standard.Enums.DocumentStorage;
+using velnovio.Infrastructure.Common.Standard.Constants;
 
 namespace VelnovioApi.Routes
 {
@@ -47,7 +48,7 @@ namespace VelnovioApi.Routes
                 var status = Api.QueryInt(context, "ReturnStatusId");
                 var invoiceNumber = Api.Query(context, "InvoiceNr");
                 var page = Math.Max(1, Api.QueryInt(context, "Page") ?? 1);
-                var pageSize = Math.Max(1, Api.QueryInt(context, "PageSize") ?? 50);
+                var pageSize = Math.Max(1, Api.QueryInt(context, "PageSize") ?? VelnovioConfig.DefaultPageSize);
                 var matches = store.Returns
                     .Where(r => status == null || r.StatusId == status)
                     .Where(r => invoiceNumber == null || string.Equals(InvoiceOf(store, r)?.InvoiceNumber, invoiceNumber, StringComparison.OrdinalIgnoreCase))
@@ -384,7 +385,7 @@ namespace VelnovioApi.Routes
                            && (trackingId == null || HasTrackingId(i, trackingId))
                            && (from == null || i.ScanOutDate >= from)
                            && (to == null || i.ScanOutDate <= to);
-                }).OrderByDescending(i => i.ScanOutDate).Take(100)
+                }).OrderByDescending(i => i.ScanOutDate).Take(SharedConstants.Invoices.ListResultsLimit)
                     .Select(i => new InvoiceSearchResultRowDto(i.InvoiceNumber, i.ScanOutDate, i.CustomerName)).ToList();
                 return Api.Json(new InvoiceSearchResultDto(rows));
             });

@@ -11,6 +11,7 @@ using Newtonsoft.Json.Linq;
 using velnovio.Infrastructure.Common.Standard.Dtos;
 using velnovio.Infrastructure.Common.Standard.Dtos.Messaging;
 using velnovio.Infrastructure.Common.Standard.Dtos.StockOperations;
+using velnovio.Infrastructure.Common.Standard.Enums;
 
 namespace VelnovioApi.Routes
 {
@@ -128,7 +129,7 @@ namespace VelnovioApi.Routes
             app.MapGet("/api/v0.2/StockMovementType", (HttpContext context) =>
             {
                 var operation = Api.Query(context, "operationName");
-                var language = Api.QueryInt(context, "languageId") ?? 1;
+                var language = Api.QueryInt(context, "languageId") ?? (int)VelnovioLanguageIdEnum.English;
                 return Api.Json(store.StockMovementTypes
                     .Where(t => string.Equals(t.OperationName, operation, StringComparison.OrdinalIgnoreCase))
                     .Select(t => new StockMovementTypeDto

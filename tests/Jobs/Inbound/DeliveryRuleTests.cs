@@ -2,6 +2,7 @@ using System.Linq;
 using velnovio.Mobile.Features.Delivery;
 using velnovio.Tests.Support;
 using Xunit;
+using velnovio.Infrastructure.Common.Standard.Enums;
 
 namespace velnovio.Tests.Jobs.Inbound
 {
@@ -45,7 +46,7 @@ namespace velnovio.Tests.Jobs.Inbound
 
             // A delivery another user holds is refused.
             app.Store.Deliveries.Single(d => d.DeliveryNumber == 9002).LockedBy = "other";
-            app.Store.Deliveries.Single(d => d.DeliveryNumber == 9002).Status = 0;
+            app.Store.Deliveries.Single(d => d.DeliveryNumber == 9002).Status = (int)DeliveryStatusEnum.NEW;
             Assert.Contains("Delivery 9002 is in use and cannot be opened.", app.Execute("type DeliveryDocument 9002", "tap Continue"));
             Assert.IsType<DeliveryEnterDeliveryDocumentViewModel>(app.CurrentPage.BindingContext);
         }
@@ -55,7 +56,7 @@ namespace velnovio.Tests.Jobs.Inbound
         {
             using var app = OpenDelivery();
 
-            // Other pages' focus handlers once moved the cursor to Quantity, where the next scan was lost.
+            // The cursor stays on the item code, so the next scan is not lost in Quantity.
             var screen = app.Execute("scan 4006381333931", "scan 4001000000089");
 
             Assert.Contains("BinOrEan:  *", screen);
@@ -184,7 +185,7 @@ namespace velnovio.Tests.Jobs.Inbound
             app.Execute("type Quantity 3", "enter", "scan 4006381333931", "tap BinOrEan");
 
             // Closed in the office meanwhile: the server refuses the booking.
-            app.Store.Deliveries.Single(d => d.DeliveryNumber == 9001).Status = 1;
+            app.Store.Deliveries.Single(d => d.DeliveryNumber == 9001).Status = (int)DeliveryStatusEnum.CLS;
             var screen = app.Execute("scan A-01-01", "answer Continue");
 
             Assert.Contains("The connection was lost during goods receipt.", screen);

@@ -100,10 +100,10 @@ namespace velnovio.Mobile.Droid.Renders
                     Control.Click += ClickEvent;
 
                     // eliminando evento por defecto de mostrar el teclado al estar enfocado el elemento
-                    var baseType = this.GetType();
+                    var rendererType = this.GetType();
                     // The private field HandleKeyboardOnFocus is cleared through reflection; if it
                     // is not found, SetValue is skipped and focus will show the keyboard again.
-                    var fieldInfo = baseType.GetField("HandleKeyboardOnFocus", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                    var fieldInfo = rendererType.GetField("HandleKeyboardOnFocus", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
                     fieldInfo?.SetValue(this, false);
 
                     //evento para ocultar el teclado al cambiar el enfoque
@@ -152,13 +152,13 @@ namespace velnovio.Mobile.Droid.Renders
                 {
                     try
                     {
-                        var activityRootView = (Java.Lang.Object)context?.GetSystemService(Context.InputMethodService);
-                        if (activityRootView == null)
+                        var inputMethodService = context?.GetSystemService(Context.InputMethodService);
+                        if (inputMethodService == null)
                         {
                             return;
                         }
 
-                        var imm = activityRootView as InputMethodManager;
+                        var imm = inputMethodService as InputMethodManager;
                         if (imm == null) return;
                         var windowToken = context.GetActivity().CurrentFocus?.WindowToken;
                         imm.HideSoftInputFromWindow(windowToken, HideSoftInputFlags.None);
@@ -179,10 +179,10 @@ namespace velnovio.Mobile.Droid.Renders
                 {
                     // just to be safe that we have selected all the text
                     await System.Threading.Tasks.Task.Delay(30);
-                    var activityRootView = (Java.Lang.Object)Context?.GetSystemService(Context.InputMethodService);
-                    if (activityRootView != null)
+                    var inputMethodService = Context?.GetSystemService(Context.InputMethodService);
+                    if (inputMethodService != null)
                     {
-                        var imm = activityRootView as InputMethodManager;
+                        var imm = inputMethodService as InputMethodManager;
                         var windowToken = Context.GetActivity().CurrentFocus?.WindowToken;
                         imm.ToggleSoftInputFromWindow(windowToken, ShowSoftInputFlags.Forced, HideSoftInputFlags.None);
                     }

@@ -21,15 +21,15 @@ namespace velnovio.Mobile.Droid.Renders
             {
                 if (e.NewElement is Controls.DynamicFontSizeLabel)
                 {
-                    // The display height is used as the width, so on a portrait device this
-                    // measures the long side.
-                    double deviceWidth = DeviceDisplay.MainDisplayInfo.Height;
-                    if (deviceWidth < 1280)
+                    // The display height is measured, so on a portrait device this is the long
+                    // side.
+                    double displayHeight = DeviceDisplay.MainDisplayInfo.Height;
+                    if (displayHeight < 1280)
                     {
                         Element.HeightRequest = 60;
                         Element.FontSize = 55;
                     }
-                    else if (deviceWidth >= 1280)
+                    else if (displayHeight >= 1280)
                     {
                         Element.HeightRequest = 100;
                         Element.FontSize = 90;

@@ -25,7 +25,7 @@ namespace velnovio.Mobile.Droid.Services
 
             // Above API 33 a flag is passed at registration; older versions keep the plain
             // overload.
-            if ((int)Build.VERSION.SdkInt > 33)
+            if (Build.VERSION.SdkInt > BuildVersionCodes.Tiramisu)
             {
                 Application.Context.RegisterReceiver(this, filter, ReceiverFlags.Exported);
             }
@@ -77,7 +77,7 @@ namespace velnovio.Mobile.Droid.Services
             // dropped.
             if (source == "scanner" && barcodeData?.Length > 0)
             {
-                ScanDataReceived?.Invoke(this, barcodeData.ToString());
+                ScanDataReceived?.Invoke(this, barcodeData);
             }
         }
 

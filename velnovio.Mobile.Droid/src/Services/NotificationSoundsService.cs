@@ -53,10 +53,10 @@ namespace velnovio.Mobile.Droid.Services
         {
             // Blocks the calling thread for 500 ms so the tone plays fully before the generator is
             // released.
-            var _toneGenerator = new ToneGenerator(Stream.Notification, 100);
-            _toneGenerator.StartTone(global::Android.Media.Tone.SupError);
+            var toneGenerator = new ToneGenerator(Stream.Notification, 100);
+            toneGenerator.StartTone(global::Android.Media.Tone.SupError);
             global::Android.OS.SystemClock.Sleep(500);
-            _toneGenerator.Release();
+            toneGenerator.Release();
         }
 
         private void PlaySound(int soundId)

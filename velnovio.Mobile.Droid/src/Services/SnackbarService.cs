@@ -51,7 +51,7 @@ namespace velnovio.Mobile.Droid.Services
                 return null;
             }
             // Only the last snackbar is kept, so Hide dismisses the most recent one only.
-            _snackbar = (Snackbar)Snackbar.Make(_activity.FindViewById(global::Android.Resource.Id.Content), content, duration);
+            _snackbar = Snackbar.Make(_activity.FindViewById(global::Android.Resource.Id.Content), content, duration);
             return _snackbar;
         }
     }
