@@ -120,10 +120,12 @@ namespace velnovio.Tests.Jobs.Replenishment
             using var app = AppSession.Start();
             PickedIntoTransportBin(app.Store, "T-001");
             app.LoginBehindLicenceCheck();
-            app.Execute("tap Replenishment", "tap Put", "scan T-001");
+            var screen = app.Execute("tap Replenishment", "tap Put", "scan T-001");
+            // The default cursor position is the barcode: the item or bin field has the focus.
+            Assert.Contains("BinOrItemCodeEnter:  *", screen);
 
             // An item not in the transport bin is refused.
-            var screen = app.Execute("type QuantityEnter 10", "enter", "scan 4006381333931");
+            screen = app.Execute("type QuantityEnter 10", "enter", "scan 4006381333931");
             Assert.Contains("The code 4006381333931 does not match the item.", screen);
 
             app.Execute("answer OK", "scan 96385074");

@@ -19,9 +19,7 @@ namespace velnovio.Mobile.Features.Replenishment.Put
         {
             InitializeComponent();
 
-            // When the barcode is the default cursor position, focus still starts on Quantity,
-            // because the quantity is entered before the scan.
-            DefaultFocusedControlName = appSettings.DefaultFocusedControl == CursorPositionEnum.Ean
+            DefaultFocusedControlName = appSettings.DefaultFocusedControl == CursorPositionEnum.Quantity
                 ? nameof(Quantity)
                 : nameof(EntryBinOrBarcode);
         }
