@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using velnovio.Infrastructure.Common.Standard.Dtos;
 using velnovio.Mobile.Features.Login;
 using velnovio.MobileShared.Core.Licensing;
 using velnovio.MobileShared.Interfaces;
@@ -112,6 +113,15 @@ namespace velnovio.Tests.Jobs.Shell
             // Update: the page downloads the version the server offers and hands it to the installer.
             app.Store.ClientVersion.LatestVersion = "1.1";
             var version = app.UiAwait(() => app.Resolve<IClientsServiceClient>().GetLatestVersion());
+            var intents = app.Device.StartedIntents.Count;
+            // A download the server refuses is no update package: the update fails.
+            var missing = app.Ui(() => new ApplicationUpdatePage(new ClientVersionInfoDto { LatestVersion = "1.1", DownloadUri = version.DownloadUri + ".missing" },
+                app.Resolve<IApplicationProvider>(), app.Resolve<IAnalyticsService>()));
+            app.UiAwait(() => app.CurrentPage.Navigation.PushModalAsync(missing));
+            Assert.Contains("The update failed.", app.Execute("tap Update"));
+            Assert.Equal(intents, app.Device.StartedIntents.Count);
+            app.Execute("answer OK");
+
             var page = app.Ui(() => new ApplicationUpdatePage(version, app.Resolve<IApplicationProvider>(), app.Resolve<IAnalyticsService>()));
             app.UiAwait(() => app.CurrentPage.Navigation.PushModalAsync(page));
             app.Execute("tap Update");

@@ -64,7 +64,7 @@ namespace velnovio.Mobile.Services.Application
 
             var response = await client.GetAsync(_apkUrlPath, HttpCompletionOption.ResponseHeadersRead, _currentCancellationToken.Token);
 
-            if (!response.Content.Headers.ContentLength.HasValue)
+            if (!response.IsSuccessStatusCode || !response.Content.Headers.ContentLength.HasValue)
             {
                 _analyticsService.SendError("Unable to download update.");
                 return false;
