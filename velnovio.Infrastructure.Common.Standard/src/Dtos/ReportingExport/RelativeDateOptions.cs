@@ -9,29 +9,29 @@ namespace velnovio.Infrastructure.Common.Standard.Dtos.ReportingExport
         public TimeFrame DateTimeFrame { get; set; }
         public int NumberOfUnits { get; set; }
         public Unit DateUnit { get; set; }
-    }
 
-    /// <summary>
-    /// Member names are lowercase, so text serialisation of these enums yields these exact
-    /// spellings.
-    /// </summary>
-    public enum Unit
-    {
-        month,
-        week,
-        day
-    }
+        /// <summary>
+        /// Member names are lowercase, so text serialisation of these enums yields these exact
+        /// spellings.
+        /// </summary>
+        public enum Unit
+        {
+            month,
+            week,
+            day
+        }
 
-    public enum Position
-    {
-        previous,
-        current,
-        next
-    }
+        public enum Position
+        {
+            previous,
+            current,
+            next
+        }
 
-    public enum TimeFrame
-    {
-        past,
-        future
+        public enum TimeFrame
+        {
+            past,
+            future
+        }
     }
 }
